@@ -1,0 +1,491 @@
+using System;
+using UnityEngine;
+
+public partial class Monster : Player
+{
+	public enum MonsterList
+	{
+		/// <summary>
+		/// Entries between the COLLECT_START and COLLECT_END markers form the catalogue, and
+		/// TEST_MON stays outside it. Values are positional, so inserting an entry shifts every
+		/// later one.
+		/// </summary>
+		MONSTER_COLLECT_START,
+		MON001_RAT,
+		MON002_GIANT_RAT,
+		MON003_SLIME,
+		MON004_BADGER,
+		MON005_ACID_SLIME,
+		MON006_WILD_DOG,
+		MON007_HOUND,
+		MON008_GREEN_SNAKE,
+		MON009_GRAY_WOLF,
+		MON010_KOBOLD,
+		MON011_KOBOLD_PIONEER,
+		MON012_GREEN_GREMLIN,
+		MON013_GIANT_SNAIL,
+		MON014_VECTOR_MOSQUITO,
+		MON015_SANDWORM,
+		MON016_KOBOLD_THUG,
+		MON017_GHOST,
+		MON018_AGED_GHOST,
+		MON019_TIKUI_SNAKE,
+		MON020_CANNIBAL_PLANT,
+		MON021_BAT,
+		MON022_VAMPIRE_BAT,
+		MON023_SEWER_RAT,
+		MON024_UNDEAD_MINER,
+		MON025_SUFFERING_MINER,
+		MON026_GHOUL,
+		MON027_CAVE_SPIDER,
+		MON028_GIANT_CAVE_SPIDER,
+		MON029_DEMON_RAT,
+		MON030_CRUEL_FOREMAN,
+		MON031_CRYSTAL_RAT,
+		MON032_MUTATION_MINER,
+		MON033_CURSED_GHOST,
+		MON034_MUSHROOM_MAN,
+		MON035_MUSHROOM_CHIEF,
+		MON036_GOBLIN_SCOUT,
+		MON037_GOBLIN_SHAMAN,
+		MON038_CARTER_VULTURE,
+		MON039_LION,
+		MON040_THIEF,
+		MON041_MOON_WOLF,
+		MON042_OGRE,
+		MON043_GOBLIN_WARRIOR,
+		MON044_GOBLIN_BOSS,
+		MON045_MOSQUITO,
+		MON046_VOODOO_GOBLIN,
+		MON047_SKELETON_SOLDIER,
+		MON048_FESTER_LADY,
+		MON049_WAR_BOAR,
+		MON050_CRYSTAL_ANT,
+		MON051_FLESH_GOLEM,
+		MON052_TROLL,
+		MON053_BITING_LEECH,
+		MON054_HARPY,
+		MON055_EVIL_GREMLIN,
+		MON056_WINGED_BABOON,
+		MON057_GIANT_BAT,
+		MON058_CRYSTAL_EATER,
+		MON059_FAMILIARS,
+		MON060_WILL_O_THE_WISP,
+		MON061_DEMON_BADGER,
+		MON062_BLOOD_WOLF,
+		MON063_BLADE_SPIDER,
+		MON064_HILL_GIANT,
+		MON065_KILLER_SNAKE,
+		MON066_BURROWING_WORM,
+		MON067_FLAME_SPIDER,
+		MON068_IRON_GOLEM,
+		MON069_POISON_SLIME,
+		MON070_EVIL_EYE,
+		MON071_ORC_SOLDIER,
+		MON072_BRAIN_LEECH,
+		MON073_GNOLL,
+		MON074_SPITE_CORPSE,
+		MON075_POISON_MYCONID,
+		MON076_DOOM_BAT,
+		MON077_ADVENTURER_HUMAN,
+		MON078_ADVENTURER_ELF,
+		MON079_CROCODILE_OSTRICH,
+		MON080_WARTS_APE,
+		MON081_EDEMA_ZOMBIE,
+		MON082_WINGED_KING,
+		MON083_DIRE_OGRE,
+		MON084_ADVENTURER_DWARF,
+		MON085_ADVENTURER_ORC,
+		MON086_DIRE_BEAR,
+		MON087_LIZARD_BEAST,
+		MON088_RESTLESS_SOUL,
+		MON089_MUTATION_GHOUL,
+		MON090_MIND_DEMON,
+		MON091_ADVENTURER_PRIEST,
+		MON092_ADVENTURE_KNIGHT,
+		MON093_METAL_SLIME,
+		MON094_MIASMA_SLIME,
+		MON095_SWOOP_LEECH,
+		MON096_VENOM_ZOMBIE,
+		MON097_TREEFOLK,
+		MON098_ASSAULT_ZOMBIE,
+		MON099_STONE_GOLEM,
+		MON100_BLAZE_LION,
+		MON101_CYCLOPS,
+		MON102_SUCCUBUS,
+		MON103_CAT_SITH,
+		MON104_BEHEMOTH,
+		MON105_ABOMINATION,
+		MON106_FLOWER_QUEEN,
+		MON107_SPIDER_QUEEN,
+		MON0999_MIMIC,
+		MON0999_LARGE_MIMIC,
+		MON0999_CRAZY_MIMIC,
+		MON999_WEAK_RAT,
+		MON999_OUTSIDER_WATCHER,
+		MON999_EMPIRE_SOLDIER,
+		MON999_ORC_BANDIT,
+		MON999_GOBLIN_MARAUDER,
+		MON999_DIAMOND_ROGUE,
+		MON999_GOLD_ROGUE,
+		MON999_SHARD_ROGUE,
+		MONSTER_COLLECT_END,
+		MON999_TEST_MON
+	}
+
+	public enum MonsterType
+	{
+		MONSTER_TYPE_BEAST,
+		MONSTER_TYPE_MAGIC_CREATURE,
+		MONSTER_TYPE_UNDEAD,
+		MONSTER_TYPE_HUMANOID,
+		MONSTER_TYPE_DEMON
+	}
+
+	public enum MonsterRank
+	{
+		MON_RANK_NORMAL,
+		MON_RANK_ELITE,
+		MON_RANK_LEADER,
+		MON_RANK_OVERLORD
+	}
+
+	public enum SpecialMonster
+	{
+		MON_SP_NONE,
+		MON_SP_CRYSTALLIED
+	}
+
+	private static Skill monsterAI_M_OrcGeneral(Monster monster, Player player)
+	{
+		Skill skill = monster.skill01;
+		uint num = (uint)monster.IQ;
+		// IQ works as a percentage chance of looking past the basic attack. With IQ 70, any roll
+		// above 70 returns skill01.
+		uint num2 = (uint)GlobatData.rndValue(1, 100);
+		if (num < num2)
+		{
+			return skill;
+		}
+		Skill[] array = new Skill[]
+		{
+			monster.skill01,
+			monster.skill03,
+			monster.skill04,
+			monster.skill05,
+			monster.skill06
+		};
+		// skill02 joins the candidates only while the player's hp is below the probability of
+		// skill02's rune, which serves here as an hp threshold. Otherwise skill02 is never chosen
+		// by this AI.
+		if (player.hp < Rune.getEnhancedRune(monster.skill02.r1, monster.skill02.r1Lv).probability)
+		{
+			array = array.AddItemToArray<Skill>(monster.skill02);
+		}
+		// Shuffle order alone decides which qualifying skill wins, because the first match is
+		// returned.
+		Skill[] array2 = Monster.shuffleSkill(array);
+		Skill[] array3 = array2;
+		for (int i = 0; i < array3.Length; i++)
+		{
+			Skill skill2 = array3[i];
+			// A skill counts as ready only when its cooldown is exactly -1. Any other value skips
+			// it.
+			if (skill2.coolDownCurrent == -1f)
+			{
+				// Skills whose r1 is the enum's first value carry no usable rune and are skipped.
+				if (skill2.r1 != default(Rune.RuneGameList))
+				{
+					Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
+					// A heal is picked only when the missing hp exceeds the rune's power. With
+					// maxHp 100, hp 70 and power 25, the 30 missing is more than 25, so it heals.
+					if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+					{
+						return skill2;
+					}
+					// Debuffs and buffs are skipped when their target already carries that rune's
+					// buffer, so they are not stacked.
+					if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+					{
+						return skill2;
+					}
+					if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+					{
+						return skill2;
+					}
+					if (Rune.runeIsAttackGroup(skill2.r1))
+					{
+						return skill2;
+					}
+				}
+			}
+		}
+		return skill;
+	}
+
+	private static Skill monsterAI_M_Demon(Monster monster, Player player)
+	{
+		Skill skill = monster.skill01;
+		uint num = (uint)monster.IQ;
+		uint num2 = (uint)GlobatData.rndValue(1, 100);
+		if (num < num2)
+		{
+			return skill;
+		}
+		// skill01 is left out here, so the shuffled pick is always one of skill02 to skill05, or
+		// the fallback.
+		Skill[] array = new Skill[]
+		{
+			monster.skill02,
+			monster.skill03,
+			monster.skill04,
+			monster.skill05
+		};
+		Skill[] array2 = Monster.shuffleSkill(array);
+		Skill[] array3 = array2;
+		for (int i = 0; i < array3.Length; i++)
+		{
+			Skill skill2 = array3[i];
+			if (skill2.coolDownCurrent == -1f)
+			{
+				if (skill2.r1 != default(Rune.RuneGameList))
+				{
+					Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
+					if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+					{
+						return skill2;
+					}
+					if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+					{
+						return skill2;
+					}
+					if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+					{
+						return skill2;
+					}
+					if (Rune.runeIsAttackGroup(skill2.r1))
+					{
+						return skill2;
+					}
+					// Recovery runes are used only while the player has at least one buffer
+					// active.
+					if (Rune.runeIsRecoveryGroup(skill2.r1) && Buffer.checkHasAnyBuffer(player))
+					{
+						return skill2;
+					}
+				}
+			}
+		}
+		return skill;
+	}
+
+	private static Skill monsterAI_General(Monster monster, Player player)
+	{
+		Skill skill = monster.skill01;
+		uint num = (uint)monster.IQ;
+		uint num2 = (uint)GlobatData.rndValue(1, 100);
+		if (num < num2)
+		{
+			return skill;
+		}
+		Skill[] array = new Skill[]
+		{
+			monster.skill01,
+			monster.skill02,
+			monster.skill03,
+			monster.skill04,
+			monster.skill05,
+			monster.skill06
+		};
+		Skill[] array2 = Monster.shuffleSkill(array);
+		Skill[] array3 = array2;
+		for (int i = 0; i < array3.Length; i++)
+		{
+			Skill skill2 = array3[i];
+			if (skill2 != null)
+			{
+				if (skill2.coolDownCurrent == -1f)
+				{
+					if (skill2.r1 != default(Rune.RuneGameList))
+					{
+						Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
+						if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+						{
+							return skill2;
+						}
+						if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+						{
+							return skill2;
+						}
+						if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+						{
+							return skill2;
+						}
+						if (Rune.runeIsAttackGroup(skill2.r1))
+						{
+							// Blood bolt is passed over while the monster's hp is at or below the
+							// rune's power. The loop then moves on to the next shuffled skill.
+							if (skill2.r1 == Rune.RuneGameList.RUNE_ATTACK_DMG_BLOOD_BOLT)
+							{
+								Rune enhancedRune2 = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
+								if (monster.hp <= enhancedRune2.power)
+								{
+									continue;
+								}
+							}
+							return skill2;
+						}
+					}
+				}
+			}
+		}
+		return skill;
+	}
+
+	private static Skill monsterAI_Test(Monster monster, Player player)
+	{
+		Skill skill = monster.skill01;
+		// A fixed 100 replaces IQ, so any roll from 1 to 100 goes on to the skill search.
+		uint num = 100u;
+		uint num2 = (uint)GlobatData.rndValue(1, 100);
+		if (num < num2)
+		{
+			return skill;
+		}
+		Skill[] array = new Skill[]
+		{
+			monster.skill02,
+			monster.skill03,
+			monster.skill04,
+			monster.skill05,
+			monster.skill06
+		};
+		Skill[] array2 = Monster.shuffleSkill(array);
+		Skill[] array3 = array2;
+		for (int i = 0; i < array3.Length; i++)
+		{
+			Skill skill2 = array3[i];
+			if (skill2 != null)
+			{
+				if (skill2.coolDownCurrent == -1f)
+				{
+					if (skill2.r1 != default(Rune.RuneGameList))
+					{
+						Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
+						if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+						{
+							return skill2;
+						}
+						if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+						{
+							return skill2;
+						}
+						if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+						{
+							return skill2;
+						}
+						if (Rune.runeIsAttackGroup(skill2.r1))
+						{
+							return skill2;
+						}
+					}
+				}
+			}
+		}
+		return skill;
+	}
+
+	private static bool checkPlayerHasMagicAttack(Player player)
+	{
+		Skill[] array = new Skill[]
+		{
+			player.skill01,
+			player.skill02,
+			player.skill03,
+			player.skill04,
+			player.skill05,
+			player.skill06
+		};
+		Skill[] array2 = array;
+		for (int i = 0; i < array2.Length; i++)
+		{
+			Skill skill = array2[i];
+			// Only each skill's r1 base rune type is checked.
+			Rune baseRune = Rune.getBaseRune(skill.r1);
+			if (baseRune.Type == Rune.RuneTypeList.RUNE_TYPE_MAGICAL_DAMAGE)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+
+	private static int checkPlayerCDRuneNumber(Player player)
+	{
+		Skill[] array = new Skill[]
+		{
+			player.skill01,
+			player.skill02,
+			player.skill03,
+			player.skill04,
+			player.skill05,
+			player.skill06
+		};
+		int num = 0;
+		Skill[] array2 = array;
+		for (int i = 0; i < array2.Length; i++)
+		{
+			Skill skill = array2[i];
+			// Ready skills read -1, so only skills still cooling down (above zero) are counted.
+			if (skill.coolDownCurrent > 0f)
+			{
+				num++;
+			}
+		}
+		return num;
+	}
+
+	/// <summary>
+	/// Null slots are dropped before shuffling, so the result holds only real skills. An all-null
+	/// input gives an empty array, and the callers then fall back to skill01.
+	/// </summary>
+	public static Skill[] shuffleSkill(Skill[] array)
+	{
+		int num = 0;
+		foreach (Skill skill in array)
+		{
+			if (skill != null)
+			{
+				num++;
+			}
+		}
+		// The first pass counts non-null entries so the result can be sized without gaps.
+		Skill[] array2 = new Skill[num];
+		num = 0;
+		foreach (Skill skill2 in array)
+		{
+			if (skill2 != null)
+			{
+				array2[num] = skill2;
+				num++;
+			}
+		}
+		num = array2.Length;
+		for (int i = 0; i < num; i++)
+		{
+			// Each pass picks a partner index from rndValue(i, num - i - 1) and swaps it with slot
+			// i.
+			int num2 = num - i - 1;
+			int num3 = GlobatData.rndValue(i, num2);
+			Monster.SwapSkills(array2, i, num3);
+		}
+		return array2;
+	}
+
+	private static void SwapSkills(Skill[] array, int position1, int position2)
+	{
+		Skill skill = array[position1];
+		array[position1] = array[position2];
+		array[position2] = skill;
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class combatWarningMessage : MonoBehaviour {
+    public UILabel label_message;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+
+    /// <summary>
+    /// Shows the message and removes the object four seconds later.
+    /// </summary>
+    public void setDisplayString(string message) {
+        label_message.text = message;
+        Destroy(transform.gameObject, 4f);
+        transform.gameObject.SetActive(true);
+    }
+
+}

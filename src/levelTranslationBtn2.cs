@@ -1,0 +1,62 @@
+using UnityEngine;
+
+public class levelTranslationBtn2 : MonoBehaviour {
+    public GlobatData.sceneList levelToTransfer;
+    public GameObject mySubRoot;
+    public bool directTransfer;
+    public bool transferEnable = true;
+
+	/// <summary>
+	/// Same as levelTranslationBtn, except directTransfer goes through setLevelTranslation.
+	/// </summary>
+	void OnClick() {
+	    GameObject currentObject = mySubRoot;
+        GameObject previousObjectParent;
+        if (GlobatData.gv().subRootParents.Count != 0) {
+            previousObjectParent = GlobatData.gv().subRootParents[GlobatData.gv().subRootParents.Count - 1];
+        } else {
+            previousObjectParent = GameObject.Find("UI Root");
+        }
+
+       
+        if (previousObjectParent != null) {
+            GlobatData.gv().subRootParents.Remove(previousObjectParent);
+        }
+        // With both objects, either switch scene or cross-fade back to the parent over 0.25
+        // seconds.
+        if (previousObjectParent != null && currentObject != null) {
+            Debug.Log("root != null && rootChar != null");
+            if(directTransfer) {
+               string effectString = GlobatData.getSceneName(levelToTransfer);
+               GlobatData.setLevelTranslation(0f, 0.5f, 1f, effectString);  
+            } else {
+              previousObjectParent.SetActive(true);
+              TweenAlpha ta1 = previousObjectParent.GetComponent<TweenAlpha>();
+              TweenAlpha ta2 = currentObject.GetComponent<TweenAlpha>();
+              ta1.duration = 0.25f;
+              ta1.PlayForward();
+              ta2.duration = 0.25f;
+              ta2.PlayReverse();
+              // mySubRoot is destroyed only after its fade-out ends.
+              Invoke("destorySelf", ta2.duration);
+            }
+        } else {
+          // Otherwise the scene loads unless transferEnable was cleared. That flag skips one click
+          // only, and the button stays disabled.
+          if (transferEnable) {
+            string effectString = GlobatData.getSceneName(levelToTransfer);
+            GlobatData.gv().subRootParents.Clear();
+            GlobatData.setLevelTranslation(0f, 0.5f, 1f, effectString);  
+          }
+          transferEnable = true;
+          transform.GetComponent<UIButton>().isEnabled = false;
+        }
+	}
+
+	void Update ()  {
+	}
+
+    void destorySelf() {
+        Destroy(mySubRoot);
+    }
+}
