@@ -156,6 +156,27 @@ public partial class Monster : Player
 		MON_SP_CRYSTALLIED
 	}
 
+	/// <summary>
+	/// The monster's choice for its turn: the AI of its kind picks one of its skills for the fight
+	/// against player.
+	/// </summary>
+	public static Skill monsterAI(Monster monster, Player player)
+	{
+		if (monster.ID == Monster.MonsterList.MON999_TEST_MON)
+		{
+			return Monster.monsterAI_Test(monster, player);
+		}
+		if (monster.ID == Monster.MonsterList.MON999_ORC_BANDIT)
+		{
+			return Monster.monsterAI_M_OrcGeneral(monster, player);
+		}
+		if (monster.Type == Monster.MonsterType.MONSTER_TYPE_DEMON)
+		{
+			return Monster.monsterAI_M_Demon(monster, player);
+		}
+		return Monster.monsterAI_General(monster, player);
+	}
+
 	private static Skill monsterAI_M_OrcGeneral(Monster monster, Player player)
 	{
 		Skill skill = monster.skill01;

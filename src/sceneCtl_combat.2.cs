@@ -205,7 +205,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		healTarget ( target, heal, buffer);
 	}
 
-	private void healTarget(Player target, uint heal, Buffer buffer){
+	private void healTarget(Player target, uint heal, Buffer buffer = null){
 		// This flag is true for every target except the enemy.
 		bool casterIsPlayer = target == enemy ? false : true;
 
@@ -306,7 +306,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		damageTarget (applyDCN, target, damage, skill, buffer);
 	}
 
-	private void damageTarget(bool applyDCN, Player target, uint damage, Skill skill, Buffer buffer){
+	private void damageTarget(bool applyDCN, Player target, uint damage, Skill skill = null, Buffer buffer = null){
 
 		bool casterIsplayer = target == player ? true : false;
 
@@ -372,7 +372,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		
 	} 
 
-	private void damageTargetByEFTAttack(bool applyDCN, Player target, int damage, Skill skill, Buffer buffer, bool criticalHit){
+	private void damageTargetByEFTAttack(bool applyDCN, Player target, int damage, Skill skill, Buffer buffer = null, bool criticalHit = false){
 
 		bool casterIsplayer = target == player ? true : false;
 
@@ -455,6 +455,193 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		}
 	}
 	#endregion
-    
-    
+
+	#region HP Display
+	/// <summary>
+	/// Signed change of the player's HP, kept in 0..maxHp; at 0 the fight is lost.
+	/// </summary>
+	private void setPlayerHP(float delta)
+	{
+		if(combatFinish)
+			return;
+		player.hp = Mathf.Clamp(player.hp + delta, 0, player.maxHp);
+		playerDisplayHP = playerHpLabelDisplayNumber;
+		currentDur_HP_player = 0;
+		if(player.hp <= 0)
+			combatLose();
+	}
+
+	/// <summary>
+	/// Signed change of the monster's HP, kept in 0..maxHp; at 0 the fight is won.
+	/// </summary>
+	private void setEnemyHP(float delta)
+	{
+		if(combatFinish)
+			return;
+		if(delta < 0)
+			lastDamage_PlayerCause = (int)-delta;
+		enemy.hp = Mathf.Clamp(enemy.hp + delta, 0, enemy.maxHp);
+		currentEnemyHPDisplayValue = enemyHpLabelDisplayNumber;
+		currentDur_HP_enemy = 0;
+		if(enemy.hp <= 0)
+			combatVictory();
+	}
+
+	IEnumerator setPlayerHPWait(float delta, float delay)
+	{
+		yield return new WaitForSeconds(delay);
+		if(delta < 0)
+			lastDamage_EnemyCause = (int)-delta;
+		setPlayerHP(delta);
+	}
+
+	IEnumerator setEnemyHPWait(float delta, float delay)
+	{
+		yield return new WaitForSeconds(delay);
+		setEnemyHP(delta);
+	}
+
+	/// <summary>
+	/// The HP labels count toward the current HP within VALUE_CHANGE_DURATION, and the bars follow.
+	/// </summary>
+	private void updateHPBar()
+	{
+		if(enemyHpLabelDisplayNumber != (int)enemy.hp)
+		{
+			currentDur_HP_enemy += Time.deltaTime;
+			enemyHpLabelDisplayNumber = (int)Mathf.Lerp(currentEnemyHPDisplayValue, (int)enemy.hp, currentDur_HP_enemy / VALUE_CHANGE_DURATION);
+			enemyHPLabel.text = enemyHpLabelDisplayNumber + "/" + (int)enemy.maxHp;
+			enemyHPBar.fillAmount = enemyHpLabelDisplayNumber / enemy.maxHp;
+		}
+		if(playerHpLabelDisplayNumber != (int)player.hp)
+		{
+			currentDur_HP_player += Time.deltaTime;
+			playerHpLabelDisplayNumber = (int)Mathf.Lerp(playerDisplayHP, (int)player.hp, currentDur_HP_player / VALUE_CHANGE_DURATION);
+			playerHPLabel.text = playerHpLabelDisplayNumber + "/" + (int)player.maxHp;
+			playerHPBar.fillAmount = playerHpLabelDisplayNumber / player.maxHp;
+		}
+	}
+
+	private void setMonsterShadow(Texture2D img)
+	{
+		// The shadow is as wide as the monster and a fifth of its height, under its feet.
+		monsterShadowImage.SetDimensions(img.width, img.height / 5);
+		monsterShadowImage.transform.localPosition = new Vector3(0, -(img.height / 2) - img.height / 10, 0);
+	}
+	#endregion
+
+	#region Hit Visual Effect
+	/// <summary>
+	/// Spawns the damage number (or Block / Dodge), plays the hit sound, shakes or flashes the one
+	/// who is hit. Returns the delay after which the HP changes.
+	/// </summary>
+	private float applyAttackVisualEffect(Skill skill, uint damage, bool attackerIsPlayer, bool isCritical, bool isBlock, bool isDodge, bool isMiss, Buffer buffer)
+	{
+		float delay = 0.25f;
+		if(attackerIsPlayer && skill != null && buffer == null)
+			delay = Rune.getRuneAnimateScript(skill.r1).hpChangeDelay;
+
+		GameObject parent = attackerIsPlayer ? monsterContainer : playerBufferContainer;
+		GameObject label = NGUITools.AddChild(parent, (GameObject)Resources.Load("Prefabs/Label_Damage"));
+		randomDamagePosition damageLabel = label.GetComponent<randomDamagePosition>();
+		damageLabel.damageNumber = (int)damage;
+		damageLabel.startDelay = delay;
+		damageLabel.isCritical = isCritical;
+		damageLabel.isBlock = isBlock;
+		damageLabel.isDodge = isDodge || isMiss;
+		damageLabel.attackerIsPlayer = attackerIsPlayer;
+
+		if(isBlock){
+			if(!attackerIsPlayer)
+				blockSuccessShield.gameObject.SetActive(true);
+			audio_manager.playUISoundClip(audio_manager.SoundList.combat_btn_block);
+		}
+		else if(isDodge || isMiss){
+			// The monster's dodge zooms the background and plays its sound from Update.
+			if(attackerIsPlayer){
+				hit_miss_snd_enemy = audio_manager.SoundList.combat_dodge;
+				dodgeCameraStart = true;
+			}
+			else
+				audio_manager.playUISoundClip(hit_miss_snd_player);
+		}
+		else if(attackerIsPlayer){
+			StartCoroutine(audio_manager.playRuneSoundClipDelay(hit_snd_player, delay));
+			monsterImage.GetComponent<combatScreen_monsterImage>().beHit();
+			if(isCritical)
+				NGUITools.AddChild(monsterContainer, (GameObject)Resources.Load("Prefabs/Sprite_Blood"));
+		}
+		else{
+			StartCoroutine(audio_manager.playRuneSoundClipDelay(hit_snd_enemy, delay));
+			ShakeSmall();
+		}
+		return delay;
+	}
+
+	private void applyHealVisualEffect(Skill skill, uint heal, bool targetIsPlayer, bool isCritical)
+	{
+		GameObject parent = targetIsPlayer ? playerBufferContainer : monsterContainer;
+		GameObject label = NGUITools.AddChild(parent, (GameObject)Resources.Load("Prefabs/Label_Heal"));
+		randomDamagePosition healLabel = label.GetComponent<randomDamagePosition>();
+		healLabel.damageNumber = (int)heal;
+		healLabel.isCritical = isCritical;
+		healLabel.attackerIsPlayer = !targetIsPlayer;
+		audio_manager.playRuneSoundClip(targetIsPlayer ? heal_snd_player : heal_snd_enemy);
+	}
+	#endregion
+
+	#region Damage Buffer
+	/// <summary>
+	/// DMG debuffers on the target add their power to every hit it takes.
+	/// </summary>
+	private int check_DMG_Buffer(Player target, Buffer buffer)
+	{
+		int value = 0;
+		foreach(Buffer b in target.debuf)
+		{
+			if(b.ID.ToString().Contains("_DMG_")){
+				value += (int)b.power;
+				spotBufIcon(b, target);
+			}
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// DCN buffers (armour, fields) of the one who is hit take their power in percent off the
+	/// skill's damage, so the value is negative and never more than the skill's power.
+	/// </summary>
+	private int check_DCN_Buffer(Player caster, Player target, Skill skill)
+	{
+		if(skill == null)
+			return 0;
+		float skillPower = Rune.getEnhancedRune(skill.r1, skill.r1Lv).power;
+		float percent = 0;
+		foreach(Buffer b in target.buf)
+		{
+			if(b.ID.ToString().Contains("_DCN_")){
+				percent += b.power;
+				spotBufIcon(b, target);
+			}
+		}
+		return -(int)(skillPower * Mathf.Min(percent, 100f) / 100f);
+	}
+
+	/// <summary>
+	/// DAP debuffers of the one who is hit add their power in percent to the damage.
+	/// </summary>
+	private int check_DAP_Buffer(Player caster, Player target, Skill skill, Buffer buffer, int damage, bool critical)
+	{
+		int value = 0;
+		foreach(Buffer b in target.debuf)
+		{
+			if(b.ID.ToString().Contains("_DAP_") && damage > 0){
+				value += (int)(damage * b.power / 100f);
+				spotBufIcon(b, target);
+			}
+		}
+		return value;
+	}
+	#endregion
+
 }

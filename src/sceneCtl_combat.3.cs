@@ -394,6 +394,20 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			}
 			damageTargetByEFTAttack(true, target, (int)RevengeBladeDamageTemp, skill, null, criticalHit);
 			break;
+		// Monster runes that leave a hazard on the screen for the player to deal with.
+		case Rune.RuneGameList.RUNE_MON_ATTACK_OTH_GREED :
+			addGreedEffect();
+			break;
+		case Rune.RuneGameList.RUNE_MON_ATTACK_OTH_DEVIL_FETUS :
+			addDevilFetus((int)Rune.getEnhancedRune(skill.r1,skill.r1Lv).time, (int)Rune.getEnhancedRune(skill.r1,skill.r1Lv).power);
+			break;
+		case Rune.RuneGameList.RUNE_MON_ATTACK_OTH_OUSIDER_TRANSFER :
+			addOutsiderTransferEffect();
+			break;
+		case Rune.RuneGameList.RUNE_MON_ATTACK_DMG_FEATHER_ARROW :
+			GameObject arrow = NGUITools.AddChild(gRoot, (GameObject)Resources.Load("Screen_Combat/runeEffect/Panel_runeEffect_FeatherArrow"));
+			arrow.transform.FindChild("FeatherArrow").GetComponent<runeEffect_featherArrow>().damage = (int)Rune.getEnhancedRune(skill.r1,skill.r1Lv).probability;
+			break;
 		default:
 			break;
 		}
@@ -405,7 +419,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// Applies on-hit reactions after an attack lands. In the shown code the return value is always
 	/// 0.
 	/// </summary>
-	int check_AAP_Buffer(Player caster, Player target, Skill attackSkill, int damage, bool critical){
+	int check_AAP_Buffer(Player caster, Player target, Skill attackSkill, int damage, bool critical = false){
 		int healPower = 0;
 		bool hasBufferTemp = true;
 		bool SkillCasterIsPlayer = (caster == player) ? true : false;
@@ -672,5 +686,181 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			yield return new WaitForSeconds(1.0f);
 		}
 	}
-	
+
+	/// <summary>
+	/// Resolves a skill of caster on target. Attacks may miss (the target's dodge over the
+	/// caster's hit rate) or be blocked (the player's block in the block window, the monster's by
+	/// its blocking); a hit deals the rune's power, scaled by the skill's crystal against the
+	/// target and doubled by a critical. Heals heal the caster, buffers go on the caster,
+	/// debuffers on the target, recovery removes buffers.
+	/// </summary>
+	IEnumerator applySkillEffect(Skill skill, Player caster, Player target)
+	{
+		bool casterIsPlayer = caster == player;
+		bool critical = casterIsPlayer && criticalHit;
+		if(casterIsPlayer)
+		{
+			criticalHit = false;
+			skiAdjustPower = check_SKI_power_Buffer(player, enemy, skill);
+		}
+		Rune rune = Rune.getEnhancedRune(skill.r1, skill.r1Lv);
+		float power = rune.power + (casterIsPlayer ? skiAdjustPower : 0);
+		power = Mathf.CeilToInt(power * Buffer.getElementEffectValue(skill, target.crystalType));
+		bool isDodge = GlobatData.rndValue(1, 100) <= target.dodge - caster.hitRate;
+
+		if(skill.r1 == Rune.RuneGameList.RUNE_COMPOSE_HUNDRED_FIST)
+		{
+			ComposeEffect_HundredFist_add();
+		}
+		else if(Rune.runeIsAttackGroup(skill.r1) || Rune.runeIsComposeGroup(skill.r1))
+		{
+			bool isBlock;
+			if(casterIsPlayer)
+			{
+				enemyBlockSuccess = GlobatData.rndValue(1, 100) <= enemy.blocking;
+				isBlock = enemyBlockSuccess;
+			}
+			else
+			{
+				isBlock = playerBlockSuccess || GlobatData.gv().TEST_FLAG_BLOCK_TEST;
+				playerBlockSuccess = false;
+			}
+
+			if(isDodge)
+			{
+				applyAttackVisualEffect(skill, 0, casterIsPlayer, false, false, true, false, null);
+			}
+			else if(isBlock)
+			{
+				applyAttackVisualEffect(skill, 0, casterIsPlayer, false, true, false, false, null);
+			}
+			else if(!check_SCH_Attack(skill, caster, target, casterIsPlayer))
+			{
+				if(power > 0)
+					StartCoroutine(damageTargetByEFTAttackDelay(true, target, (int)power, skill, null, critical));
+				check_EFT_Attack(skill, target, casterIsPlayer, critical);
+				check_AAP_Buffer(caster, target, skill, (int)power, critical);
+			}
+		}
+		else if(Rune.runeIsHealGroup(skill.r1))
+		{
+			StartCoroutine(healTargetAfterAttack(caster, skill, (uint)power, null));
+		}
+		else if(Rune.runeIsBufferGroup(skill.r1))
+		{
+			StartCoroutine(addBufferAfterAttack(caster, skill.r1, skill.r1, skill.r1Lv, casterIsPlayer));
+		}
+		else if(Rune.runeIsDeBufferGroup(skill.r1))
+		{
+			if(isDodge)
+				applyAttackVisualEffect(skill, 0, casterIsPlayer, false, false, true, false, null);
+			else
+				StartCoroutine(addBufferAfterAttack(target, skill.r1, skill.r1, skill.r1Lv, casterIsPlayer));
+		}
+		else if(Rune.runeIsRecoveryGroup(skill.r1))
+		{
+			// Dispel and the howls strip the target's buffers; the other recoveries cure the
+			// caster's debuffers.
+			bool strip = skill.r1 == Rune.RuneGameList.RUNE_RECOVERY_DIS_DISPEL
+				|| skill.r1 == Rune.RuneGameList.RUNE_RECOVERY_DIS_UNDEAD_HOWL
+				|| skill.r1 == Rune.RuneGameList.RUNE_RECOVERY_DIS_DEMON_HOWL;
+			Player owner = strip ? target : caster;
+			List<Buffer> list = strip ? owner.buf : owner.debuf;
+			foreach(Buffer b in list.ToArray())
+			{
+				if(b.isStillBuffer)
+					continue;
+				check_DIR_Buffer(b, owner, owner == player, false);
+				removeBuffer(b.ID, owner);
+			}
+			applyHealVisualEffect(skill, 0, owner == player, false);
+		}
+		yield break;
+	}
+
+	/// <summary>
+	/// After the caster's animation, bufferID goes on target with its icon. A player's own rune
+	/// scales the buffer by its crystals.
+	/// </summary>
+	IEnumerator addBufferAfterAttack(Player target, Rune.RuneGameList cause, Rune.RuneGameList bufferID, int lv, bool casterIsPlayer)
+	{
+		float addDelay = 0.25f;
+		if(casterIsPlayer)
+			addDelay = Rune.getRuneAnimateScript(cause).hpChangeDelay;
+		yield return new WaitForSeconds(addDelay);
+
+		if(combatFinish)
+			yield break;
+
+		Skill bufSkill = null;
+		if(casterIsPlayer && GlobatData.checkHaveRuneGem(cause))
+			bufSkill = Skill.composePlayerSkill(cause);
+		Buffer buf = Buffer.setBufferParameter(bufferID, lv, false, bufSkill, target.crystalType);
+		addBuffer(buf, target);
+		audio_manager.playRuneSoundClip(Rune.runeIsDeBufferGroup(bufferID) ? audio_manager.RuneSoundList.deBuff_abilityDown : audio_manager.RuneSoundList.buffer_abilityUp);
+	}
+
+	/// <summary>
+	/// The player's own power bonus; no rune in the catalogue changes it during a fight.
+	/// </summary>
+	int check_SKI_power_Buffer(Player caster, Player target, Skill skill)
+	{
+		return caster.additionPower;
+	}
+
+	/// <summary>
+	/// An EFT attack shows its effect in place of a damage number; returns false for any other
+	/// skill.
+	/// </summary>
+	bool display_EFT_Attack_Damage(Skill skill, Player target, bool casterIsPlayer = true, bool critical = false)
+	{
+		if(!skill.r1.ToString().Contains("_EFT_"))
+			return false;
+		applyEFTAttackVisualEffect(skill, 0, casterIsPlayer, critical, false, false, false, null);
+		return true;
+	}
+
+	void applyEFTAttackVisualEffect(Skill skill, int value, bool casterIsPlayer, bool isCritical, bool isBlock, bool isDodge, bool isMiss, Buffer buffer)
+	{
+		if(value > 0 || isBlock || isDodge || isMiss)
+			applyAttackVisualEffect(skill, (uint)value, casterIsPlayer, isCritical, isBlock, isDodge, isMiss, buffer);
+		else
+			audio_manager.playRuneSoundClip(audio_manager.RuneSoundList.hit_examine);
+	}
+
+	/// <summary>
+	/// A crystallised monster sheds a crystal each time it is hit.
+	/// </summary>
+	IEnumerator applyCrystalEffectAfterAttack(Rune.RuneGameList attackSkillID)
+	{
+		yield return new WaitForSeconds(Rune.getRuneAnimateScript(attackSkillID).hpChangeDelay);
+		enemy.crystal += 1;
+		particleCrystal.Play();
+		audio_manager.playRuneSoundClip(audio_manager.RuneSoundList.hit_crystallized);
+		spotBufIcon(Buffer.getBuffer(enemy, Rune.RuneGameList.RUNE_MON_BUFFER_OTH_CRYSTALLIZED), enemy);
+	}
+
+	/// <summary>
+	/// The six slot skills, index-aligned with skillButtons; an empty slot is null.
+	/// </summary>
+	Skill[] getPlayerAllSkill()
+	{
+		return new Skill[] { player.skill01, player.skill02, player.skill03, player.skill04, player.skill05, player.skill06 };
+	}
+
+	/// <summary>
+	/// The skills whose buttons are on screen.
+	/// </summary>
+	Skill[] getPlayerVisibleSkill()
+	{
+		List<Skill> visible = new List<Skill>();
+		Skill[] all = getPlayerAllSkill();
+		for(int i = 0; i < all.Length; i++)
+		{
+			if(all[i] != null && skillButtons[i].activeSelf)
+				visible.Add(all[i]);
+		}
+		return visible.ToArray();
+	}
+
 }

@@ -995,4 +995,711 @@ public partial class sceneCtl_combat : MonoBehaviour
 		displaySkillBtn();
 	}
 	#endregion
+
+	#region Pause
+	public bool gameIsPause()
+	{
+		return pauseFlag_pauseBtn || pauseFlag_exitConfirm || pauseFlag_skillDescription;
+	}
+
+	/// <summary>
+	/// A pause stops game time, so Invoke timers, tweens and countdowns wait with it.
+	/// </summary>
+	void setPauseTimeScale()
+	{
+		Time.timeScale = gameIsPause() ? 0f : 1f;
+	}
+
+	public void pauseByPauseBtn(bool isPause)
+	{
+		pauseFlag_pauseBtn = isPause;
+		pauseLayer.gameObject.SetActive(isPause);
+		pauseText.gameObject.SetActive(isPause);
+		// The symbols are hidden while paused, so they can't be read ahead.
+		if(isPause)
+			symbolPanel.PlayReverse();
+		else if(duringCombo)
+			symbolPanel.PlayForward();
+		setPauseTimeScale();
+	}
+
+	public void pauseByExitConfirm(bool isPause)
+	{
+		pauseFlag_exitConfirm = isPause;
+		setPauseTimeScale();
+	}
+	#endregion
+
+	#region Skill Description
+	public void displaySkillDescription(Skill skill, Buffer buf, bool isPlayerSkill)
+	{
+		UITexture btnTexture = skillDescriptionLayer.transform.FindChild("Texture_Runeicon").GetComponent<UITexture>();
+		UILabel skillNameLabel = skillDescriptionLayer.transform.FindChild("Label_RuneName").GetComponent<UILabel>();
+		UILabel skillDescriptionLabel = skillDescriptionLayer.transform.FindChild("Label_Description").GetComponent<UILabel>();
+		Transform costSpriteObject = skillDescriptionLayer.transform.FindChild("Sprite_Cost");
+		Transform coolDownSpriteObject = skillDescriptionLayer.transform.FindChild("Sprite_Cooldown");
+
+		if(skill != null){
+			Rune tempRune = Rune.getEnhancedRune(skill.r1, skill.r1Lv);
+			btnTexture.mainTexture = (Texture2D)Resources.Load(GlobatData.getRuneCollectImage(skill.r1), typeof(Texture2D));
+			skillNameLabel.text = tempRune.name;
+			skillDescriptionLabel.text = Rune.runeDescription(skill.r1, skill.r1Lv, false);
+			costSpriteObject.FindChild("Label_Cost").GetComponent<UILabel>().text = tempRune.cost.ToString();
+			coolDownSpriteObject.FindChild("Label_Cooldown").GetComponent<UILabel>().text = skill.coolDownTotal.ToString("F1");
+			// Cost and cooldown belong to a skill; the player's also shows its crystal abilities.
+			costSpriteObject.gameObject.SetActive(true);
+			coolDownSpriteObject.gameObject.SetActive(true);
+			rune_ability_Effect.gameObject.SetActive(isPlayerSkill);
+			if(isPlayerSkill){
+				rune_ability_Red.setTextContent(skill.ability_red.ToString() + "%");
+				rune_ability_Green.setTextContent(skill.ability_green.ToString() + "%");
+				rune_ability_Purple.setTextContent(skill.ability_purple.ToString() + "%");
+				rune_ability_White.setTextContent(skill.ability_white.ToString() + "%");
+				rune_ability_Yellow.setTextContent(skill.ability_yellow.ToString() + "%");
+				rune_ability_Blue.setTextContent(skill.ability_blue.ToString() + "%");
+			}
+		}
+		else{
+			btnTexture.mainTexture = (Texture2D)Resources.Load(GlobatData.getRuneCollectImage(buf.ID), typeof(Texture2D));
+			skillNameLabel.text = buf.name;
+			skillDescriptionLabel.text = buf.Description;
+			costSpriteObject.gameObject.SetActive(false);
+			coolDownSpriteObject.gameObject.SetActive(false);
+			rune_ability_Effect.gameObject.SetActive(false);
+		}
+
+		skillDescriptionLayer.SetActive(true);
+		pauseFlag_skillDescription = true;
+		setPauseTimeScale();
+	}
+
+	public void hideSkillDescription()
+	{
+		skillDescriptionLayer.SetActive(false);
+		pauseFlag_skillDescription = false;
+		setPauseTimeScale();
+	}
+	#endregion
+
+	#region Combat Info
+	private void setEnemyInfo()
+	{
+		// Every fight starts the monster at full HP.
+		enemy.hp = enemy.maxHp;
+
+		origin_enemy_hitRate = enemy.hitRate;
+		origin_enemy_dodge = enemy.dodge;
+		origin_enemy_critical = enemy.critical;
+		origin_enemy_block = enemy.blocking;
+		origin_enemy_speed = enemy.speed;
+
+		enemyHpLabelDisplayNumber = (int)enemy.hp;
+		currentEnemyHPDisplayValue = (int)enemy.hp;
+		enemyHPLabel.text = enemyHpLabelDisplayNumber + "/" + (int)enemy.maxHp;
+		enemyHPBar.fillAmount = 1f;
+
+		ability_enemy_hitRate.setTextContent(enemy.hitRate.ToString());
+		ability_enemy_dodge.setTextContent(enemy.dodge.ToString());
+		ability_enemy_critical.setTextContent(enemy.critical.ToString());
+		ability_enemy_block.setTextContent(enemy.blocking.ToString());
+
+		Texture2D img = (Texture2D)Resources.Load(GlobatData.getMonsterImage(enemy), typeof(Texture2D));
+		monsterImage.mainTexture = img;
+		monsterBreathImage.mainTexture = img;
+		monsterImage.SetDimensions(img.width, img.height);
+		monsterBreathImage.SetDimensions(img.width, img.height);
+		setMonsterShadow(img);
+
+		monsterSkillBtn.SetActive(false);
+
+		hit_snd_enemy = audio_manager.RuneSoundList.hit_bite;
+		hit_miss_snd_enemy = audio_manager.SoundList.no_sound;
+		monsterDeatSound = enemy.rank == Monster.MonsterRank.MON_RANK_NORMAL ? audio_manager.SoundList.effect_combat_monster_dead_small : audio_manager.SoundList.effect_combat_monster_dead_large;
+	}
+
+	private void setPlayerInfo()
+	{
+		player.level = GlobatData.playerLV();
+		player.maxHp = GlobatData.playerHP();
+		player.hp = GlobatData.gv().adventure_HP;
+		player.hitRate = GlobatData.playerHitRate();
+		player.critical = GlobatData.playerCritical();
+		player.dodge = GlobatData.playerDodge();
+		player.blocking = GlobatData.playerBlocking();
+		// The god's colour is the player's crystal type; -1 (no god) gives no element bonus.
+		player.crystalType = (GlobatData.crystalType)GlobatData.getPlayerGod();
+
+		origin_player_hitRate = player.hitRate;
+		origin_player_dodge = player.dodge;
+		origin_player_critical = player.critical;
+		origin_player_block = player.blocking;
+
+		playerDisplayHP = (int)player.hp;
+		playerHpLabelDisplayNumber = (int)player.hp;
+		playerHPLabel.text = playerHpLabelDisplayNumber + "/" + (int)player.maxHp;
+		playerHPBar.fillAmount = player.hp / player.maxHp;
+
+		ability_player_hitRate.setTextContent(player.hitRate.ToString());
+		ability_player_dodge.setTextContent(player.dodge.ToString());
+		ability_player_critical.setTextContent(player.critical.ToString());
+		ability_player_block.setTextContent(player.blocking.ToString());
+
+		player.skill01 = Skill.composePlayerSkill(GlobatData.getPlayerSkill(1));
+		player.skill02 = Skill.composePlayerSkill(GlobatData.getPlayerSkill(2));
+		player.skill03 = Skill.composePlayerSkill(GlobatData.getPlayerSkill(3));
+		player.skill04 = Skill.composePlayerSkill(GlobatData.getPlayerSkill(4));
+		player.skill05 = Skill.composePlayerSkill(GlobatData.getPlayerSkill(5));
+		player.skill06 = Skill.composePlayerSkill(GlobatData.getPlayerSkill(6));
+
+		// One button per slot; an empty slot hides its button.
+		Skill[] skills = getPlayerAllSkill();
+		for(int i = 0; i < skillButtons.Length; i++)
+		{
+			pressSkillBtn btn = skillButtons[i].GetComponent<pressSkillBtn>();
+			btn.playerSkill = skills[i];
+			if(skills[i] == null){
+				skillButtons[i].SetActive(false);
+				continue;
+			}
+			btn.normalImage = (Texture2D)Resources.Load(GlobatData.getRuneImage(skills[i].r1), typeof(Texture2D));
+			btn.pressedImage = (Texture2D)Resources.Load(GlobatData.getRunePressedImage(skills[i].r1), typeof(Texture2D));
+			skillButtons[i].transform.FindChild("btnTexture").GetComponent<UITexture>().mainTexture = btn.normalImage;
+			skillButtons[i].transform.FindChild("Label_SkillName").GetComponent<UILabel>().text = Rune.getBaseRune(skills[i].r1).name;
+		}
+
+		hit_snd_player = audio_manager.RuneSoundList.hit_dagger;
+		hit_miss_snd_player = audio_manager.SoundList.combat_dodge;
+		displaySkillBtn();
+	}
+
+	/// <summary>
+	/// Still buffers last the whole fight: the monster's own trait, and the one the player carries
+	/// from the adventure.
+	/// </summary>
+	private void addStillBuffer()
+	{
+		if(enemy.stillBuffer != Rune.RuneGameList.RUNE_GEM_NONE)
+		{
+			addBuffer(Buffer.setStillBufferParameter(enemy.stillBuffer, enemy.stillBufferLv), enemy);
+		}
+		if(GlobatData.gv().adventureStillBuffer != Rune.RuneGameList.RUNE_GEM_NONE)
+		{
+			addBuffer(Buffer.setStillBufferParameter(GlobatData.gv().adventureStillBuffer, 1), player);
+		}
+	}
+	#endregion
+
+	#region Skill Button & QTE
+	public void enableSkillButton()
+	{
+		foreach(GameObject g in skillButtons)
+			g.GetComponent<UIButton>().isEnabled = true;
+	}
+
+	public void disableSkillButton()
+	{
+		foreach(GameObject g in skillButtons)
+			g.GetComponent<UIButton>().isEnabled = false;
+	}
+
+	/// <summary>
+	/// Back to the skill buttons: the symbols and QTE buttons are cleared.
+	/// </summary>
+	private void displaySkillBtn()
+	{
+		disableQteButton();
+		symbolPanel.PlayReverse();
+		enableSkillButton();
+	}
+
+	private void disableQteButton()
+	{
+		symbolString = string.Empty;
+		refreshQteSymbols();
+		foreach(GameObject g in qteButtons)
+			g.SetActive(false);
+	}
+
+	/// <summary>
+	/// One symbol sprite per remaining digit, as far as there are symbol sprites.
+	/// </summary>
+	void refreshQteSymbols()
+	{
+		for(int i = 0; i < symbols.Count; i++)
+		{
+			bool show = i < symbolString.Length;
+			symbols[i].SetActive(show);
+			if(show)
+				symbols[i].GetComponent<UISprite>().spriteName = "symbol0" + symbolString[i];
+		}
+	}
+
+	public void displayQteSymbols(string digits)
+	{
+		symbolString = digits;
+		refreshQteSymbols();
+		symbolPanel.PlayForward();
+		disableSkillButton();
+		foreach(GameObject g in qteButtons)
+			g.SetActive(true);
+	}
+
+	/// <summary>
+	/// The player pressed QTE button btnNum. The right colour consumes the first symbol and the
+	/// last one resolves the skill; a wrong colour fails the skill, which still goes on cooldown.
+	/// </summary>
+	public void descreaseQteSymbols(int btnNum)
+	{
+		if(gameIsPause() || symbolString == null || symbolString.Length == 0)
+			return;
+
+		bool isCorrect = (symbolString[0] - '0') == btnNum;
+
+		// Mining: every right press counts toward the loot, a wrong one is only a miss.
+		if(GlobatData.gv().isMineCombat)
+		{
+			if(!isCorrect){
+				audio_manager.playUISoundClip(audio_manager.SoundList.rune_symbol_btn_incorrect);
+				return;
+			}
+			symbolString = symbolString.Substring(1);
+			refreshQteSymbols();
+			combatScreen_crystalMine mine = gMineObject.GetComponent<combatScreen_crystalMine>();
+			mine.hitCount++;
+			if(mine.hitCount % mine.hitPerLoot == 0){
+				if(GlobatData.gv().checkMineIsShard())
+					additionShard++;
+				else
+					additionCrystal++;
+				audio_manager.playUISoundClip(audio_manager.SoundList.crystal_shard_hit_big);
+			}
+			else
+				audio_manager.playUISoundClip(audio_manager.SoundList.crystal_shard_hit_normal);
+			return;
+		}
+
+		if(combatFinish || qteDisable || checkPlayerDazeFlag() || !duringCombo)
+			return;
+
+		check_QTE_Buffer(player, enemy, currentPlayerSkill, isCorrect);
+
+		if(isCorrect)
+		{
+			audio_manager.playUISoundClip(audio_manager.SoundList.rune_symbol_btn);
+			symbolString = symbolString.Substring(1);
+			refreshQteSymbols();
+			if(symbolString.Length > 0)
+				return;
+			// The critical window is still open when the last symbol lands.
+			criticalHit = currentCriticalCount > 0;
+			if(sendApplySkillMessage(currentPlayerSkill))
+				StartCoroutine(applySkillEffect(currentPlayerSkill, player, enemy));
+		}
+		else
+		{
+			audio_manager.playUISoundClip(audio_manager.SoundList.rune_symbol_btn_incorrect);
+			displayNormalMessage(fillRuneNameInString(Localization.Get("Combat_MessageQTEFail"), currentPlayerSkill.r1));
+			criticalHit = false;
+		}
+
+		currentCriticalCount = 0;
+		criticalIcon.gameObject.SetActive(false);
+		LastSkillIDForSpellPiercing = currentPlayerSkill.r1;
+
+		// The skill goes on cooldown either way; Snatch Weapon lengthens an attack's.
+		currentPlayerSkill.coolDownTotalTemp = currentPlayerSkill.coolDownTotal;
+		Buffer snatch = Buffer.getBuffer(enemy, Rune.RuneGameList.RUNE_MON_BUFFER_AAP_SNATCH_WEAPON);
+		if(snatch != null && Rune.runeIsAttackGroup(currentPlayerSkill.r1))
+			currentPlayerSkill.coolDownTotalTemp += snatch.power;
+		currentPlayerSkill.coolDownCurrent = currentPlayerSkill.coolDownTotalTemp;
+		currentSkillBtn.transform.FindChild("btnTexture").GetComponent<UITexture>().color = Color.gray;
+		currentSkillBtn.GetComponent<pressSkillBtn>().coolDownCount();
+
+		displaySkillBtn();
+		setDuringCombo(false);
+	}
+
+	public void setDuringCombo(bool sw)
+	{
+		duringCombo = sw;
+		returnBtn.SetActive(sw);
+	}
+
+	/// <summary>
+	/// The return button: give up the symbols of the current skill without using it.
+	/// </summary>
+	private void returnBtnClick()
+	{
+		if(!duringCombo)
+			return;
+		audio_manager.playUISoundClip(audio_manager.SoundList.UI_skill_button_cancel);
+		currentCriticalCount = 0;
+		criticalIcon.gameObject.SetActive(false);
+		displaySkillBtn();
+		setDuringCombo(false);
+	}
+	#endregion
+
+	#region Critical
+	public bool criticalHappen(Player p)
+	{
+		if(GlobatData.gv().TEST_FLAG_CRITICAL_TEST)
+			return true;
+		return GlobatData.rndValue(1, 100) <= p.critical;
+	}
+
+	/// <summary>
+	/// Opens the critical window: a skill whose symbols are all pressed before it closes hits
+	/// twice as hard.
+	/// </summary>
+	public void displayCriticalSword()
+	{
+		criticalIcon.gameObject.SetActive(true);
+		criticalEffectSprite.gameObject.SetActive(true);
+		currentCriticalCount = CRITICAL_HIT_COUNT_TIME;
+		totalCriticalCount = CRITICAL_HIT_COUNT_TIME;
+		criticalCountDownIcon.fillAmount = 1;
+		audio_manager.playUISoundClip(audio_manager.SoundList.combat_btn_critical_appear);
+	}
+
+	private void criticalCountDown()
+	{
+		currentCriticalCount = 0;
+		criticalIcon.gameObject.SetActive(false);
+		criticalEffectSprite.gameObject.SetActive(false);
+	}
+	#endregion
+
+	#region Monster Action
+	/// <summary>
+	/// The monster's turn: its AI picks a skill. The basic attack opens the block window; any
+	/// other skill starts its countdown on the monster-skill icon, which the player may interrupt.
+	/// </summary>
+	private void monsterAction()
+	{
+		if(checkEnemyDazeFlag() || monsterSkillAction || isWaitingBlockResult)
+			return;
+
+		Skill skill = Monster.monsterAI(enemy, player);
+		if(skill == null)
+			return;
+
+		currentMonsterSkill = skill;
+
+		if(skill == enemy.skill01 && Rune.runeIsAttackGroup(skill.r1))
+		{
+			isWaitingBlockResult = true;
+			pauseMonsterActionbyBlock = true;
+			playerBlockSuccess = false;
+
+			GameObject blockPanel = NGUITools.AddChild(gRoot, (GameObject)Resources.Load("Screen_Combat/Panel_BlockBtn"));
+			pressBlockBtn blockBtn = blockPanel.transform.FindChild("Btn_Block").GetComponent<pressBlockBtn>();
+			blockBtn.parentSprite = blockPanel;
+			blockBtn.disappearDelay = BLOCK_ATTACK_COUNT_TIME;
+			audio_manager.playUISoundClip(audio_manager.SoundList.combat_btn_block_appear);
+
+			gameGuide_FirstAttack();
+			return;
+		}
+
+		// A skill with a countdown: the icon fills and applyMonsterSkill runs when it is full.
+		monsterSkillAction = true;
+		monsterSkillAlreadyApply = false;
+		monsterScheduleSkillFlag = true;
+		monsterSkillTotalCost = Rune.getEnhancedRune(skill.r1, skill.r1Lv).cost;
+		monsterSkillCurrentCost = 0;
+		skill.coolDownCurrent = skill.coolDownTotal;
+
+		monsterSkillBtn.transform.FindChild("btnTexture").GetComponent<UITexture>().mainTexture = (Texture2D)Resources.Load(GlobatData.getRuneImage(skill.r1), typeof(Texture2D));
+		pressMonsterSkillBtn skillBtn = monsterSkillBtn.GetComponent<pressMonsterSkillBtn>();
+		skillBtn.skillID = skill.r1;
+		skillBtn.skillCountdown(monsterSkillTotalCost);
+		displayFloatingMessage(fillRuneNameInString(Localization.Get("Combat_MessageMonsterSkill"), skill.r1));
+	}
+
+	/// <summary>
+	/// Each monster turn spent on a skill countdown counts one point of its cost.
+	/// </summary>
+	private void skillCount()
+	{
+		if(monsterSkillAction && monsterSkillCurrentCost < monsterSkillTotalCost)
+			monsterSkillCurrentCost++;
+		monsterNextAction = !monsterSkillAction && !isWaitingBlockResult;
+	}
+
+	/// <summary>
+	/// Every 0.5 s the monster's used skills cool down; -1 marks a skill ready again.
+	/// </summary>
+	private void skillCooldown()
+	{
+		Skill[] skills = { enemy.skill01, enemy.skill02, enemy.skill03, enemy.skill04, enemy.skill05, enemy.skill06 };
+		foreach(Skill s in skills)
+		{
+			if(s == null || s.coolDownCurrent == -1f)
+				continue;
+			s.coolDownCurrent -= SKILL_COUNT_DOWN_INTERVAL;
+			if(s.coolDownCurrent <= 0)
+				s.coolDownCurrent = -1f;
+		}
+	}
+
+	/// <summary>
+	/// The monster-skill countdown ended: the skill applies unless it was interrupted.
+	/// </summary>
+	public void applyMonsterSkill()
+	{
+		bool apply = !monsterSkillAlreadyApply && !combatFinish;
+		monsterSkillAlreadyApply = true;
+		monsterScheduleSkillFlag = false;
+		clearSkillIcon();
+		if(apply)
+			StartCoroutine(applySkillEffect(currentMonsterSkill, enemy, player));
+	}
+
+	private void clearSkillIcon()
+	{
+		monsterSkillAction = false;
+		monsterSkillBtn.transform.FindChild("btnTexture").GetComponent<UITexture>().mainTexture = null;
+	}
+
+	public void setPlayerBlockSuccess()
+	{
+		playerBlockSuccess = true;
+		audio_manager.playUISoundClip(audio_manager.SoundList.combat_btn_block);
+		// The guide's pause for the first attack ends with the block.
+		if(GlobatData.gv().isGuideCombat && pauseFlag_pauseBtn)
+			pauseByPauseBtn(false);
+	}
+
+	/// <summary>
+	/// The block window closed: the waiting attack lands, blocked or not.
+	/// </summary>
+	public void blockCountDown()
+	{
+		if(!isWaitingBlockResult)
+			return;
+		isWaitingBlockResult = false;
+		pauseMonsterActionbyBlock = false;
+		if(combatFinish)
+			return;
+		sendBlockResultMessage(playerBlockSuccess);
+		currentMonsterSkill.coolDownCurrent = currentMonsterSkill.coolDownTotal;
+		StartCoroutine(applySkillEffect(currentMonsterSkill, enemy, player));
+	}
+	#endregion
+
+	#region Duration Buffer
+	/// <summary>
+	/// Once a second: every buffer ages a second, and a DUR buffer acts each timeInterval seconds,
+	/// hurting its owner by its power when it is a debuffer and healing when it is a buffer.
+	/// </summary>
+	private void check_DUR_Buffer()
+	{
+		if(gameIsPause() || combatFinish)
+			return;
+
+		Player[] owners = { player, enemy };
+		foreach(Player owner in owners)
+		{
+			foreach(Buffer b in owner.debuf.ToArray())
+			{
+				b.ExistTime++;
+				if(b.ID.ToString().Contains("_DUR_") && b.timeInterval > 0 && b.ExistTime % b.timeInterval == 0)
+				{
+					damageTarget(false, owner, (uint)b.power, null, b);
+					spotBufIcon(b, owner);
+				}
+			}
+			foreach(Buffer b in owner.buf.ToArray())
+			{
+				b.ExistTime++;
+				if(b.ID.ToString().Contains("_DUR_") && b.timeInterval > 0 && b.ExistTime % b.timeInterval == 0)
+				{
+					healTarget(owner, (uint)b.power, b);
+					spotBufIcon(b, owner);
+				}
+			}
+		}
+	}
+	#endregion
+
+	#region Combat End
+	/// <summary>
+	/// The monster is dead: the loot and EXP are saved, the monster is collected, a mission
+	/// target completes the mission, and the scene moves on.
+	/// </summary>
+	void combatVictory()
+	{
+		combatFinish = true;
+		stopAllItemForExitCombat(false);
+		audio_manager.playUISoundClip(monsterDeatSound);
+		particleMonsterDead.Play();
+		monsterContainer.SetActive(false);
+		combatVictoryText.SetActive(true);
+
+		GlobatData.giveMonsterCollect(enemy.ID);
+		GlobatData.addMonsterKillNumber(enemy.ID);
+
+		if(gMissionCompleteFlag)
+		{
+			GlobatData.changeGlobalMissionProgress(Mission.MissionProgress.MP_COMPLETE);
+			missionCompleteLabel.SetActive(true);
+			audio_manager.playUISoundClip(audio_manager.SoundList.effect_combat_mission_complete);
+		}
+
+		// EXP: the monster's own, or the default of its level; every full level-up amount raises
+		// the level (up to MAX_PLAYER_LEVEL).
+		int exp = enemy.exp > 0 ? (int)enemy.exp : (int)Monster.getDefaultEXPByMonsterLV((int)enemy.level);
+		exp += GlobatData.gv().gBounsEXP;
+		GlobatData.gv().combatLootEXP += (uint)exp;
+		GlobatData.addPlayerEXP(exp);
+		while(GlobatData.playerLV() < GlobatData.MAX_PLAYER_LEVEL && GlobatData.playerEXP() >= Player.getLevelUpExp(GlobatData.playerLV()))
+		{
+			GlobatData.setPlayerEXP(GlobatData.playerEXP() - Player.getLevelUpExp(GlobatData.playerLV()));
+			GlobatData.addPlayerLV(1);
+		}
+
+		// Loot of an adventure fight is carried in the run and banked when the run ends; any other
+		// fight saves it at once.
+		GlobatData.crystalType cType = enemy.crystalType;
+		bool inAdventure = !GlobatData.gv().isGuideCombat && !GlobatData.gv().isArenaFight && !GlobatData.gv().isLuckyChestFight && !GlobatData.gv().isTestCombat;
+		if(inAdventure)
+		{
+			GlobatData.gv().adventure_Gold += enemy.gold;
+			GlobatData.gv().adventure_Shard += enemy.shard;
+			switch(cType)
+			{
+			case GlobatData.crystalType.CRYSTAL_RED: GlobatData.gv().adventure_Crystal_Red += enemy.crystal; break;
+			case GlobatData.crystalType.CRYSTAL_GREEN: GlobatData.gv().adventure_Crystal_Green += enemy.crystal; break;
+			case GlobatData.crystalType.CRYSTAL_PURPLE: GlobatData.gv().adventure_Crystal_Purple += enemy.crystal; break;
+			case GlobatData.crystalType.CRYSTAL_WHITE: GlobatData.gv().adventure_Crystal_White += enemy.crystal; break;
+			case GlobatData.crystalType.CRYSTAL_YELLOW: GlobatData.gv().adventure_Crystal_Yellow += enemy.crystal; break;
+			case GlobatData.crystalType.CRYSTAL_BLUE: GlobatData.gv().adventure_Crystal_Blue += enemy.crystal; break;
+			}
+			GlobatData.gv().combatLootGold = GlobatData.gv().adventure_Gold;
+			GlobatData.gv().combatLootShard = GlobatData.gv().adventure_Shard;
+			GlobatData.gv().combatLoot_Crystal_Red = GlobatData.gv().adventure_Crystal_Red;
+			GlobatData.gv().combatLoot_Crystal_Green = GlobatData.gv().adventure_Crystal_Green;
+			GlobatData.gv().combatLoot_Crystal_Purple = GlobatData.gv().adventure_Crystal_Purple;
+			GlobatData.gv().combatLoot_Crystal_White = GlobatData.gv().adventure_Crystal_White;
+			GlobatData.gv().combatLoot_Crystal_Yellow = GlobatData.gv().adventure_Crystal_Yellow;
+			GlobatData.gv().combatLoot_Crystal_Blue = GlobatData.gv().adventure_Crystal_Blue;
+		}
+		else
+		{
+			GlobatData.addGold((int)enemy.gold);
+			GlobatData.addShard((int)enemy.shard);
+			if(enemy.crystal > 0)
+				GlobatData.addCrystal(cType, (int)enemy.crystal);
+		}
+
+		// The loot table: gold, shard and crystal icons in a row, as the mine shows its loot.
+		List<combatScreen_lootLabel> loots = new List<combatScreen_lootLabel>();
+		if(enemy.gold > 0){ lootGold.setLootLabel((int)enemy.gold, 1.5f); loots.Add(lootGold); }
+		if(enemy.shard > 0){ lootShard.setLootLabel((int)enemy.shard, 1.75f); loots.Add(lootShard); }
+		if(enemy.crystal > 0){
+			int[] crystalIdx = { 1, 2, 6, 5, 4, 3 };	// crystalType order red, green, blue, yellow, white, purple
+			lootCrystal.setCrystalSprite(crystalIdx[(int)cType]);
+			lootCrystal.setLootLabel((int)enemy.crystal, 2.0f);
+			loots.Add(lootCrystal);
+		}
+		for(int i = 0; i < loots.Count; i++)
+			loots[i].transform.localPosition = new Vector3((i - (loots.Count - 1) / 2.0f) * 180, 0, 0);
+		lootTable.SetActive(true);
+		Invoke("playLootSound", 1.5f);
+
+		GlobatData.gv().adventure_HP = player.hp;
+		GlobatData.gv().lastEnemy = enemy;
+		GlobatData.gv().lastCombatIsBoss = GlobatData.gv().isBossFight;
+		GlobatData.gv().lastEmenyHP = 0;
+
+		exitCombat(false);
+	}
+
+	/// <summary>
+	/// The player fell: the lose screen shows and the run is lost.
+	/// </summary>
+	void combatLose()
+	{
+		combatFinish = true;
+		stopAllItemForExitCombat(false);
+		combatLosePlane.SetActive(true);
+		loseTexture.PlayForward();
+		audio_manager.stopBGM();
+		audio_manager.playUISoundClip(audio_manager.SoundList.combatLose_music);
+		GlobatData.gv().adventure_HP = 0;
+		GlobatData.gv().lastEnemy = enemy;
+		GlobatData.gv().lastEmenyHP = enemy.hp;
+		exitCombat(false);
+	}
+
+	/// <summary>
+	/// Leaves the fight. isEscape: the player got away (Dig) and goes on with the run. Otherwise
+	/// the result decides: the guide goes back to its scene, the arena to the arena, a lucky chest
+	/// to the bar, a test fight to the settings; a won adventure fight goes on with the run, or to
+	/// the result screen after a boss; a lost adventure ends the run at the stage select.
+	/// </summary>
+	private void exitCombat(bool isEscape)
+	{
+		if(isEscape)
+		{
+			stopAllItemForExitCombat(true);
+			GlobatData.gv().adventure_HP = player.hp;
+		}
+		combatFinish = true;
+		bool isWin = !isEscape && enemy.hp <= 0;
+		GlobatData.sceneList next = GlobatData.sceneList.scene_Adventure;
+
+		if(GlobatData.gv().isGuideCombat)
+		{
+			next = GlobatData.sceneList.scene_gameGuide;
+			if(isWin)
+				GlobatData.SetGameGuide01Bit(GlobatData.GameGuideList.GAME_GUIDE_FIRST_PLAY);
+			GlobatData.gv().isGuideCombat = false;
+		}
+		else if(GlobatData.gv().isArenaFight)
+			next = GlobatData.sceneList.scene_SubScene_Arena;
+		else if(GlobatData.gv().isLuckyChestFight)
+			next = GlobatData.sceneList.scene_SubScene_Bar;
+		else if(GlobatData.gv().isTestCombat)
+			next = GlobatData.sceneList.scene_Setting;
+		else if(isWin && GlobatData.gv().isBossFight)
+			next = GlobatData.sceneList.scene_CombatResult;
+		else if(!isWin && !isEscape)
+		{
+			next = GlobatData.sceneList.scene_StageSelect;
+			GlobatData.clearAdventureProgress();
+		}
+
+		GlobatData.setLevelTranslation(isEscape ? 1f : 3f, 1f, 1f, GlobatData.getSceneName(next));
+	}
+
+	/// <summary>
+	/// Stops every button, timer and hazard of the fight. isEscape also hides the monster.
+	/// </summary>
+	private void stopAllItemForExitCombat(bool isEscape)
+	{
+		CancelInvoke("check_DUR_Buffer");
+		disableSkillButton();
+		disableQteButton();
+		symbolPanel.PlayReverse();
+		setDuringCombo(false);
+		criticalCountDown();
+		isWaitingBlockResult = false;
+		monsterSkillAction = false;
+		monsterSkillBtn.SetActive(false);
+		pauseBtn.isEnabled = false;
+
+		removeGhoulFood();
+		removeDevilFetus();
+		removeFlare();
+		removeSand();
+		removeMagicBomb();
+		removeBloodHowlEffect();
+
+		if(isEscape)
+			monsterContainer.SetActive(false);
+	}
+	#endregion
+
 }

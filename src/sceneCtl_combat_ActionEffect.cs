@@ -894,4 +894,67 @@ public partial class sceneCtl_combat : MonoBehaviour
 		}
 		return false;
 	}
+
+	/// <summary>
+	/// A message from the monster's side, gone after 3 s.
+	/// </summary>
+	private void displayFloatingMessage ( string message )
+	{
+		GameObject rootObj = GameObject.Find("UI Root");
+		if(rootObj == null)
+		{
+			Debug.LogError("displayFloatingMessage: Can't find root object");
+			return;
+		}
+		Debug.Log ("displayFloatingMessage");
+		string resObj = "Prefabs/Panel_CombatFloatingMessage";  
+		GameObject obj = (GameObject)Resources.Load(resObj);  
+		GameObject nguiGameObject = NGUITools.AddChild(rootObj, obj);
+		combatFloatingMessage component = nguiGameObject.GetComponent<combatFloatingMessage>();
+		component.setDisplayString(message);
+	}
+
+	IEnumerator displayFloatingMessageDelay(string message, float addDelay)
+	{
+		yield return new WaitForSeconds (addDelay);
+		displayFloatingMessage (message);
+	}
+
+	string fillRuneNameInString(string message, Rune.RuneGameList runeID)
+	{
+		return message.Replace("{runename}", Rune.getBaseRune(runeID).name);
+	}
+
+	/// <summary>
+	/// Tells the player how much a buffer changed the skill's power; nothing when unchanged.
+	/// </summary>
+	void displaySkillAdjustMessage(int power, int probability, int time)
+	{
+		if(power == 0 && probability == 0 && time == 0)
+			return;
+		string message = Localization.Get("Combat_MessageSkillAdjust");
+		message = message.Replace("{power}", power.ToString());
+		displayNormalMessage(message);
+	}
+
+	void ShakeSmall()
+	{
+		shake_intensity = 0.02f;
+		shake_decay = 0.002f;
+	}
+
+	void ShakeThin()
+	{
+		shake_intensity = 0.006f;
+		shake_decay = 0.001f;
+	}
+
+	/// <summary>
+	/// Animation event of the monster's attack: its hit sound.
+	/// </summary>
+	public void playHitSound_Enemy()
+	{
+		audio_manager.playRuneSoundClip(hit_snd_enemy);
+	}
+
 }
