@@ -67,7 +67,7 @@ public static class Program
 				if (l.enabled && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + l.name + ": " + l.text.Replace("\n", " / "));
 			break;
 		case "prefs":
-			foreach (var kv in PlayerPrefs.All()) Console.WriteLine("  " + kv.Key + " = " + kv.Value);
+			foreach (var kv in Engine.Prefs) Console.WriteLine("  " + kv.Key + " = " + kv.Value);
 			break;
 		case "quit":
 			return false;

@@ -12,6 +12,9 @@ public class Chest {
     chestType_Chest02,
     chestType_Chest03,
     chestType_Chest04,
+
+    // The plain chest of a chest panel that is not a lucky chest.
+    CHEST_NORMAL = chestType_Chest01,
   }
 
   public enum treasureType {

@@ -588,6 +588,30 @@ public partial class Monster : Player {
 		}
 	}
 	
+	/// <summary>
+	/// A monster drops the runes it fights with: those of its skills, each once. With showAll
+	/// false (a drop in an adventure) runes already looted in this adventure are left out; the
+	/// monster collection passes true for the full list.
+	/// </summary>
+	public static List<Rune.RuneGameList> getMonsterLoot(MonsterList monID, bool showAll) {
+		Monster mon = getMonsterByID(monID, false);
+		List<Rune.RuneGameList> lootArray = new List<Rune.RuneGameList>();
+		Skill[] skillArray = { mon.skill01, mon.skill02, mon.skill03, mon.skill04, mon.skill05, mon.skill06 };
+		
+		foreach(Skill sk in skillArray) {
+			if(sk == null || sk.r1 == default(Rune.RuneGameList) || lootArray.Contains(sk.r1)) {
+				continue;
+			}
+			if(showAll) {
+				lootArray.Add(sk.r1);
+			}
+			else {
+				addLootObject(lootArray, sk.r1);
+			}
+		}
+		return lootArray;
+	}
+	
 	private static void addLootObject(List<Rune.RuneGameList> lootArray, Rune.RuneGameList runeID) {
 		
 		// Runes already in the adventure's rune list are not added to the loot again.

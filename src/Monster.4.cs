@@ -133,13 +133,23 @@ public partial class Monster : Player
 		MON999_TEST_MON
 	}
 
+	/// <summary>
+	/// The MONSTER_TYPE_ names are read from the monster strings. The values fall from BEAST to
+	/// DEMON because GlobatData sorts a monster into its collection list by testing >= BEAST,
+	/// then >= MAGIC_CREATURE and so on; BEAST..DEMON name those five buckets.
+	/// </summary>
 	public enum MonsterType
 	{
-		MONSTER_TYPE_BEAST,
-		MONSTER_TYPE_MAGIC_CREATURE,
-		MONSTER_TYPE_UNDEAD,
-		MONSTER_TYPE_HUMANOID,
-		MONSTER_TYPE_DEMON
+		MONSTER_TYPE_BEAST = 4,
+		MONSTER_TYPE_MAGIC_CREATURE = 3,
+		MONSTER_TYPE_UNDEAD = 2,
+		MONSTER_TYPE_HUMANOID = 1,
+		MONSTER_TYPE_DEMON = 0,
+		BEAST = MONSTER_TYPE_BEAST,
+		MAGIC_CREATURE = MONSTER_TYPE_MAGIC_CREATURE,
+		UNDEAD = MONSTER_TYPE_UNDEAD,
+		HUMANOID = MONSTER_TYPE_HUMANOID,
+		DEMON = MONSTER_TYPE_DEMON
 	}
 
 	public enum MonsterRank

@@ -1,5 +1,506 @@
+using System.Globalization;
+using UnityEngine;
+
 public partial class Rune
 {
+	/// <summary>
+	/// The values are saved (rune DB arrays, skill slots) and set in the inspector, so a new rune
+	/// is appended to its block, never inserted. GlobatData.getRuneDBKey picks the save DB by the
+	/// block boundaries RUNE_ATTACK_DMG_0, RUNE_RECOVERY_DIS_AD_MINOR,
+	/// RUNE_BUFFER_DUR_SK_AIMING_EYES, RUNE_DEBUFFER_DUR_CORRUPTION and RUNE_NN_MONSTER_GET.
+	/// </summary>
+	public enum RuneGameList
+	{
+		// 0 means no rune: an empty skill slot, an unset still buffer or tab.
+		RUNE_ATTACK_DMG_0 = 0,
+		RUNE_GROUP_0_NULL = RUNE_ATTACK_DMG_0,
+		NONE = RUNE_ATTACK_DMG_0,
+		EMPTY = RUNE_ATTACK_DMG_0,
+		RUNE_NULL = RUNE_ATTACK_DMG_0,
+		RUNE_GEM_NONE = RUNE_ATTACK_DMG_0,
+
+		// Attack save DB: RUNE_ATTACK_DMG_0 up to RUNE_RECOVERY_DIS_AD_MINOR.
+		RUNE_GROUP_1_ATTACK = 1,
+		RUNE_GROUP_1_BE_ATTACKED,
+		RUNE_ATTACK_DMG_WP_FIST,
+		RUNE_ATTACK_DMG_WP_DAGGER,
+		RUNE_ATTACK_DMG_WP_KNIFE,
+		RUNE_ATTACK_DMG_WP_SHORT_SWORD,
+		RUNE_ATTACK_DMG_WP_RAPIER,
+		RUNE_ATTACK_DMG_WP_LONG_SWORD,
+		RUNE_ATTACK_DMG_WP_IRON_SWORD,
+		RUNE_ATTACK_DMG_WP_BOARD_SWORD,
+		RUNE_ATTACK_DMG_WP_SCIMITAR,
+		RUNE_ATTACK_DMG_WP_BASTARD_SWORD,
+		RUNE_ATTACK_DMG_WP_STEEL_SWORD,
+		RUNE_ATTACK_DMG_WP_RUNE_SWORD,
+		RUNE_ATTACK_DMG_MG_MGARROW,
+		RUNE_ATTACK_DMG_MG_FIRE_SPEAR,
+		RUNE_ATTACK_DMG_MG_FLAMING_ARROW,
+		RUNE_ATTACK_DMG_MG_ICE_LANCE,
+		RUNE_ATTACK_DMG_MG_FROST_BOLT,
+		RUNE_ATTACK_DMG_MG_LIGHT_SPEAR,
+		RUNE_ATTACK_DMG_MG_ENERGY_ARROW,
+		RUNE_ATTACK_DMG_MG_ROCK_BLADE,
+		RUNE_ATTACK_DMG_MG_WATER_BLADE,
+		RUNE_ATTACK_DMG_MG_HOLY_BOLT,
+		RUNE_ATTACK_DMG_MG_ENERGY_ORB,
+		RUNE_ATTACK_DMG_WP_SLASH,
+		RUNE_ATTACK_DMG_WP_POWER_ATTACK,
+		RUNE_ATTACK_EFT_SK_BLESS_BLADE,
+		RUNE_ATTACK_EFT_SK_AIM_ATTACK,
+		RUNE_ATTACK_EFT_SK_SHIELD_BREAK,
+		RUNE_ATTACK_EFT_SK_INTERRUPT,
+		RUNE_ATTACK_DMG_FIREBALL,
+		RUNE_ATTACK_DMG_SMASH_FIST,
+		RUNE_ATTACK_DMG_DUEL_BLADE,
+		RUNE_ATTACK_DMG_YIN_YANG,
+		RUNE_ATTACK_DMG_BLITZ,
+		RUNE_ATTACK_DMG_SPELL_PIERCING,
+		RUNE_ATTACK_DMG_UNDEAD_SLASH,
+		RUNE_ATTACK_DMG_VAMPIRE_SWORD,
+		RUNE_ATTACK_DMG_BLOOD_BOLT,
+		RUNE_ATTACK_DMG_CLASH,
+		RUNE_ATTACK_EFT_REVENGE_BLADE,
+		RUNE_ATTACK_DMG_GOBLIN_ROCKET,
+		RUNE_ATTACK_OTH_POLYMORPH,
+		RUNE_ATTACK_DMG_VOID_BLAST,
+		RUNE_ATTACK_DMG_WP_POISON_DAGGER,
+		RUNE_ATTACK_EFT_SK_BASH,
+		RUNE_MON_ATTACK_DMG_BITE,
+		RUNE_MON_ATTACK_DMG_DASH,
+		RUNE_MON_ATTACK_DMG_GHOST_TOUCH,
+		RUNE_MON_ATTACK_PLAGUE_BITE,
+		RUNE_MON_ATTACK_DMG_PICKAXE,
+		RUNE_MON_ATTACK_DMG_MACE,
+		RUNE_MON_ATTACK_DMG_RUDE_ATTACK,
+		RUNE_MON_ATTACK_DMG_THUMP,
+		RUNE_MON_ATTACK_EFT_AGING_TOUCH,
+		RUNE_MON_ATTACK_EFT_BACKSTAB,
+		RUNE_MON_ATTACK_EFT_AMBUSH,
+		RUNE_MON_ATTACK_EFT_REND,
+		RUNE_MON_ATTACK_EFT_GOLDEN_DART,
+		RUNE_MON_ATTACK_EFT_ROAR,
+		RUNE_MON_ATTACK_EFT_SUMMON_GUARD,
+		RUNE_MON_ATTACK_DMG_SPEAR,
+		RUNE_MON_ATTACK_EFT_ACID_SPIT,
+		RUNE_MON_ATTACK_EFT_THROWING_SPEAR,
+		RUNE_MON_ATTACK_DMG_FRENZY_SWOOP,
+		RUNE_MON_ATTACK_EFT_HAUNT,
+		RUNE_MON_ATTACK_DMG_COMBAT_MASTER,
+		RUNE_MON_ATTACK_EFT_NAMELESS_ANTIQUITIES,
+		RUNE_MON_ATTACK_EFT_ASSIMILATION,
+		RUNE_MON_ATTACK_DMG_ICE_SPEAR,
+		RUNE_MON_ATTACK_DMG_BITTER_COLD,
+		RUNE_MON_ATTACK_EFT_POSSESSED,
+		RUNE_MON_ATTACK_EFT_FORGOTTEN_TOUCH,
+		RUNE_MON_ATTACK_EFT_ACCURATE_EXAMINE,
+		RUNE_MON_ATTACK_EFT_AGILITY_EXAMINE,
+		RUNE_MON_ATTACK_EFT_COMBAT_EXAMINE,
+		RUNE_MON_ATTACK_EFT_DEFENSE_EXAMINE,
+		RUNE_MON_ATTACK_EFT_FIRE_BREATH,
+		RUNE_MON_ATTACK_EFT_ACID_BREATH,
+		RUNE_MON_ATTACK_EFT_HYDRA_BITE,
+		RUNE_MON_ATTACK_EFT_FRIGHTEN,
+		RUNE_ATTACK_DMG_WP_BATTLE_AXE,
+		RUNE_ATTACK_DMG_WP_WHIRLWIND,
+		RUNE_MON_ATTACK_DMG_DEATH_RAY,
+		RUNE_MON_ATTACK_DMG_BLOODY,
+		RUNE_MON_ATTACK_DMG_BLOODY_ATTACK,
+		RUNE_MON_ATTACK_DMG_IRON_FIST,
+		RUNE_MON_ATTACK_DMG_RUSH,
+		RUNE_MON_ATTACK_OTH_SUMMON_DEMON,
+		RUNE_MON_ATTACK_DMG_STAMP,
+		RUNE_MON_ATTACK_DMG_CURSED_BLADE,
+		RUNE_MON_ATTACK_EFT_DECAPITATE,
+		RUNE_MON_ATTACK_DMG_BLOODY_SLASH,
+		RUNE_MON_ATTACK_DMG_KICK_154,
+		RUNE_MON_ATTACK_DMG_RIGHTFLANK_ATTACK,
+		RUNE_MON_ATTACK_DMG_LEFTFLANK_ATTACK,
+		RUNE_MON_ATTACK_DMG_POISON_BOLT,
+		RUNE_MON_ATTACK_DMG_CHARGE,
+		RUNE_MON_ATTACK_OTH_IMITATE,
+		RUNE_MON_ATTACK_DMG_VENOM_BITE,
+		RUNE_MON_ATTACK_DMG_ELEMENT_BOLT,
+		RUNE_MON_ATTACK_EFT_FORCE_OF_NATURE,
+		RUNE_MON_ATTACK_EFT_SOUL_TEARING,
+		RUNE_MON_ATTACK_OTH_BRAINWASHING,
+		RUNE_MON_ATTACK_OTH_MEGA_POISON,
+		RUNE_MON_ATTACK_DMG_CLAW,
+		RUNE_MON_ATTACK_DMG_FEATHER_ARROW,
+		RUNE_MON_ATTACK_DMG_WAIL_OF_BANSHEE,
+		RUNE_MON_ATTACK_DMG_GREAT_AXE,
+		RUNE_MON_ATTACK_DMG_ROCKFALL,
+		RUNE_MON_ATTACK_EFT_HOLD_PERSON,
+		RUNE_MON_ATTACK_DMG_EARTHQUAKE,
+		RUNE_MON_ATTACK_DMG_DISEASES_CLAW,
+		RUNE_MON_ATTACK_DMG_SUBDUCTION,
+		RUNE_MON_ATTACK_DMG_POISON_STING,
+		RUNE_MON_ATTACK_DMG_CHAOS_STRIKE,
+		RUNE_MON_ATTACK_DMG_ROCK_THROWING,
+		RUNE_MON_ATTACK_DMG_FIRE_BOLT,
+		RUNE_MON_ATTACK_DMG_DRAGON_BREATH,
+		RUNE_MON_ATTACK_OTH_TAIL_SWEEP,
+		RUNE_MON_ATTACK_DMG_ARCANE,
+		RUNE_MON_ATTACK_DMG_BLADE_CLAW,
+		RUNE_MON_ATTACK_DMG_HURRICANE,
+		RUNE_MON_ATTACK_EFT_INTIMIDATE,
+		RUNE_MON_ATTACK_DMG_VAMPIRE_AXE,
+		RUNE_MON_ATTACK_DMG_VAMPIRE_BAT_BITE,
+		RUNE_MON_ATTACK_DMG_THUNDER_CLAP,
+		RUNE_MON_ATTACK_EFT_SKULLSPLITTER,
+		RUNE_MON_ATTACK_DMG_CLEAVE,
+		RUNE_MON_ATTACK_EFT_CANNIBALIZE,
+		RUNE_MON_ATTACK_OTH_DEVIL_FETUS,
+		RUNE_MON_ATTACK_DMG_DIRE_BITE,
+		RUNE_MON_ATTACK_OTH_ESCAPE,
+		RUNE_MON_ATTACK_OTH_NEGATIVE_RAY,
+		RUNE_MON_ATTACK_OTH_ENHANCE_RAY,
+		RUNE_MON_ATTACK_OTH_OUSIDER_TRANSFER,
+		RUNE_MON_ATTACK_OTH_GREED,
+
+		// Heal and recovery share the recovery save DB, as they share one shop list.
+		RUNE_RECOVERY_DIS_AD_MINOR = 139,
+		RUNE_GROUP_2_HEAL,
+		RUNE_HEAL_HEL_HERB,
+		RUNE_HEAL_HEL_HEAL_WOUNDS,
+		RUNE_HEAL_HEL_HEAL_POTION,
+		RUNE_HEAL_HEL_MANDRAKE_ROOT,
+		RUNE_HEAL_HEL_FOUNTAIN_OF_LIFE,
+		RUNE_HEAL_HEL_DRAGON_BLOOD,
+		RUNE_HEAL_HEL_MEDITATION,
+		RUNE_MON_HEAL_DMG_VAMPIRE,
+		RUNE_MON_HEAL_HEL_HEAL_MASTER,
+		RUNE_GROUP_3_RECOVERY,
+		RUNE_RECOVERY_DIS_RESTORE,
+		RUNE_RECOVERY_DIS_DISPEL,
+		RUNE_RECOVERY_DIS_IMMOLATION,
+		RUNE_RECOVERY_DIS_ELAPSE,
+		RUNE_RECOVERY_DIS_AD_LESSER,
+		RUNE_RECOVERY_DIS_AD_MEDIUM,
+		RUNE_RECOVERY_DIS_AD_STRONG,
+		RUNE_RECOVERY_DIS_AD_SUPER,
+		RUNE_RECOVERY_DIS_CU_MINOR,
+		RUNE_RECOVERY_DIS_CU_LESSER,
+		RUNE_RECOVERY_DIS_CU_MEDIUM,
+		RUNE_RECOVERY_DIS_CU_STRONG,
+		RUNE_RECOVERY_DIS_CU_SUPER,
+		RUNE_RECOVERY_DIS_CU_PAIN_SUPPRESSION,
+		RUNE_RECOVERY_DIS_MYSTERY_MASTER,
+		RUNE_RECOVERY_DIS_NAMELESS_RELIC,
+		RUNE_RECOVERY_DIS_UNDEAD_HOWL,
+		RUNE_RECOVERY_DIS_PURGE,
+		RUNE_RECOVERY_DIS_DEMON_HOWL,
+		RUNE_RECOVERY_DIS_FEED,
+		RUNE_RECOVERY_DIS_DEVOUR_ENERGY,
+		RUNE_RECOVERY_DIS_CRUSH,
+
+		// Buffer save DB, with the RUNES_ entries that sit outside any region.
+		RUNE_BUFFER_DUR_SK_AIMING_EYES = 173,
+		RUNE_GROUP_4_BUFFER,
+		RUNE_BUFFER_DCN_AM_PADDED,
+		RUNE_BUFFER_DCN_AM_LEATHER_ARMOR,
+		RUNE_BUFFER_DCN_AM_CHAIN_ARMOR,
+		RUNE_BUFFER_DCN_AM_SCALE_MAIL,
+		RUNE_BUFFER_DCN_AM_BREAST_PLATE,
+		RUNE_BUFFER_DCN_AM_PLATE_ARMOR,
+		RUNE_BUFFER_DCN_MAM_MAGICFIELD,
+		RUNE_BUFFER_DCN_MAM_SPELLFIELD,
+		RUNE_BUFFER_DCN_MAM_RUNEFIELD,
+		RUNE_BUFFER_DCN_MAM_MYSTERYFIELD,
+		RUNE_BUFFER_DCN_MAM_HOLYFIELD,
+		RUNE_BUFFER_DCN_MAM_DIVINEFIELD,
+		RUNE_BUFFER_DCN_SK_BLESS,
+		RUNE_BUFFER_DUR_SK_BANDAGE,
+		RUNE_BUFFER_DIR_SK_AIM,
+		RUNE_BUFFER_DIR_GAZE,
+		RUNE_BUFFER_DIR_SK_DEFEND,
+		RUNE_BUFFER_DIR_SK_SHIELD,
+		RUNE_BUFFER_DIR_SK_EVADE,
+		RUNE_BUFFER_DIR_SK_HIDE,
+		RUNE_BUFFER_DIR_SK_CONCENTRATE,
+		RUNE_BUFFER_DIR_ARMS_LORE,
+		RUNE_BUFFER_OTH_FOCUS,
+		RUNE_BUFFER_OTH_CRITICAL_PROFICIENT,
+		RUNE_BUFFER_DCN_ENPOWER_SPELL,
+		RUNE_BUFFER_OTH_GUARDING,
+		RUNE_BUFFER_DCN_EXCITEMENT,
+		RUNE_BUFFER_OTH_ENERGY_SHIELD,
+		RUNE_BUFFER_DAP_REGENERATE,
+		RUNE_BUFFER_DAP_HASTE,
+		RUNE_BUFFER_DIR_BATTLE_CRY,
+		RUNE_BUFFER_DAP_ATTACK_ABSORPTION,
+		RUNE_BUFFER_DAP_MAGIC_ABSORPTION,
+		RUNE_BUFFER_DIVINE_BLESS,
+		RUNE_BUFFER_RUNE_DOMINANCE,
+		RUNE_BUFFER_OTH_SK_MEDITATION,
+		RUNE_MON_BUFFER_DCN_COUNTER_ATTACK,
+		RUNE_MON_BUFFER_DIR_SK_ULTRASONIC,
+		RUNE_MON_BUFFER_DIR_SK_RAGE,
+		RUNE_MON_BUFFER_DCN_WREATHE,
+		RUNE_MON_BUFFER_DCN_FORM_GHOST,
+		RUNE_MON_BUFFER_DCN_MD_VENGEANCE_WILL,
+		RUNE_MON_BUFFER_DCN_MD_VENGEANCE,
+		RUNE_MON_BUFFER_DCN_MD_CRUEL,
+		RUNE_MON_BUFFER_DCN_MD_BRUTAL,
+		RUNE_MON_BUFFER_DIR_SK_DISAPPEAR,
+		RUNE_MON_BUFFER_OTH_TACTIC,
+		RUNE_MON_BUFFER_OTH_DELAYED_PAIN,
+		RUNE_MON_BUFFER_OTH_IMMUNIZE_PAIN,
+		RUNE_MON_BUFFER_DCN_ENERGY_FIELD,
+		RUNE_MON_BUFFER_DCN_SHIELD_FIELD,
+		RUNE_MON_BUFFER_DCN_AUTOTOMY,
+		RUNE_MON_BUFFER_DCN_HARD_SCALE,
+		RUNE_MON_BUFFER_OTH_GREGARIOUS,
+		RUNE_MON_BUFFER_OTH_DODGE_MASTER,
+		RUNE_MON_BUFFER_OTH_BLOCK_MASTER,
+		RUNE_MON_BUFFER_OTH_ENERGY_MASTER,
+		RUNE_MON_BUFFER_OTH_GAMBLER,
+		RUNE_MON_BUFFER_DIR_BONE_SHIELD,
+		RUNE_MON_BUFFER_OTH_SKELETON,
+		RUNE_MON_BUFFER_DIR_SHADOWY,
+		RUNE_MON_BUFFER_DIR_VOID_FORM,
+		RUNE_MON_BUFFER_DCN_FROST_ARMOR,
+		RUNE_MON_BUFFER_DCN_BLOODTHIRSTY,
+		RUNE_MON_BUFFER_DAP_BERSERKER,
+		RUNE_MON_BUFFER_DCN_FANATICISM,
+		RUNE_MON_BUFFER_BLK_POWER_STRENGTH,
+		RUNE_MON_BUFFER_DAP_CONSTRUCT_BODY,
+		RUNE_MON_BUFFER_DIR_BLOOD_SACRIFICE,
+		RUNE_MON_BUFFER_DAP_ENERGY_ABSORPTION,
+		RUNE_MON_BUFFER_DAP_FIRST_AID_DEVICE,
+		RUNE_MON_BUFFER_DIR_MURDEROUS_INSTINCT,
+		RUNE_MON_BUFFER_AAP_COMBO,
+		RUNE_MON_BUFFER_DIR_DUEL,
+		RUNE_MON_BUFFER_DIR_FLAWS_FINDING,
+		RUNE_MON_BUFFER_DAP_SPIKED_SHIELD,
+		RUNE_MON_BUFFER_OTH_SELF_DESTRUCTION,
+		RUNE_MON_BUFFER_DIR_SWIFT,
+		RUNE_MON_BUFFER_DOG_STRIKE_BACK,
+		RUNE_MON_BUFFER_DUR_DIGEST,
+		RUNE_MON_BUFFER_BUF_CENTAUR_AMULET,
+		RUNE_MON_BUFFER_DAP_RETURN,
+		RUNE_MON_BUFFER_DAP_SPIRIT,
+		RUNE_MON_BUFFER_BUF_ANTITOXIC,
+		RUNE_MON_BUFFER_DCN_BARKSKIN,
+		RUNE_MON_BUFFER_DAP_TOUGH,
+		RUNE_MON_BUFFER_DUR_ROOTBOUND,
+		RUNE_MON_BUFFER_DIR_FURIOUS,
+		RUNE_MON_BUFFER_BLK_TREANT_FORCE,
+		RUNE_MON_BUFFER_DAP_POISON_SHELL,
+		RUNE_MON_BUFFER_AAP_RETREAT,
+		RUNE_MON_BUFFER_DAP_GIANT,
+		RUNE_MON_BUFFER_DAP_STONEFORM,
+		RUNE_MON_BUFFER_DIR_FLIGHT,
+		RUNE_MON_BUFFER_BUF_STONE_BODY,
+		RUNE_MON_BUFFER_AAP_SNATCH_WEAPON,
+		RUNE_MON_BUFFER_DUR_BURNING_SKIN,
+		RUNE_MON_BUFFER_DAP_DRAGON_SCALE,
+		RUNE_MON_BUFFER_OTH_EAGLE_EYE,
+		RUNE_MON_BUFFER_OTH_FORESIGHT,
+		RUNE_MON_BUFFER_AAP_LEGENDARY_WARRIOR,
+		RUNE_MON_BUFFER_DCN_BEAST_HEART,
+		RUNE_PLAYER_BUFFER_DIR_GOBLIN_BOMB,
+		RUNE_MON_BUFFER_RUNE_HERESY,
+		RUNE_MON_BUFFER_GLUTTONY,
+		RUNE_MON_BUFFER_RUNE_MIRROR,
+		RUNE_MON_BUFFER_BLOOD_EYE,
+		RUNE_MON_BUFFER_POISON_BLOOD,
+		RUNES_GG_GREEN,
+		RUNES_INCREASE_LV,
+		RUNES_BUFFER_GREEN_HP,
+		RUNES_BUFFER_WHITE_ARMOR,
+		RUNES_BUFFER_RED_ATTACK,
+		RUNES_BUFFER_BLUE_MAGIC,
+		RUNES_BUFFER_YELLOW_RICH,
+		RUNES_BUFFER_PURPLE_CURSE,
+		RUNE_MON_BUFFER_OTH_CRYSTALLIZED,
+		RUNE_MON_BUFFER_MUSHROOM_FOG,
+
+		// Debuffer save DB.
+		RUNE_DEBUFFER_DUR_CORRUPTION = 293,
+		RUNE_GROUP_5_DEBUFFER,
+		RUNE_DEBUFFER_DUR_SPIKE_TRAP,
+		RUNE_DEBUFFER_DCN_WEAK,
+		RUNE_DEBUFFER_DIR_DECEPTION,
+		RUNE_DEBUFFER_DIR_PARRY,
+		RUNE_DEBUFFER_DIR_CONTAIN,
+		RUNE_DEBUFFER_DIR_DEFENSE_BREAK,
+		RUNE_DEBUFFER_OTH_SLOW,
+		RUNE_DEBUFFER_BUF_RETRIBUTION,
+		RUNE_DEBUFFER_BUF_ENERGY_INVERT,
+		RUNE_DEBUFFER_OTH_RECOIL,
+		RUNE_DEBUFFER_DUR_DRAIN_LIFE,
+		RUNE_DEBUFFER_DUR_BLADE_TRAP,
+		RUNE_DEBUFFER_DUR_STATIC_ELECTRIC,
+		RUNE_DEBUFFER_DUR_STATIC_SHOCK,
+		RUNE_DEBUFFER_DUR_INFERNO,
+		RUNE_DEBUFFER_DIR_BLASPHEMY,
+		RUNE_DEBUFFER_DIR_CRIPPLE_RAY,
+		RUNE_DEBUFFER_HELL_CURSE,
+		RUNE_DEBUFFER_OTH_ANCIENT_FORCE,
+		RUNE_MON_DEBUFFER_DUR_MINOR_DISEASE,
+		RUNE_MON_DEBUFFER_DUR_LESSER_DISEASE,
+		RUNE_MON_DEBUFFER_DUR_MEDIUM_DISEASE,
+		RUNE_MON_DEBUFFER_DUR_SERIOUS_DISEASE,
+		RUNE_MON_DEBUFFER_DUR_DEADLY_DISEASE,
+		RUNE_MON_DEBUFFER_DUR_MINOR_POISON,
+		RUNE_MON_DEBUFFER_DUR_LESSER_POISON,
+		RUNE_MON_DEBUFFER_DUR_MEDIUM_POISON,
+		RUNE_MON_DEBUFFER_DUR_SERIOUS_POISON,
+		RUNE_MON_DEBUFFER_DUR_DEADLY_POISON,
+		RUNE_DEBUFFER_OTH_DAZE,
+		RUNE_MON_DEBUFFER_DCN_MD_COWARDLY,
+		RUNE_MON_DEBUFFER_DCN_MD_FLUSTER,
+		RUNE_MON_DEBUFFER_DCN_MD_REPRESSION,
+		RUNE_MON_DEBUFFER_OTH_HOWL,
+		RUNE_MON_DEBUFFER_DUR_DELAYED_PAIN,
+		RUNE_MON_DEBUFFER_DUR_BLEEDING,
+		RUNE_MON_DEBUFFER_DIR_SPRINKLE_SAND,
+		RUNE_MON_DEBUFFER_DIR_FLARE,
+		RUNE_PLAYER_DEBUFFER_DIR_FLARE,
+		RUNE_MON_DEBUFFER_DUR_BURN,
+		RUNE_MON_DEBUFFER_DIR_GOBLIN_BOMB,
+		RUNE_MON_DEBUFFER_OTH_DISTURB,
+		RUNE_MON_DEBUFFER_OTH_ENERGY_FEEDBACK,
+		RUNE_DEBUFFER_DUR_ACID_CORROSION,
+		RUNE_MON_DEBUFFER_DCN_THROWING_SPEAR,
+		RUNE_MON_DEBUFFER_DUR_THORN_CURSE,
+		RUNE_MON_DEBUFFER_OTH_RUNE_CURSE,
+		RUNE_MON_DEBUFFER_OTH_FRENZY_CURSE,
+		RUNE_MON_DEBUFFER_DCN_SHATTER_SCALE,
+		RUNE_MON_DEBUFFER_OTH_NAMELESS_RUNE,
+		RUNE_MON_DEBUFFER_DUR_BITTER_COLD,
+		RUNE_MON_DEBUFFER_DUR_FREEZE,
+		RUNE_MON_DEBUFFER_DUR_SWALLOW,
+		RUNE_MON_DEBUFFER_DUR_INTERFERENCE_RAY,
+		RUNE_MON_DEBUFFER_DIR_FLASHBANG,
+		RUNE_MON_DEBUFFER_OTH_WEAKNESSES_EXPOSED,
+		RUNE_MON_DEBUFFER_DIR_SEARCH_ENEMY,
+		RUNE_MON_DEBUFFER_DUR_LAUNCH,
+		RUNE_MON_DEBUFFER_OTH_MAGIC_BOMB,
+		RUNE_MON_DEBUFFER_DIR_SHRINK_RAY,
+		RUNE_MON_DEBUFFER_DUR_GOBLIN_MINE,
+		RUNE_MON_DEBUFFER_DUR_GOBLIN_STICKY_BOMB,
+		RUNE_MON_DEBUFFER_DIR_OPPRESSION,
+		RUNE_MON_DEBUFFER_DIR_GATES_OF_HELL,
+		RUNE_MON_DEBUFFER_DUR_OVERLOAD,
+		RUNE_DEBUFFER_OTH_INJURIES,
+		RUNE_MON_DEBUFFER_OTH_WEB,
+		RUNE_MON_DEBUFFER_DUR_SUFFOCATION,
+		RUNE_MON_DEBUFFER_DBUF_POISONED,
+		RUNE_MON_DEBUFFER_DUR_DETERIORATION,
+		RUNE_MON_DEBUFFER_DUR_WRAP,
+		RUNE_MON_DEBUFFER_DUR_SWARM,
+		RUNE_MON_DEBUFFER_OTH_THORNS,
+		RUNE_MON_DEBUFFER_DIR_VINE,
+		RUNE_MON_DEBUFFER_DBUF_NEURASTHENIA,
+		RUNE_MON_DEBUFFER_OTH_HALLUCINATION,
+		RUNE_MON_DEBUFFER_DUR_CYCLONE,
+		RUNE_MON_DEBUFFER_DIR_CAPTURE,
+		RUNE_MON_DEBUFFER_END_ARREST,
+		RUNE_MON_DEBUFFER_OTH_CONFUSION,
+		RUNE_MON_DEBUFFER_OTH_PUZZLE,
+		RUNE_MON_DEBUFFER_DAP_TAMED,
+		RUNE_MON_DEBUFFER_DIR_FLINCH,
+		RUNE_MON_DEBUFFER_DAP_SINGLEEYE,
+		RUNE_MON_DEBUFFER_DUR_CATCH,
+		RUNE_MON_DEBUFFER_DCN_RIFT,
+		RUNE_MON_DEBUFFER_DIR_DRAGON_FEAR,
+		RUNE_MON_DEBUFFER_DBUF_BROKEN_BODY,
+		RUNES_DEBUFFER_GREEN_HP,
+		RUNES_DEBUFFER_WHITE_ARMOR,
+		RUNES_DEBUFFER_RED_ATTACK,
+		RUNES_DEBUFFER_BLUE_MAGIC,
+		RUNES_DEBUFFER_YELLOW_RICH,
+		RUNES_DEBUFFER_PURPLE_CURSE,
+
+		// Compose runes stay in the debuffer save DB but form their own group.
+		RUNE_COMPOSE_HUNDRED_FIST = 389,
+		RUNE_COMPOSE_GAMBLER_STRIKE,
+		RUNE_COMPOSE_TIME_JUMP,
+
+		// The unique save DB starts at 0xFFFF, past every other range.
+		RUNE_NN_MONSTER_GET = 0xFFFF
+	}
+
+	public RuneGameList ID;
+	public int LV;
+	public string keyName;
+	public string name;
+	public RuneTypeList Type;
+	public float power;
+	public float probability;
+	public float time;
+	public uint timeInterval;
+	public uint cost;
+	// Each level above 1 adds these to power, probability and time.
+	public float EnhancePower;
+	public float EnhanceProbability;
+	public float EnhanceTime;
+	public uint ShopPrice;
+	public float coolDown;
+	// Prefab name under Resources/Animate/; '-' when the rune has none.
+	public string effectName;
+	public float default_red;
+	public float default_green;
+	public float default_blue;
+	public float default_yellow;
+	public float default_white;
+	public float default_purple;
+
+	/// <summary>
+	/// Reads the 27 '@' fields by position. A numeric field holding '-' is 0; the type field ends
+	/// with a comma, and its first entry is the rune's type. Numbers are read with the invariant
+	/// culture, so "0.5" parses the same on every machine.
+	/// </summary>
+	public void setRuneByString( uint id , string settings )
+	{
+		string[] runeStat = settings.Split( '@' );
+		int i = 0;
+
+		ID = ( RuneGameList )id;
+		i++; // leading sheet number, not unique and not used
+		keyName = runeStat[i]; i++;
+		name = Localization.Get( keyName );
+		string[] types = runeStat[i].Split( new char[] { ',' } , System.StringSplitOptions.RemoveEmptyEntries );
+		Type = ( RuneTypeList )System.Enum.Parse( typeof( RuneTypeList ) , types[0].Trim() ); i++;
+		power = parseValue( runeStat[i] ); i++;
+		probability = parseValue( runeStat[i] ); i++;
+		time = parseValue( runeStat[i] ); i++;
+		timeInterval = ( uint )parseValue( runeStat[i] ); i++;
+		cost = ( uint )parseValue( runeStat[i] ); i++;
+		EnhancePower = parseValue( runeStat[i] ); i++;
+		EnhanceProbability = parseValue( runeStat[i] ); i++;
+		EnhanceTime = parseValue( runeStat[i] ); i++;
+		i++; // 10 for compose runes, 1 for the others
+		i++; // sound name
+		ShopPrice = ( uint )parseValue( runeStat[i] ); i++;
+		i++; // tier
+		coolDown = parseValue( runeStat[i] ); i++;
+		effectName = runeStat[i]; i++;
+		i++; // always '-'
+		i++; // 1 or 0.5
+		i++; // particle name
+		i++; // buffer message key
+		default_red = parseValue( runeStat[i] ); i++;
+		default_green = parseValue( runeStat[i] ); i++;
+		default_blue = parseValue( runeStat[i] ); i++;
+		default_yellow = parseValue( runeStat[i] ); i++;
+		default_white = parseValue( runeStat[i] ); i++;
+		default_purple = parseValue( runeStat[i] );
+	}
+
+	// '-' marks a slot with no value, read as 0.
+	static float parseValue( string value )
+	{
+		if ( value == "-" )
+		{
+			return 0;
+		}
+		return float.Parse( value , CultureInfo.InvariantCulture );
+	}
+
 	/// <summary>
 	/// Builds the definition for one catalogue ID and then applies the requested enhancement level
 	/// to it. Each case hands setRuneByString the numeric ID together with one '@'-separated
@@ -1615,5 +2116,234 @@ public partial class Rune
 		// values. Running it first would let setRuneByString overwrite the enhanced values.
 		applyEnhanceLv( rune , applyEnhanceLV );
 		return rune;
+	}
+
+	/// <summary>
+	/// Level 1 keeps the catalogue values and each level above it adds EnhancePower,
+	/// EnhanceProbability and EnhanceTime once more; levels 0 and 1 change only LV. There is no
+	/// cap, as monster skills go past level 100. Bite (power 1, +2 a level) has power 301 at 151.
+	/// </summary>
+	static void applyEnhanceLv( Rune rune , int lv )
+	{
+		int steps = lv > 1 ? lv - 1 : 0;
+		rune.LV = lv;
+		rune.power += rune.EnhancePower * steps;
+		rune.probability += rune.EnhanceProbability * steps;
+		rune.time += rune.EnhanceTime * steps;
+	}
+
+	public static Rune getEnhancedRune( RuneGameList ID , int lv )
+	{
+		return getRuneByID( ID , lv );
+	}
+
+	// The catalogue values, as the shop shows them at level 1.
+	public static Rune getBaseRune( RuneGameList ID )
+	{
+		return getRuneByID( ID , 1 );
+	}
+
+	// The rune at the player's saved level, with any Bless bonus getRuneLv adds.
+	public static Rune getPlayerRune( RuneGameList ID )
+	{
+		return getRuneByID( ID , GlobatData.getRuneLv( ID ) );
+	}
+
+	/// <summary>
+	/// Groups follow the enum blocks (the Rune.cs regions), not the rune Type: Regenerate heals
+	/// but is a buffer. Heal is the head of the recovery block; compose runes sit after the
+	/// debuffers and belong to no other group. 0 is in no group.
+	/// </summary>
+	public static bool runeIsAttackGroup( RuneGameList ID )
+	{
+		return ID >= RuneGameList.RUNE_GROUP_1_ATTACK && ID < RuneGameList.RUNE_RECOVERY_DIS_AD_MINOR;
+	}
+
+	public static bool runeIsHealGroup( RuneGameList ID )
+	{
+		return ID >= RuneGameList.RUNE_GROUP_2_HEAL && ID < RuneGameList.RUNE_GROUP_3_RECOVERY;
+	}
+
+	public static bool runeIsRecoveryGroup( RuneGameList ID )
+	{
+		return ID >= RuneGameList.RUNE_RECOVERY_DIS_AD_MINOR && ID < RuneGameList.RUNE_BUFFER_DUR_SK_AIMING_EYES
+			&& !runeIsHealGroup( ID );
+	}
+
+	public static bool runeIsBufferGroup( RuneGameList ID )
+	{
+		return ID >= RuneGameList.RUNE_BUFFER_DUR_SK_AIMING_EYES && ID < RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION;
+	}
+
+	public static bool runeIsDeBufferGroup( RuneGameList ID )
+	{
+		return ID >= RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION && ID < RuneGameList.RUNE_COMPOSE_HUNDRED_FIST;
+	}
+
+	public static bool runeIsComposeGroup( RuneGameList ID )
+	{
+		return ID >= RuneGameList.RUNE_COMPOSE_HUNDRED_FIST && ID <= RuneGameList.RUNE_COMPOSE_TIME_JUMP;
+	}
+
+	// Attack runes that deal no plain damage (the _OTH_ ones).
+	public static bool runeIsOTHAttackGroup( RuneGameList ID )
+	{
+		switch ( ID )
+		{
+		case RuneGameList.RUNE_ATTACK_OTH_POLYMORPH:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_SUMMON_DEMON:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_IMITATE:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_BRAINWASHING:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_MEGA_POISON:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_TAIL_SWEEP:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_DEVIL_FETUS:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_ESCAPE:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_NEGATIVE_RAY:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_ENHANCE_RAY:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_OUSIDER_TRANSFER:
+		case RuneGameList.RUNE_MON_ATTACK_OTH_GREED:
+			return true;
+		}
+		return false;
+	}
+
+	// The five poison tiers, whose Type lies between RUNE_TYPE_POISON_START and _END.
+	public static bool runeIsPoisonGroup( RuneGameList ID )
+	{
+		switch ( ID )
+		{
+		case RuneGameList.RUNE_MON_DEBUFFER_DUR_MINOR_POISON:
+		case RuneGameList.RUNE_MON_DEBUFFER_DUR_LESSER_POISON:
+		case RuneGameList.RUNE_MON_DEBUFFER_DUR_MEDIUM_POISON:
+		case RuneGameList.RUNE_MON_DEBUFFER_DUR_SERIOUS_POISON:
+		case RuneGameList.RUNE_MON_DEBUFFER_DUR_DEADLY_POISON:
+			return true;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// A held rune can be levelled up to 20, a compose rune up to 5 (the forge's caps). An empty
+	/// slot or a rune the player does not hold cannot be levelled.
+	/// </summary>
+	public static bool runeCanBeEnhance( RuneGameList ID )
+	{
+		if ( ID == RuneGameList.RUNE_GEM_NONE || !GlobatData.checkHaveRuneGem( ID ) )
+		{
+			return false;
+		}
+		int maxLv = runeIsComposeGroup( ID ) ? 5 : 20;
+		return GlobatData.getRuneLv( ID ) < maxLv;
+	}
+
+	/// <summary>
+	/// The text of key keyName + "_D" with {lv}, {power}, {probability}, {time} and {interval}
+	/// filled from the rune at that level (no crystal scaling). A still buffer stands for as long
+	/// as it is held, so its {time} reads Info_Permanent.
+	/// </summary>
+	public static string runeDescription( RuneGameList ID , int lv , bool isStillBuffer )
+	{
+		Rune rune = getEnhancedRune( ID , lv );
+		string description = Localization.Get( rune.keyName + "_D" );
+		description = description.Replace( "{lv}" , lv.ToString() );
+		description = description.Replace( "{power}" , rune.power.ToString() );
+		description = description.Replace( "{probability}" , rune.probability.ToString() );
+		description = description.Replace( "{interval}" , rune.timeInterval.ToString() );
+		if ( isStillBuffer )
+		{
+			description = description.Replace( "{time}" , Localization.Get( "Info_Permanent" ) );
+		}
+		else
+		{
+			description = description.Replace( "{time}" , rune.time.ToString() );
+		}
+		return description;
+	}
+
+	// The localized group name: attack, heal, recovery, buffer, debuffer or compose.
+	public static string runeClassName( RuneGameList ID )
+	{
+		if ( runeIsAttackGroup( ID ) )
+		{
+			return Localization.Get( "RuneClass_Attack" );
+		}
+		if ( runeIsHealGroup( ID ) )
+		{
+			return Localization.Get( "RuneClass_Heal" );
+		}
+		if ( runeIsRecoveryGroup( ID ) )
+		{
+			return Localization.Get( "RuneClass_Recovery" );
+		}
+		if ( runeIsBufferGroup( ID ) )
+		{
+			return Localization.Get( "RuneClass_Buffer" );
+		}
+		if ( runeIsDeBufferGroup( ID ) )
+		{
+			return Localization.Get( "RuneClass_Debuffer" );
+		}
+		if ( runeIsComposeGroup( ID ) )
+		{
+			return Localization.Get( "RuneClass_Compose" );
+		}
+		return "";
+	}
+
+	// The localized name of the rune's Type; the key is the type's own name, e.g. RUNE_TYPE_HEAL.
+	public static string runeTypeName( Rune rune )
+	{
+		return Localization.Get( rune.Type.ToString() );
+	}
+
+	// The animation script on the rune's effect prefab; callers read its hpChangeDelay.
+	public static UI2DSpriteAnimationOnce getRuneAnimateScript( RuneGameList ID )
+	{
+		GameObject effect = ( GameObject )Resources.Load( "Animate/" + getBaseRune( ID ).effectName );
+		return effect.GetComponent<UI2DSpriteAnimationOnce>();
+	}
+
+	/// <summary>
+	/// What crystal abilities boost for this rune: the stats whose Enhance value is not 0, as in
+	/// Buffer.applyElementEffectToBuffer.
+	/// </summary>
+	public static string getAbilityEffect( Rune rune )
+	{
+		string effect = "";
+		if ( rune.EnhancePower != 0 )
+		{
+			effect += Localization.Get( "Info_AbilityPower" );
+		}
+		if ( rune.EnhanceProbability != 0 )
+		{
+			effect += ( effect == "" ? "" : " / " ) + Localization.Get( "Info_AbilityProbability" );
+		}
+		if ( rune.EnhanceTime != 0 )
+		{
+			effect += ( effect == "" ? "" : " / " ) + Localization.Get( "Info_AbilityTime" );
+		}
+		return effect;
+	}
+
+	/// <summary>
+	/// What percentage% of crystal ability adds to the boosted stat: power first, else
+	/// probability, else time. Power 20 at 30% adds 6.
+	/// </summary>
+	public static float getAbilityEffectAddedValue( Rune rune , int percentage )
+	{
+		float value = 0;
+		if ( rune.EnhancePower != 0 )
+		{
+			value = rune.power;
+		}
+		else if ( rune.EnhanceProbability != 0 )
+		{
+			value = rune.probability;
+		}
+		else if ( rune.EnhanceTime != 0 )
+		{
+			value = rune.time;
+		}
+		return value * percentage / 100;
 	}
 }

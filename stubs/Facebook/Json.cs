@@ -1,0 +1,46 @@
+// Stands in for the Facebook SDK's MiniJSON parser (Facebook.MiniJSON.Json), parsing with System.Text.Json.
+using System.Collections.Generic;
+using System.Text.Json;
+
+namespace Facebook.MiniJSON
+{
+	public static class Json
+	{
+		/// <summary>Dictionary&lt;string, object&gt;, List&lt;object&gt;, string, long or double, bool or null; null for bad JSON.</summary>
+		public static object Deserialize(string json)
+		{
+			if (json == null) return null;
+			try
+			{
+				using (JsonDocument doc = JsonDocument.Parse(json)) return Convert(doc.RootElement);
+			}
+			catch (JsonException)
+			{
+				return null;
+			}
+		}
+
+		static object Convert(JsonElement e)
+		{
+			switch (e.ValueKind)
+			{
+				case JsonValueKind.Object:
+					Dictionary<string, object> dict = new Dictionary<string, object>();
+					foreach (JsonProperty p in e.EnumerateObject()) dict[p.Name] = Convert(p.Value);
+					return dict;
+				case JsonValueKind.Array:
+					List<object> list = new List<object>();
+					foreach (JsonElement item in e.EnumerateArray()) list.Add(Convert(item));
+					return list;
+				case JsonValueKind.String: return e.GetString();
+				case JsonValueKind.Number:
+					long l;
+					if (e.TryGetInt64(out l)) return l;
+					return e.GetDouble();
+				case JsonValueKind.True: return true;
+				case JsonValueKind.False: return false;
+				default: return null;
+			}
+		}
+	}
+}
