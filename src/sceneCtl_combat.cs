@@ -1468,7 +1468,10 @@ public partial class sceneCtl_combat : MonoBehaviour
 		audio_manager.playUISoundClip(audio_manager.SoundList.combat_btn_block);
 		// The guide's pause for the first attack ends with the block.
 		if(GlobatData.gv().isGuideCombat && pauseFlag_pauseBtn)
+		{
+			guideScript.guideMessage.gameObject.SetActive(false);
 			pauseByPauseBtn(false);
+		}
 	}
 
 	/// <summary>

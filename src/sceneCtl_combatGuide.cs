@@ -37,6 +37,8 @@ public class sceneCtl_combatGuide : MonoBehaviour {
 	/// </summary>
 	public void firstBeAttacked(){
 		firstBeAttack = true;
+		// Game time stops with the fight, so the block button waits for the player.
+		Time.timeScale = 0;
 		guideMessage.gameObject.SetActive(true);
 		guideMessage.setMessage(Localization.Get("GAME_GUIDE_MSG005"));
 	}

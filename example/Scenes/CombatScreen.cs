@@ -44,13 +44,11 @@ public static partial class SceneTable
 
 		combat.pauseBtn.gameObject.AddComponent<pressPauseBtn>();
 		combat.pauseLayer.gameObject.SetActive(false);
-		combat.pauseText.gameObject.SetActive(false);
 		combat.monsterSkillBtn.AddComponent<pressMonsterSkillBtn>().monImageCtl = monsterImage.GetComponent<combatScreen_monsterImage>();
 		Engine.Placeholder("Btn_DescriptionClose", combat.skillDescriptionLayer.transform).AddComponent<pressSkillDescriptionClose>();
 		combat.skillDescriptionLayer.SetActive(false);
 		combat.raiseMessagePanel.AddComponent<combatScreen_RaisePanel>();
 		combat.raiseMessagePanel.SetActive(false);
-		combat.guideScript.guideMessage.gameObject.SetActive(false);
 
 		combat.criticalIcon.gameObject.SetActive(false);
 		combat.criticalEffectSprite.gameObject.SetActive(false);
