@@ -43,6 +43,7 @@ public static partial class SceneTable
 		}
 
 		combat.pauseBtn.gameObject.AddComponent<pressPauseBtn>();
+		combat.monsterBreathImage.gameObject.AddComponent<combatScreen_monsterBreathImage>();
 		combat.pauseLayer.gameObject.SetActive(false);
 		combat.monsterSkillBtn.AddComponent<pressMonsterSkillBtn>().monImageCtl = monsterImage.GetComponent<combatScreen_monsterImage>();
 		Engine.Placeholder("Btn_DescriptionClose", combat.skillDescriptionLayer.transform).AddComponent<pressSkillDescriptionClose>();
