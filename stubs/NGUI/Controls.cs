@@ -26,7 +26,21 @@ public class UIScrollView : MonoBehaviour
 
 public class UIDragScrollView : MonoBehaviour
 {
-	public UIScrollView scrollView;
+	UIScrollView mScrollView;
+	/// <summary>The scroll view it drags; found in its parents unless set.</summary>
+	public UIScrollView scrollView
+	{
+		get
+		{
+			for (Transform t = transform; mScrollView == null && t != null; t = t.parent)
+			{
+				UIScrollView[] found = t.GetComponents<UIScrollView>();
+				if (found.Length > 0) mScrollView = found[0];
+			}
+			return mScrollView;
+		}
+		set { mScrollView = value; }
+	}
 }
 
 public class UIWrapContent : MonoBehaviour
@@ -71,7 +85,7 @@ public class UICamera : MonoBehaviour
 	{
 		get
 		{
-			if (mCamera == null) mCamera = new GameObject("UICamera").AddComponent<Camera>();
+			if (mCamera == null) mCamera = new Camera();
 			return mCamera;
 		}
 	}

@@ -41,12 +41,11 @@ public abstract class UITweener : MonoBehaviour
 			mFactor = Mathf.Clamp01(mFactor);
 			Sample(mFactor, true);
 			enabled = false;
+			mStarted = false;
 			EventDelegate.Execute(onFinished);
 		}
 		else Sample(mFactor, false);
 	}
-
-	protected void OnDisable() { mStarted = false; }
 
 	public void Sample(float factor, bool isFinished) { OnUpdate(factor, isFinished); }
 

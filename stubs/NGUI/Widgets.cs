@@ -46,8 +46,13 @@ public class UIBasicSprite : UIWidget
 
 public class UISprite : UIBasicSprite
 {
-	// a field, so that a placeholder sprite gets an atlas the way a scene's sprite has one
-	public UIAtlas atlas;
+	UIAtlas mAtlas;
+	/// <summary>A scene's sprite always has an atlas; a blank one stands in until one is set.</summary>
+	public UIAtlas atlas
+	{
+		get { if (mAtlas == null) mAtlas = new UIAtlas(); return mAtlas; }
+		set { mAtlas = value; }
+	}
 	public string spriteName { get; set; }
 }
 
