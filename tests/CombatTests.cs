@@ -106,13 +106,17 @@ public class CombatTests : GameTest
 	public void Block_PressedInTheWindowTakesNoDamage_MissedTakesTheHit()
 	{
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON999_WEAK_RAT, 1);
-		WaitMonster(c, "isWaitingBlockResult");
-		Advance(2f);
+		// unblocked bites land (a few may be dodged)
+		for (int i = 0; i < 5 && c.player.hp == 50; i++) {
+			WaitMonster(c, "isWaitingBlockResult");
+			Advance(2f);
+		}
 		Assert.Equal(49f, c.player.hp);
 		WaitMonster(c, "isWaitingBlockResult");
 		Click("Btn_Block");
 		Advance(2f);
 		Assert.Equal(49f, c.player.hp);
+		Assert.NotNull(GameObject.Find("Label_Damage(Clone)"));
 	}
 
 	[Fact]
@@ -248,8 +252,10 @@ public class CombatTests : GameTest
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON999_WEAK_RAT, 1);
 		GlobatData.gv().adventure_Gold = 50;
 		c.player.hp = 1;
-		WaitMonster(c, "isWaitingBlockResult");
-		Advance(2f);
+		for (int i = 0; i < 5 && !c.combatFinish; i++) {
+			WaitMonster(c, "isWaitingBlockResult");
+			Advance(2f);
+		}
 		Assert.True(c.combatFinish);
 		Assert.True(c.combatLosePlane.activeSelf);
 		Advance(6f);

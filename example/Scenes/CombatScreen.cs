@@ -13,6 +13,17 @@ public static partial class SceneTable
 		sceneCtl_combat combat = camera.AddComponent<sceneCtl_combat>();
 		combat.monsterImage = monsterImage.GetComponent<UITexture>();
 
+		// Every sub-label of the screen is its own; the ability labels sit in their panels, which the
+		// mine hides through their parents, and the return button has its own container.
+		GameObject enemyAbility = Engine.Placeholder("Grid", Engine.Placeholder("Panel_EnemyAbility", root.transform).transform);
+		GameObject playerAbility = Engine.Placeholder("Grid", Engine.Placeholder("Frame", Engine.Placeholder("Panel_PlayerAbility", root.transform).transform).transform);
+		foreach (System.Reflection.FieldInfo f in typeof(sceneCtl_combat).GetFields()) {
+			if (f.FieldType != typeof(UISubLabel)) continue;
+			Transform parent = f.Name.StartsWith("ability_enemy") ? enemyAbility.transform : f.Name.StartsWith("ability_player") ? playerAbility.transform : camera.transform;
+			f.SetValue(combat, Engine.Placeholder(f.Name, parent).AddComponent<UISubLabel>());
+		}
+		combat.returnBtn = Engine.Placeholder("returnBtn", Engine.Placeholder("Panel_Return", root.transform).transform);
+
 		// Six skill slots and six QTE buttons (button n answers symbol n).
 		Engine.SetArray(combat, "skillButtons", 6);
 		for (int i = 0; i < 6; i++) {
