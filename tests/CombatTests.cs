@@ -159,9 +159,10 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void Hazards_GambleStrikeHundredFistFogPauseAndRaise()
+	public void GambleStrikeHundredFistFogPauseAndRaise()
 	{
 		GiveSkill(1, Rune.RuneGameList.RUNE_COMPOSE_GAMBLER_STRIKE);
+		GiveSkill(2, Rune.RuneGameList.RUNE_COMPOSE_HUNDRED_FIST);
 		GlobatData.gv().isRaiseCombat = true;
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON035_MUSHROOM_CHIEF, 30);
 		// raise: the fight waits behind its panel until Close
@@ -181,6 +182,16 @@ public class CombatTests : GameTest
 		float hp = c.enemy.hp;
 		Click("Skill_1");
 		c.pressGamblerStrikeBtn();
+		Advance(1f);
+		Assert.True(c.enemy.hp < hp);
+		// hundred fist: each tap on the monster hits while it lasts
+		Advance(1f);
+		Click("Skill_2");
+		PressSymbols(c);
+		Advance(1f);
+		Assert.True(c.gFlag_HundredFist);
+		hp = c.enemy.hp;
+		Click("monsterBreathImage");
 		Advance(1f);
 		Assert.True(c.enemy.hp < hp);
 		// pause stops the monster
@@ -261,5 +272,17 @@ public class CombatTests : GameTest
 		Advance(6f);
 		Assert.Equal("StageSelect", Engine.LoadedLevel);
 		Assert.Equal(0u, GlobatData.gv().adventure_Gold);
+	}
+
+	[Fact]
+	public void Thorns_TappingThemHurtsThePlayerWhileTheDebufferHolds()
+	{
+		sceneCtl_combat c = StartFight(Monster.MonsterList.MON020_CANNIBAL_PLANT, 30);
+		for (int i = 0; i < 3000 && !Buffer.checkHasBuffer(c.player, Rune.RuneGameList.RUNE_MON_DEBUFFER_OTH_THORNS); i++) Engine.Frame();
+		Advance(0.5f);
+		float hp = c.player.hp;
+		Click("Thorns");
+		Advance(1f);
+		Assert.True(c.player.hp < hp);
 	}
 }
