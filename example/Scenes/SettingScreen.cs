@@ -49,7 +49,7 @@ public static partial class SceneTable
 	}
 
 	// Prefabs/Panel_MonsterCollectPrefabs: the list and the detail page on the root, five rows, six skill buttons, six loot
-	// buttons with their frames, the still-buffer button (its cool-down sprite on an atlas) and the skill popup.
+	// buttons with their frames, the still-buffer button and the skill popup.
 	static void MonsterCollectPrefab()
 	{
 		GameObject panel = (GameObject)Resources.Load("Prefabs/Panel_MonsterCollectPrefabs");
@@ -64,7 +64,5 @@ public static partial class SceneTable
 		foreach (GameObject btn in detail.skillButtons) btn.AddComponent<settingScreen_SkillBtn>();
 		foreach (GameObject btn in detail.lootButtons) btn.AddComponent<settingScreen_SkillBtn>();
 		detail.stillBufBtn.AddComponent<settingScreen_SkillBtn>();
-		UISprite coolDown = detail.stillBufBtn.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();
-		coolDown.atlas = coolDown.gameObject.AddComponent<UIAtlas>();
 	}
 }
