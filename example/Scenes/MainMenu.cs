@@ -21,12 +21,11 @@ public static partial class SceneTable
 			Transfer(root, "Btn_Setting", GlobatData.sceneList.scene_Setting),
 			Additive(root, "Btn_Bar", GlobatData.sceneList.scene_SubScene_Bar),
 			Additive(root, "Btn_Arena", GlobatData.sceneList.scene_SubScene_Arena) };
-		Button<languageBtn>(root, "Btn_Language");
+		Button<languageBtn>(root, "Btn_Language").gameObject.AddComponent<UILabel>().text = "繁中 / 简中";
 		ctl.btnLabel = new UISubLabel[ctl.mainBtn.Length];
 		for (int i = 0; i < ctl.mainBtn.Length; i++) {
-			GameObject label = Engine.Placeholder("Label", ctl.mainBtn[i].transform);
-			label.AddComponent<UILabel>().text = ctl.mainBtn[i].name.Substring(4);
-			ctl.btnLabel[i] = label.AddComponent<UISubLabel>();
+			ctl.mainBtn[i].AddComponent<UILabel>().text = ctl.mainBtn[i].name.Substring(4);
+			ctl.btnLabel[i] = ctl.mainBtn[i].AddComponent<UISubLabel>();
 		}
 
 		// the one-time hint of the main menu
@@ -34,6 +33,7 @@ public static partial class SceneTable
 		hint.checkItem = GlobatData.GameGuideList.OPTION_GUIDE_MAIN_MENU;
 		hint.checkBit = 2;
 		hint.tabContinueLabel.SetActive(false);
+		hint.tabContinueLabel.AddComponent<UILabel>().text = "Tap to continue";
 		TweenAlpha fade = hint.gameObject.AddComponent<TweenAlpha>();
 		fade.enabled = false;
 		fade.from = 0;
