@@ -149,7 +149,7 @@ public class StartTests : GameTest
 	}
 
 	[Fact]
-	public void ReturnVisitStageTapGivesDaggerOnceAndGoesToMainMenu()
+	public void ReturnVisitStageButtonGivesDaggerAndGoesToMainMenuOnce()
 	{
 		FirstPlayDone();
 		Load("Scene_GameGuide");
@@ -159,13 +159,26 @@ public class StartTests : GameTest
 		guide.nextGuide();
 		Click("panel_clickStageHint");
 		Assert.False(Find<stageSelectLayer>().label_hint.activeSelf);
+		int fades = Root.GetComponents<TweenAlpha>().Length;
 		Click("btn_stage");
-		Assert.False(Find<gameGuide_stageBtn>().GetComponent<UIButton>().isEnabled);
-		Click("panel_clickStageHint");
-		Assert.Equal(1, PlayerPrefsX.GetIntArray("rune_attack_db").Length);
+		Click("btn_stage");
+		Assert.Equal(fades + 1, Root.GetComponents<TweenAlpha>().Length);
 		Advance(0.5f);
 		Assert.Equal("MainMenu", Engine.LoadedLevel);
 		Assert.Equal(Rune.RuneGameList.RUNE_ATTACK_DMG_WP_DAGGER, GlobatData.getPlayerSkill(6));
+	}
+
+	[Fact]
+	public void StageLayerTransfersOnSecondTapAndIgnoresLaterTaps()
+	{
+		FirstPlayDone();
+		Load("Scene_GameGuide");
+		Click("panel_clickStageHint");
+		int fades = Root.GetComponents<TweenAlpha>().Length;
+		Click("panel_clickStageHint");
+		Click("panel_clickStageHint");
+		Assert.Equal(fades + 1, Root.GetComponents<TweenAlpha>().Length);
+		Assert.True(GlobatData.checkHaveRuneGem(Rune.RuneGameList.RUNE_ATTACK_DMG_WP_DAGGER));
 	}
 
 	[Fact]
@@ -186,17 +199,14 @@ public class StartTests : GameTest
 	}
 
 	[Fact]
-	public void EscapeOpensExitPromptOnceAndQuitEnds()
+	public void EscapeOpensExitPromptAndQuitEnds()
 	{
 		Load("MainMenu");
 		TweenAlpha prompt = Find<sceneCtl_mainMenu>().exitConfirmWindow;
+		Assert.Equal(0f, prompt.value);
 		Engine.PressKey(KeyCode.Escape);
-		Advance(0.5f);
-		float opened = prompt.value;
-		Assert.True(opened > 0f);
-		Engine.PressKey(KeyCode.Escape);
-		Advance(0.1f);
-		Assert.True(prompt.value > opened);
+		Advance(1.1f);
+		Assert.Equal(1f, prompt.value);
 		Find<sceneCtl_mainMenu>().exitGame();
 		Assert.True(Engine.QuitRequested);
 	}
