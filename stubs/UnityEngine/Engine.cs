@@ -232,6 +232,7 @@ namespace UnityEngine
 		// a script-typed field: the one on an ancestor, else the one the scene holds, else a placeholder child holding one
 		static void Link(Component c, FieldInfo f)
 		{
+			if (f.GetValue(c) != null) return; // set by the scene table meanwhile
 			System.Type ft = f.FieldType;
 			Component found = null;
 			for (Transform t = c.transform; t != null && found == null; t = t.parent) found = t.gameObject.Find(ft);
