@@ -285,4 +285,20 @@ public class CombatTests : GameTest
 		Advance(1f);
 		Assert.True(c.player.hp < hp);
 	}
+
+	[Fact]
+	public void Interrupt_StopsTheMonsterSkillInItsCountdown()
+	{
+		Engine.Seed(2);
+		GiveSkill(1, Rune.RuneGameList.RUNE_ATTACK_EFT_SK_INTERRUPT);
+		GlobatData.setRuneLv(Rune.RuneGameList.RUNE_ATTACK_EFT_SK_INTERRUPT, 20);
+		sceneCtl_combat c = StartFight(Monster.MonsterList.MON002_GIANT_RAT, 30);
+		WaitMonster(c, "monsterSkillAction");
+		Click("Skill_1");
+		PressSymbols(c);
+		Advance(1f);
+		Assert.False(c.monsterSkillBtn.activeSelf);
+		Advance(3f);
+		Assert.False(Buffer.checkHasBuffer(c.enemy, Rune.RuneGameList.RUNE_BUFFER_DIR_SK_HIDE));
+	}
 }
