@@ -1638,7 +1638,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 
 	/// <summary>
 	/// Leaves the fight. isEscape: the player got away (Dig) and goes on with the run. Otherwise
-	/// the result decides: the guide goes back to its scene, the arena to the arena, a lucky chest
+	/// the result decides: the guide goes back to its scene, the arena to arenaNextScene, a lucky chest
 	/// to the bar, a test fight to the settings; a won adventure fight goes on with the run, or to
 	/// the result screen after a boss; a lost adventure ends the run at the stage select.
 	/// </summary>
@@ -1661,7 +1661,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 			GlobatData.gv().isGuideCombat = false;
 		}
 		else if(GlobatData.gv().isArenaFight)
-			next = GlobatData.sceneList.scene_SubScene_Arena;
+			next = arenaNextScene(isWin);
 		else if(GlobatData.gv().isLuckyChestFight)
 			next = GlobatData.sceneList.scene_SubScene_Bar;
 		else if(GlobatData.gv().isTestCombat)
@@ -1675,6 +1675,32 @@ public partial class sceneCtl_combat : MonoBehaviour
 		}
 
 		GlobatData.setLevelTranslation(isEscape ? 1f : 3f, 1f, 1f, GlobatData.getSceneName(next));
+	}
+
+	/// <summary>
+	/// Where an arena fight leads: a win counts a round and its gold and goes on to the next ladder
+	/// opponent or the next death-match monster; a cleared ladder goes back to its preview one
+	/// challenge higher; a loss ends the arena at the rank screen with the results.
+	/// </summary>
+	private GlobatData.sceneList arenaNextScene(bool isWin)
+	{
+		if(!isWin)
+			return GlobatData.sceneList.scene_SubScene_ArenaRank;
+		GlobatData.gv().arenaRound++;
+		GlobatData.gv().arenaGoldLoot += (int)enemy.gold;
+		if(GlobatData.gv().isLadderFight)
+		{
+			int count = GlobatData.gv().ladderMonsterList.Count;
+			if(GlobatData.gv().arenaRound % count == 0)
+			{
+				GlobatData.gv().arenaRank++;
+				return GlobatData.sceneList.Scene_LadderArena;
+			}
+			GlobatData.gv().combatEnemy = GlobatData.gv().ladderMonsterList[GlobatData.gv().arenaRound % count];
+		}
+		else
+			GlobatData.gv().combatEnemy = Monster.getArenaMonster(GlobatData.gv().arenaRound);
+		return GlobatData.sceneList.scene_CombatScreen;
 	}
 
 	/// <summary>

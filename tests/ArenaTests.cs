@@ -4,6 +4,12 @@ using Xunit;
 
 public class ArenaTests : GameTest
 {
+	// A first start's data (as Logo makes it): the fist in skill slot 6.
+	public ArenaTests()
+	{
+		GlobatData.gameDataInit(false);
+	}
+
 	static sceneCtl_Arena OpenArena(int gold)
 	{
 		GlobatData.addGold(gold);
@@ -14,6 +20,29 @@ public class ArenaTests : GameTest
 	static string Text(UISubLabel label)
 	{
 		return label.GetComponent<UILabel>().text;
+	}
+
+	// The arena fight's scene after the fade, with its round title shown (1 s after the start).
+	static sceneCtl_arenaCombat ArenaFight()
+	{
+		Advance(2);
+		Assert.Equal("CombatScreen", Engine.LoadedLevel);
+		Advance(1);
+		return Find<sceneCtl_arenaCombat>();
+	}
+
+	// The title's animation event lets the fight go on; the fist (slot 6) and its symbols finish
+	// a one-HP monster.
+	static void WinFight(sceneCtl_arenaCombat title)
+	{
+		sceneCtl_combat c = Find<sceneCtl_combat>();
+		title.combatStart();
+		Click("Skill_6");
+		string symbols = (string)typeof(sceneCtl_combat).GetField("symbolString", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(c);
+		foreach (char d in symbols) Click("QTE_" + d);
+		Advance(1);
+		Assert.True(c.combatFinish);
+		Advance(3);	// the fight's scene fades out
 	}
 
 	// ---- J50 choose a mode ----
@@ -50,7 +79,7 @@ public class ArenaTests : GameTest
 	// ---- J51 the ladder ----
 
 	[Fact]
-	public void LadderPreviewShowsFiveOpponentsAndGOFightsTheFirst()
+	public void LadderPreviewShowsFiveOpponentsAndGOFightsThemInTurn()
 	{
 		GlobatData.gv().arenaRank = 1;
 		Load("Scene_LadderArena");
@@ -59,11 +88,35 @@ public class ArenaTests : GameTest
 		Assert.Equal(5, GlobatData.gv().ladderMonsterList.Count);
 		Assert.NotNull(ladder.monsterImage[0].texture_monster.mainTexture);
 		Monster first = GlobatData.gv().ladderMonsterList[0];
+		first.maxHp = 1;
 		ladder.btnGO();
 		Assert.Same(first, GlobatData.gv().combatEnemy);
 		Assert.True(GlobatData.gv().isLadderFight);
+		sceneCtl_arenaCombat title = ArenaFight();
+		Assert.Equal("Fight!", Text(title.label_combatStartMessage));
+		Assert.True(Find<sceneCtl_combat>().waitArenaTitle);
+		WinFight(title);
+		title = ArenaFight();
+		Assert.Equal(1, GlobatData.gv().arenaRound);
+		Assert.Same(GlobatData.gv().ladderMonsterList[1], GlobatData.gv().combatEnemy);
+		Assert.Equal("Round 2", Text(title.label_combatStartMessage));
+	}
+
+	[Fact]
+	public void WinningTheFinalRoundClimbsTheLadderOneChallenge()
+	{
+		GlobatData.gv().arenaRank = 1;
+		GlobatData.gv().arenaRound = 4;
+		Load("Scene_LadderArena");
+		GlobatData.gv().ladderMonsterList[0].maxHp = 1;
+		Find<sceneCtl_LadderPreview>().btnGO();
+		sceneCtl_arenaCombat title = ArenaFight();
+		Assert.Equal("Final round", Text(title.label_combatStartMessage));
+		WinFight(title);
 		Advance(2);
-		Assert.Equal("CombatScreen", Engine.LoadedLevel);
+		Assert.Equal("Scene_LadderArena", Engine.LoadedLevel);
+		Assert.Equal(2, GlobatData.gv().arenaRank);
+		Assert.Equal("Current challenge: 2", Text(Find<sceneCtl_LadderPreview>().label_round));
 	}
 
 	[Fact]
@@ -79,17 +132,39 @@ public class ArenaTests : GameTest
 	// ---- J52 the death match ----
 
 	[Fact]
-	public void DeathMatchPaysAndFightsAnArenaMonsterOfRoundZero()
+	public void DeathMatchFightsArenaMonstersRoundAfterRound()
 	{
 		sceneCtl_Arena arena = OpenArena(500);
 		arena.displayDeathMatchArena();
 		arena.startArenaBattle();
 		Assert.Equal(0u, GlobatData.getGold());
-		Assert.Equal(0, GlobatData.gv().arenaRound);
 		Assert.False(GlobatData.gv().isLadderFight);
-		Assert.NotNull(GlobatData.gv().combatEnemy);
-		Advance(2);
-		Assert.Equal("CombatScreen", Engine.LoadedLevel);
+		Monster first = GlobatData.gv().combatEnemy;
+		first.maxHp = 1;
+		sceneCtl_arenaCombat title = ArenaFight();
+		Assert.Equal("Fight!", Text(title.label_combatStartMessage));
+		WinFight(title);
+		title = ArenaFight();
+		Assert.Equal(1, GlobatData.gv().arenaRound);
+		Assert.Equal((int)first.gold, GlobatData.gv().arenaGoldLoot);
+		Assert.NotSame(first, GlobatData.gv().combatEnemy);
+		Assert.Equal("Round 2", Text(title.label_combatStartMessage));
+	}
+
+	[Fact]
+	public void LosingAnArenaFightEndsAtTheRankResults()
+	{
+		sceneCtl_Arena arena = OpenArena(500);
+		arena.displayDeathMatchArena();
+		arena.startArenaBattle();
+		ArenaFight().combatStart();
+		sceneCtl_combat c = Find<sceneCtl_combat>();
+		c.player.hp = 1;
+		for (int i = 0; i < 3000 && !c.combatFinish; i++) Engine.Frame();
+		Assert.True(c.combatLosePlane.activeSelf);
+		Advance(6);
+		Assert.Equal("SubScene_ArenaRank", Engine.LoadedLevel);
+		Assert.True(Find<sceneCtl_Rank>().combatResultDialog.activeSelf);
 	}
 
 	// ---- J53 rank and results ----

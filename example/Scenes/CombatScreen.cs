@@ -70,5 +70,11 @@ public static partial class SceneTable
 		combat.combatVictoryText.SetActive(false);
 		combat.missionCompleteLabel.SetActive(false);
 		combat.combatLosePlane.SetActive(false);
+
+		// Arena fights: the round title (sceneCtl_arenaCombat); its animation's event calls combatStart.
+		sceneCtl_arenaCombat arena = Engine.Placeholder("Panel_ArenaTitle", root.transform).AddComponent<sceneCtl_arenaCombat>();
+		arena.label_combatStartMessage = Engine.Placeholder("label_combatStartMessage", arena.transform).AddComponent<UISubLabel>();
+		arena.label_combatStartMessage.gameObject.SetActive(false);
+		arena.roundLabelBG.SetActive(false);
 	}
 }
