@@ -405,7 +405,7 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 			}
 			else
 			{
-				GlobatData.addGold((long)d.tripCost * (-1));
+				GlobatData.addGold((int)((long)d.tripCost * (-1)));
 				startExlore();
 			}
 		}

@@ -71,7 +71,8 @@ namespace UnityEngine
 			try { ok = SceneBuilder != null && SceneBuilder(name); }
 			finally
 			{
-				for (int i = 0; i < links.Count; i++) Link(links[i].Key, links[i].Value);
+				// a field the scene table set meanwhile keeps its value
+				for (int i = 0; i < links.Count; i++) if (links[i].Value.GetValue(links[i].Key) == null) Link(links[i].Key, links[i].Value);
 				links.Clear();
 				building = false;
 			}
