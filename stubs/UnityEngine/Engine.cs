@@ -458,6 +458,9 @@ namespace UnityEngine
 		{
 			Object o = v as Object;
 			if ((object)o != null) { Object m; return map.TryGetValue(o, out m) ? m : v; }
+			// a prefab's tween callbacks point at the copy's scripts
+			List<EventDelegate> dels = v as List<EventDelegate>;
+			if (dels != null) return dels.ConvertAll(d => d == null || d.target == null ? d : new EventDelegate((MonoBehaviour)Remap(d.target, map), d.methodName));
 			System.Type t = v?.GetType();
 			bool list = t != null && t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>);
 			System.Type et = t == null ? null : t.IsArray ? t.GetElementType() : list ? t.GetGenericArguments()[0] : null;
