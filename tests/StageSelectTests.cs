@@ -87,6 +87,8 @@ public class StageSelectTests : GameTest
 		Assert.Equal("D1_S1_Name", StageName("Btn_Stage1"));
 		Assert.Equal("???", StageName("Btn_Stage2"));
 		Assert.Equal(DungeonList.dungeonID.STAGE_ID_D1S1, GlobatData.gv().selectedStage);
+		Advance(0.1f);
+		Assert.True(Obj("Btn_Stage1").activeInHierarchy);
 
 		Find<sceneCtl_dungeonSelect>().playExploreBGM();
 		Assert.Equal(90u, GlobatData.getGold());
@@ -106,8 +108,7 @@ public class StageSelectTests : GameTest
 		Advance(2);
 		Assert.Equal(5u, GlobatData.getGold());
 		Assert.Equal("StageSelect", Engine.LoadedLevel);
-		Assert.NotNull(Engine.FindAny("Panel_askIAP(Clone)"));
-		Assert.Equal(1, GlobatData.gv().iapFirstPage);
+		Assert.Equal("IAP_Message_ExchangeGold", Find<askIAPPanel>().messageLabel.text);
 	}
 
 	[Fact]

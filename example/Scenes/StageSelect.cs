@@ -47,14 +47,8 @@ public static partial class SceneTable
 		panel.normalStage = new GameObject[5];
 		panel.hiddenStage = new GameObject[5];
 		for (int i = 0; i < 5; i++) {
-			stageBtn s = Engine.Placeholder("Btn_Stage" + (i + 1), panel.transform).AddComponent<stageBtn>();
-			s.stageHexValue = (GlobatData.HexValue)(1 << i);
-			s.gameObject.AddComponent<UIButton>();
-			panel.normalStage[i] = s.gameObject;
-			stageBtn h = Engine.Placeholder("Btn_Hidden" + (i + 1), panel.transform).AddComponent<stageBtn>();
-			h.stageHexValue = (GlobatData.HexValue)(1 << i);
-			h.gameObject.AddComponent<UIButton>();
-			panel.hiddenStage[i] = h.gameObject;
+			panel.normalStage[i] = StageButton("Btn_Stage" + (i + 1), panel.transform, 1 << i, false);
+			panel.hiddenStage[i] = StageButton("Btn_Hidden" + (i + 1), panel.transform, 1 << i, true);
 		}
 		ds_closeBtn close = Button<ds_closeBtn>(root, "Btn_CloseStage");
 		ctl.clostBtn = close.gameObject;
@@ -95,9 +89,42 @@ public static partial class SceneTable
 			s.stageType = DungeonList.stageType.STAGE_TYPE_PURCHASE;
 		}
 
+		// Prefabs/Panel_askIAP, the ask dialog opened when the gold or gems fall short.
+		GameObject ask = (GameObject)Resources.Load("Prefabs/Panel_askIAP");
+		if (ask.GetComponents<askIAPPanel>().Length == 0) ask.AddComponent<askIAPPanel>();
+
 		// The rune guide panel, shown by the controller's Start while a rune guide runs.
 		ds_guidePanel guide = Button<ds_guidePanel>(root, "Panel_Guide");
 		ctl.guidePanel = guide.gameObject;
 		guide.gameObject.SetActive(false);
+	}
+
+	// A stage button as the panel holds it: a plain object, so that a script it lacks (ds_btn_purchaseStage) stays
+	// missing, with its name label, selection sprite and mission mark; a hidden one also has its shard count label.
+	static GameObject StageButton(string name, Transform parent, int bit, bool hidden)
+	{
+		GameObject go = StagePart(name, parent);
+		go.AddComponent<UIButton>();
+		stageBtn s = go.AddComponent<stageBtn>();
+		s.stageHexValue = (GlobatData.HexValue)bit;
+		s.missionHint = StagePart("Sprite_MissionHint", go.transform);
+		StagePart("Sprite_Selected", go.transform).AddComponent<TweenAlpha>();
+		GameObject label = StagePart("Label_StageName", go.transform);
+		label.AddComponent<UILabel>();
+		if (hidden) {
+			go.AddComponent<TweenScale>();
+			label.AddComponent<TweenColor>();
+			GameObject shards = StagePart("Label_MapSardName", label.transform);
+			shards.AddComponent<UILabel>();
+			shards.AddComponent<TweenColor>();
+		}
+		return go;
+	}
+
+	static GameObject StagePart(string name, Transform parent)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.SetParent(parent, false);
+		return go;
 	}
 }
