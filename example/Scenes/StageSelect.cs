@@ -83,6 +83,9 @@ public static partial class SceneTable
 			p.stageIndex = i;
 			p.stageID = (DungeonList.dungeonID)(1001 + i);
 			p.stageType = DungeonList.stageType.STAGE_TYPE_PURCHASE;
+			// the stars show while the map is selected
+			p.label_Rarity.gameObject.SetActive(false);
+			p.label_Difficulty.gameObject.SetActive(false);
 			// a stage button of the purchase type, which leaves the click to ds_btn_purchaseStage
 			stageBtn s = slot.AddComponent<stageBtn>();
 			s.stageID = p.stageID;
