@@ -65,6 +65,8 @@ public static partial class SceneTable
 		ds_closeTeleprotBtn closePortal = Button<ds_closeTeleprotBtn>(root, "Btn_ClosePortal");
 		closePortal.gameObject.SetActive(false);
 		list.teleportBtn = portal.gameObject.AddComponent<UIButton>();
+		portal.scrollViewPanel = closePortal.scrollViewPanel = arena.scrollViewPanel = pager;
+		portal.stageImage = closePortal.stageImage = arena.stageImage = list.dungeonImage;
 		portal.closeBtn = close.gameObject;
 		portal.closeTeleportBtn = closePortal.gameObject;
 		portal.portalBtn = portal.gameObject;
