@@ -71,8 +71,7 @@ namespace UnityEngine
 			try { ok = SceneBuilder != null && SceneBuilder(name); }
 			finally
 			{
-				// a field the scene table set meanwhile keeps its value
-				for (int i = 0; i < links.Count; i++) if (links[i].Value.GetValue(links[i].Key) == null) Link(links[i].Key, links[i].Value);
+				for (int i = 0; i < links.Count; i++) if (links[i].Value.GetValue(links[i].Key) == null) Link(links[i].Key, links[i].Value); // unless the scene table set it
 				links.Clear();
 				building = false;
 			}
@@ -233,6 +232,7 @@ namespace UnityEngine
 		// a script-typed field: the one on an ancestor, else the one the scene holds, else a placeholder child holding one
 		static void Link(Component c, FieldInfo f)
 		{
+			if (f.GetValue(c) != null) return; // set by the scene table meanwhile
 			System.Type ft = f.FieldType;
 			Component found = null;
 			for (Transform t = c.transform; t != null && found == null; t = t.parent) found = t.gameObject.Find(ft);
