@@ -86,7 +86,7 @@ public class AdventureTests : GameTest
 	public void ADungeonChestAddsItsTreasureToTheRunsLoot()
 	{
 		Open();
-		Click("Btn_Chest");
+		Click("btn_chest_press");
 		GV v = GlobatData.gv();
 		uint loot = v.adventure_Gold + v.adventure_Shard + v.adventure_Crystal_Red + v.adventure_Crystal_Green
 			+ v.adventure_Crystal_Blue + v.adventure_Crystal_Yellow + v.adventure_Crystal_White + v.adventure_Crystal_Purple;
@@ -98,7 +98,7 @@ public class AdventureTests : GameTest
 		Assert.True(press.resourcePanel.activeSelf);
 
 		// a second tap opens nothing more
-		Click("Btn_Chest");
+		Click("btn_chest_press");
 		Assert.Equal(loot, v.adventure_Gold + v.adventure_Shard + v.adventure_Crystal_Red + v.adventure_Crystal_Green
 			+ v.adventure_Crystal_Blue + v.adventure_Crystal_Yellow + v.adventure_Crystal_White + v.adventure_Crystal_Purple);
 	}
@@ -109,7 +109,7 @@ public class AdventureTests : GameTest
 		Open();
 		GlobatData.setPlayerGod(0);
 		Engine.Seed(8);
-		Click("Btn_Chest");
+		Click("btn_chest_press");
 		Assert.Equal(0u, GlobatData.gv().adventure_Gold);
 		// the chest's reveal tween then shows the mimic
 		btn_chest_press press = Find<btn_chest_press>();

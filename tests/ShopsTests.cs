@@ -220,7 +220,7 @@ public class ShopsTests : GameTest
 		Click("btn_saveMap");
 		Advance(1.6f);
 		Assert.Equal("StageSelect", Engine.LoadedLevel);
-		Assert.True(GlobatData.gv().isGoFromMapPurchase);
+		Assert.NotNull(GameObject.Find("Btn_ClosePortal")); // the portal opened by itself
 		Assert.Single(GlobatData.getPurchaseMapArray());
 	}
 

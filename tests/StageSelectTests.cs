@@ -108,7 +108,7 @@ public class StageSelectTests : GameTest
 		Advance(2);
 		Assert.Equal(5u, GlobatData.getGold());
 		Assert.Equal("StageSelect", Engine.LoadedLevel);
-		Assert.Equal("IAP_Message_ExchangeGold", Find<askIAPPanel>().messageLabel.text);
+		Assert.Equal(Localization.Get("IAP_Message_ExchangeGold"), Find<askIAPPanel>().messageLabel.text);
 	}
 
 	[Fact]

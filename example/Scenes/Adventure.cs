@@ -47,12 +47,15 @@ public static partial class SceneTable
 			rat.AddComponent<TweenPosition>().onFinished.Add(new EventDelegate(r, "moveEnd"));
 		}
 
-		// A dungeon chest (not the lucky one): panel > container > chest button, and the tap-to-continue layer.
+		// A dungeon chest (not the lucky one) as the explore controller opens it: panel > container > chest button, and
+		// the tap-to-continue layer; the result panel starts hidden.
 		chestPanel chest = Button<chestPanel>(root, "Panel_Chest");
 		chest.isLuckyChest = false;
-		btn_chest_press press = Engine.Placeholder("Btn_Chest", Engine.Placeholder("Container_Chest", chest.transform).transform).AddComponent<btn_chest_press>();
+		btn_chest_press press = Engine.Placeholder("btn_chest_press", Engine.Placeholder("Widget_Chest", chest.transform).transform).AddComponent<btn_chest_press>();
 		press.chestPanel = chest.gameObject;
-		press.tapLayer = Engine.Placeholder("Layer_Tap", chest.transform).AddComponent<tapToContinue>();
+		press.tapLayer = Engine.Placeholder("tapLayer", chest.transform).AddComponent<tapToContinue>();
+		press.tapLayer.gameObject.SetActive(false);
+		press.resourcePanel.SetActive(false);
 
 		Button<dungeonExplore_worldStory>(root, "Panel_WorldStory");
 	}

@@ -94,9 +94,8 @@ public static partial class SceneTable
 			s.stageType = DungeonList.stageType.STAGE_TYPE_PURCHASE;
 		}
 
-		// Prefabs/Panel_askIAP, the ask dialog opened when the gold or gems fall short.
-		GameObject ask = (GameObject)Resources.Load("Prefabs/Panel_askIAP");
-		if (ask.GetComponents<askIAPPanel>().Length == 0) ask.AddComponent<askIAPPanel>();
+		// the ask dialog opened when the gold or gems fall short (StoreList.cs)
+		AskIAPPrefab();
 
 		// The rune guide panel, shown by the controller's Start while a rune guide runs.
 		ds_guidePanel guide = Button<ds_guidePanel>(root, "Panel_Guide");
