@@ -113,6 +113,7 @@ public class CombatTests : GameTest
 		}
 		Assert.Equal(49f, c.player.hp);
 		WaitMonster(c, "isWaitingBlockResult");
+		Advance(0.02f);
 		Click("Btn_Block");
 		Advance(2f);
 		Assert.Equal(49f, c.player.hp);

@@ -17,7 +17,9 @@ public abstract class GameTest : IDisposable
 
 	public void Dispose()
 	{
+		string[] thrown = Engine.Exceptions.ToArray();
 		Engine.Reset();
+		Assert.True(thrown.Length == 0, "the game threw: " + string.Join("; ", thrown));
 	}
 
 	// Loads a scene as LoadLevel does and lets its Awake, Start and first frames run.

@@ -12,6 +12,7 @@ namespace UnityEngine
 		public static bool QuitRequested;
 		public static string LoadedLevel;
 		public static List<string> OpenedUrls = new List<string>();
+		public static List<string> Exceptions = new List<string>(); // thrown by game scripts, as Unity logs and goes on
 		public static SortedDictionary<string, object> Prefs { get { return new SortedDictionary<string, object>(PlayerPrefs.All()); } }
 		public static List<GameObject> Objects { get { return objects.FindAll(o => !o.destroyed); } }
 
@@ -40,7 +41,7 @@ namespace UnityEngine
 				foreach (Component c in go.components) c.destroyed = true;
 			}
 			objects.Clear(); behaviours.Clear(); timers.Clear(); routines.Clear(); loads.Clear(); destroys.Clear(); links.Clear();
-			keysPending.Clear(); Input.down.Clear(); Resources.cache.Clear(); OpenedUrls.Clear(); reported.Clear();
+			keysPending.Clear(); Input.down.Clear(); Resources.cache.Clear(); OpenedUrls.Clear(); Exceptions.Clear(); reported.Clear();
 			building = cloning = false;
 			now = unscaled = 0; frameCount = 0;
 			Time.timeScale = 1f; Time.deltaTime = Step;
@@ -309,6 +310,7 @@ namespace UnityEngine
 		static void Report(string where, System.Exception e)
 		{
 			if (reported.Add(where + e.GetType() + e.Message)) Debug.LogError("Exception in " + where + ": " + e);
+			Exceptions.Add(where + ": " + e.GetType().Name + " " + e.Message);
 		}
 
 		internal static void AddTimer(MonoBehaviour mb, string method, float delay, float repeat)
