@@ -65,6 +65,8 @@ public static class Program
 			Console.WriteLine("scene: " + Engine.LoadedLevel);
 			foreach (UILabel l in Engine.Objects.Where(o => o != null && o.activeInHierarchy).SelectMany(o => o.GetComponents<UILabel>()))
 				if (l.enabled && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + l.name + ": " + l.text.Replace("\n", " / "));
+			foreach (UISprite sp in Engine.Objects.Where(o => o != null && o.activeInHierarchy).SelectMany(o => o.GetComponents<UISprite>()))
+				if (!string.IsNullOrEmpty(sp.spriteName)) Console.WriteLine("  " + sp.name + " (sprite): " + sp.spriteName);
 			break;
 		case "prefs":
 			foreach (var kv in Engine.Prefs) Console.WriteLine("  " + kv.Key + " = " + kv.Value);

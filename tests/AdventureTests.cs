@@ -71,6 +71,7 @@ public class AdventureTests : GameTest
 		ev.btn_option02.cbFunctionList.Add(() => chosen++);
 		ev.btn_option02.cbFunctionList.Add(null);
 		ev.btn_option02.cbFunctionList.Add(() => chosen += 10);
+		ev.btn_option02.setBtnName("evact_x");
 		Click("Btn_Option2");
 		Assert.Equal(11, chosen);
 		Assert.Equal(3, GlobatData.gv().lastPressEventOptionBtn);

@@ -29,8 +29,10 @@ public static partial class SceneTable
 		ev.btn_option02 = btns[3];
 		ev.btn_option03 = btns[4];
 		ev.btn_option04 = btns[5];
-		// as the explore controller leaves an event on display: its leave option closes the window
+		// as the explore controller leaves an event on display: its leave option closes the window; options without a
+		// choice stay hidden
 		ev.btn_no.cbFunctionList.Add(ctl.closeEventDisplay);
+		foreach (eventOptionBtn b in btns) b.gameObject.SetActive(b == ev.btn_no);
 		Engine.Placeholder("Btn_EventClose", ev.transform).AddComponent<btn_DE_eventClose>();
 
 		// The rat hunt: four start points; the rat prefabs score 1 (rat01) or 2 (rat02, the fast one) and end

@@ -96,11 +96,7 @@ namespace UnityEngine
 				loads.RemoveAt(0);
 				Load(l.Key, l.Value);
 			}
-			for (int i = 0; i < behaviours.Count; i++)
-			{
-				MonoBehaviour mb = behaviours[i];
-				if (!mb.started && mb.awoken && Runs(mb, false)) { mb.started = true; Send(mb, "Start"); }
-			}
+			StartPending();
 			if (Time.timeScale > 0)
 			{
 				Time.deltaTime = Step;
@@ -123,8 +119,19 @@ namespace UnityEngine
 			for (int i = 0; i < n; i++) Frame();
 		}
 
+		static void StartPending()
+		{
+			for (int i = 0; i < behaviours.Count; i++)
+			{
+				MonoBehaviour mb = behaviours[i];
+				if (!mb.started && mb.awoken && Runs(mb, false)) { mb.started = true; Send(mb, "Start"); }
+			}
+		}
+
+		// a tap reaches the game in the next frame's Update, after the Start of objects made in the last frame
 		public static void Click(GameObject go)
 		{
+			StartPending();
 			if (go == null) { Debug.LogError("Click: no object"); return; }
 			if (!go.activeInHierarchy) { Debug.LogWarning("Click: " + go.name + " is inactive"); return; }
 			Component button = go.components.Find(c => IsNamed(c.GetType(), "UIButton"));
