@@ -192,6 +192,8 @@ public class StartTests : GameTest
 		Assert.False(GameObject.Find("Btn_Bar").GetComponent<UIButton>().isEnabled);
 		Advance(2f);
 		Assert.True(GameObject.Find("Btn_Bar").GetComponent<UIButton>().isEnabled);
+		Find<sceneCtl_Bar>().talkStart(); // the bar's window titles its own label, not a menu button's
+		Assert.Equal("Character", GameObject.Find("Btn_Character").GetComponent<UILabel>().text);
 		Click("Btn_Store");
 		Assert.False(GameObject.Find("Btn_Store").GetComponent<UIButton>().isEnabled);
 		Advance(0.6f);

@@ -31,6 +31,7 @@ namespace UnityEngine
 		internal static double now, unscaled;
 		internal static int frameCount;
 		static bool building, cloning;
+		static int buildFrom; // the scene being built links only to its own scripts (a scene can't point into another)
 		const float Step = 0.02f;
 
 		public static void Reset()
@@ -68,6 +69,7 @@ namespace UnityEngine
 			}
 			// Awake waits until the whole scene is built, as Unity deserializes a scene before Awake
 			building = true;
+			buildFrom = behaviours.Count;
 			bool ok = false;
 			try { ok = SceneBuilder != null && SceneBuilder(name); }
 			finally
@@ -245,7 +247,7 @@ namespace UnityEngine
 			Component found = null;
 			for (Transform t = c.transform; t != null && found == null; t = t.parent) found = t.gameObject.Find(ft);
 			if (found == null && !c.gameObject.asset)
-				found = behaviours.Find(b => ft.IsInstanceOfType(b) && !b.destroyed && !b.gameObject.auto);
+				found = behaviours.Skip(building ? buildFrom : 0).FirstOrDefault(b => ft.IsInstanceOfType(b) && !b.destroyed && !b.gameObject.auto);
 			if (found == null) found = AutoChild(f.Name, c.transform).GetComponent(ft);
 			f.SetValue(c, found);
 		}
