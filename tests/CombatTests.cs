@@ -302,4 +302,14 @@ public class CombatTests : GameTest
 		Advance(3f);
 		Assert.False(Buffer.checkHasBuffer(c.enemy, Rune.RuneGameList.RUNE_BUFFER_DIR_SK_HIDE));
 	}
+
+	[Fact]
+	public void TesterTool_StepsThroughTheMonsterImagesBothWaysAndWraps()
+	{
+		sceneCtl_combat c = StartFight(Monster.MonsterList.MON999_WEAK_RAT, 1);
+		c.nextMonImage();
+		Assert.Equal(sceneCtl_combat.monsterImageArray[0], c.monsterName.GetComponent<UILabel>().text);
+		c.preMonImage();
+		Assert.Equal(sceneCtl_combat.monsterImageArray[sceneCtl_combat.monsterImageArray.Length - 1], c.monsterName.GetComponent<UILabel>().text);
+	}
 }
