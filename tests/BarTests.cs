@@ -233,4 +233,20 @@ public class BarTests : GameTest
 		AssertIAPAsk(1);
 		Assert.Equal(499u, GlobatData.getGold());
 	}
+
+	[Fact]
+	public void TheGambleOverTheMainMenuHasItsOwnThreeSymbols()
+	{
+		Load("MainMenu");
+		GlobatData.addGold(500);
+		Click("Btn_Bar");
+		Advance(1f);
+		gamblePanel g = Find<gamblePanel>();
+		g.initGambleGame();
+		g.gameStart();
+		Engine.Seed(4); // first pick: half
+		g.pressPowerBtn();
+		Advance(2.6f);
+		Assert.Equal("250", g.label_currentReward.text);
+	}
 }

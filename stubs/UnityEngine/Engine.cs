@@ -31,6 +31,7 @@ namespace UnityEngine
 		internal static double now, unscaled;
 		internal static int frameCount;
 		static bool building, cloning;
+		static int sceneFirst; // the first behaviour of the scene being built: a scene links only to its own scripts
 		const float Step = 0.02f;
 
 		public static void Reset()
@@ -68,6 +69,7 @@ namespace UnityEngine
 			}
 			// Awake waits until the whole scene is built, as Unity deserializes a scene before Awake
 			building = true;
+			sceneFirst = behaviours.Count;
 			bool ok = false;
 			try { ok = SceneBuilder != null && SceneBuilder(name); }
 			finally
@@ -75,6 +77,7 @@ namespace UnityEngine
 				for (int i = 0; i < links.Count; i++) if (links[i].Value.GetValue(links[i].Key) == null) Link(links[i].Key, links[i].Value); // unless the scene table set it
 				links.Clear();
 				building = false;
+				sceneFirst = 0;
 			}
 			if (!ok) Debug.LogError("Level '" + name + "' couldn't be loaded: no scene table entry");
 			foreach (GameObject go in objects.ToArray())
@@ -238,7 +241,7 @@ namespace UnityEngine
 			Component found = null;
 			for (Transform t = c.transform; t != null && found == null; t = t.parent) found = t.gameObject.Find(ft);
 			if (found == null && !c.gameObject.asset)
-				found = behaviours.Find(b => ft.IsInstanceOfType(b) && !b.destroyed && !b.gameObject.auto);
+				found = behaviours.Skip(sceneFirst).FirstOrDefault(b => ft.IsInstanceOfType(b) && !b.destroyed && !b.gameObject.auto);
 			if (found == null) found = AutoChild(f.Name, c.transform).GetComponent(ft);
 			f.SetValue(c, found);
 		}
