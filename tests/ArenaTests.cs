@@ -68,12 +68,24 @@ public class ArenaTests : GameTest
 		sceneCtl_Arena arena = OpenArena(499);
 		arena.displayDeathMatchArena();
 		arena.startArenaBattle();
-		Assert.NotNull(GameObject.Find("Panel_askIAP(Clone)"));
-		Assert.Equal(1, GlobatData.gv().iapFirstPage);
+		Advance(0.1f);
+		Assert.Equal("Not enough gold. Get more gold?", Find<askIAPPanel>().messageLabel.text);
 		Assert.Equal(499u, GlobatData.getGold());
 		Assert.False(GlobatData.gv().isArenaFight);
 		Advance(2);
 		Assert.Equal("SubScene_Arena", Engine.LoadedLevel);
+	}
+
+	[Fact]
+	public void TheArenaOverTheMenuClosesBackToIt()
+	{
+		Load("MainMenu");
+		Click("Btn_Arena");
+		Advance(1);
+		Click("closeBtn");
+		Advance(0.3f);
+		Assert.Null(Find<sceneCtl_Arena>());
+		Assert.NotNull(Find<sceneCtl_mainMenu>());
 	}
 
 	// ---- J51 the ladder ----

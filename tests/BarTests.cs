@@ -14,8 +14,9 @@ public class BarTests : GameTest
 
 	static void AssertIAPAsk(int page)
 	{
-		Assert.NotNull(GameObject.Find("Panel_askIAP(Clone)"));
+		Advance(0.1f);
 		Assert.Equal(page, GlobatData.gv().iapFirstPage);
+		Assert.True(Find<askIAPPanel>().btnGold.activeSelf == (page == 1));
 	}
 
 	static string Message(sceneCtl_Bar bar)
@@ -248,5 +249,9 @@ public class BarTests : GameTest
 		g.pressPowerBtn();
 		Advance(2.6f);
 		Assert.Equal("250", g.label_currentReward.text);
+		Click("backBtn"); // back to the menu
+		Advance(0.3f);
+		Assert.Null(Find<sceneCtl_Bar>());
+		Assert.NotNull(Find<sceneCtl_mainMenu>());
 	}
 }

@@ -114,6 +114,9 @@ public class ShopsTests : GameTest
 		Find<askIAPPanel>().clickBtn();
 		Advance(1.1f);
 		Assert.Null(Find<askIAPPanel>());
+		Click("btn_close"); // the IAP page sells nothing: back to the shop
+		Advance(0.3f);
+		Assert.Null(GameObject.Find("UI Root Sub"));
 		Assert.Equal(499u, GlobatData.getGold());
 	}
 

@@ -1,10 +1,13 @@
-// The arena: the controller with its mode buttons' handlers and the confirm panel (title, description, Start).
+// The arena: the controller with its mode buttons' handlers and the confirm panel (title, description, Start); its
+// close button goes back to the scene below, its exit button to the main menu.
 using UnityEngine;
 
 public static partial class SceneTable
 {
 	static partial void SubScene_Arena(GameObject camera, GameObject root)
 	{
-		camera.AddComponent<sceneCtl_Arena>();
+		sceneCtl_Arena ctl = camera.AddComponent<sceneCtl_Arena>();
+		ReturnButtons(root, ctl.closeBtn, ctl.exitBtn);
+		AskIAPPrefab();
 	}
 }
