@@ -188,11 +188,16 @@ public class SettingsTests : GameTest
 	[Fact]
 	public void UserManualEntriesShowTitleAndText()
 	{
-		Load("SubScene_UserManual");
+		Load("SettingScreen");
+		Click("btn_manual");
+		Advance(0.5f);
 		userManual_titleBtn entry = Engine.FindAny("UserManual_Combat").GetComponent<userManual_titleBtn>();
 		Assert.Equal(Localization.Get("UserManual_Combat"), entry.title.text);
 		Assert.Equal(Localization.Get("UserManual_Combat_C"), entry.description.text);
 		Assert.NotEqual("UserManual_Combat_C", entry.description.text);
+		Click("btn_back");
+		Advance(0.3f);
+		Assert.Null(GameObject.Find("UI Root Sub"));
 	}
 
 	[Fact]

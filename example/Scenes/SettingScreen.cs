@@ -1,6 +1,6 @@
-// SettingScreen: music and sound switches (J7), reset (J54), rate (J55), Facebook share (J56), the world-story book (J58)
-// and the monster collection with its practice fight (J59, J60). The switches, rate, share and the two books are
-// onClick wiring of sceneCtl_Setting's public methods (host: call sceneCtl_Setting <method>).
+// SettingScreen: music and sound switches (J7), reset (J54), rate (J55), Facebook share (J56), the world-story book (J58),
+// the monster collection with its practice fight (J59, J60) and the user manual (J61). The switches, rate, share and the
+// two books are onClick wiring of sceneCtl_Setting's public methods (host: call sceneCtl_Setting <method>).
 using UnityEngine;
 
 public static partial class SceneTable
@@ -18,6 +18,8 @@ public static partial class SceneTable
 		levelTranslationBtn back = ctl.btn_return.AddComponent<levelTranslationBtn>();
 		back.levelToTransfer = GlobatData.sceneList.scene_MainMenu;
 		back.mySubRoot = null;
+		// the user manual (J61), which no script opens: a scene button loads it over the settings
+		Button<levelAdditiveBtn>(root, "btn_manual").levelToTransfer = GlobatData.sceneList.SubScene_UserManual;
 		WorldStoryPrefab();
 		MonsterCollectPrefab();
 	}

@@ -1,4 +1,5 @@
-// SubScene_UserManual: the manual's entries (J61); each entry's name is its title key, "<name>_C" its text key.
+// SubScene_UserManual: the manual's entries (J61); each entry's name is its title key, "<name>_C" its text key;
+// its back button returns to the scene below.
 using UnityEngine;
 
 public static partial class SceneTable
@@ -7,5 +8,8 @@ public static partial class SceneTable
 	{
 		foreach (string entry in new[] { "UserManual_Adventure", "UserManual_Combat", "UserManual_Rune" })
 			Button<userManual_titleBtn>(root, entry);
+		levelTranslationBtn back = Button<levelTranslationBtn>(root, "btn_back");
+		back.levelToTransfer = GlobatData.sceneList.scene_Setting;
+		back.mySubRoot = root;
 	}
 }
