@@ -29,6 +29,11 @@ public class sceneCtl_characterSum : MonoBehaviour {
 	}
 
 	void Start() {
+		// The sheet opens on the first slot holding a rune, which the info and ability panels show.
+		for(uint i=1; i<=skillButtons.Length && selectedRune == Rune.RuneGameList.RUNE_GEM_NONE; i++) {
+			selectedBtn = i;
+			selectedRune = GlobatData.getPlayerSkill(i);
+		}
 		setButton();
 		switchTypeButton(false);
 		setRuneCrystalDisplay();

@@ -50,6 +50,16 @@ public class CharacterSummaryTests : GameTest
 	}
 
 	[Fact]
+	public void TheSheetOpensOnTheFirstSlotHoldingARune()
+	{
+		GlobatData.giveRune(Dagger);
+		GlobatData.setPlayerSkill(6, Dagger);
+		Load("CharacterSummary");
+		Click("Btn_Info");
+		Assert.Equal(Rune.getPlayerRune(Dagger).name, Text(Find<playerSum_btnInfo>().label_Name));
+	}
+
+	[Fact]
 	public void ShowRuneInfo()
 	{
 		GlobatData.giveRune(Dagger);
