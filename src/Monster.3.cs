@@ -11,8 +11,8 @@ public partial class Monster : Player {
 		
 		ID = monID;
 		keyname = monStat[i]; i++;
-		level = float.Parse(monStat[i]); i++;
-		maxHp = Mathf.CeilToInt(float.Parse(monStat[i])); i++;// hp,
+		level = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture); i++;
+		maxHp = Mathf.CeilToInt(float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture)); i++;// hp,
 		
 		// These rogues scale with the player instead of the data row, so their HP stays a fight at
 		// any player level.
@@ -22,10 +22,10 @@ public partial class Monster : Player {
 			maxHp = GlobatData.playerHP() / 2;
 		}
 		
-		hitRate = float.Parse(monStat[i]); i++;// ehr
-		critical = float.Parse(monStat[i]);i++; // Critical
-  	  	dodge = float.Parse(monStat[i]);i++; // Evasion
-        blocking = float.Parse(monStat[i]);i++; // block
+		hitRate = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture); i++;// ehr
+		critical = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture);i++; // Critical
+  	  	dodge = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture);i++; // Evasion
+        blocking = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture);i++; // block
 		
 		// Mimics copy the player's combat stats after the row values are read, overwriting them;
 		// HP is half the player's.
@@ -37,8 +37,8 @@ public partial class Monster : Player {
         	blocking = GlobatData.playerBlocking();
 		}
 
-		speed = float.Parse(monStat[i]);  i++; // spd
-		exp = float.Parse(monStat[i]);  i++; // exp
+		speed = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture);  i++; // spd
+		exp = float.Parse(monStat[i], System.Globalization.CultureInfo.InvariantCulture);  i++; // exp
 		gold = uint.Parse(monStat[i]);
 		if(monID == MonsterList.MON999_GOLD_ROGUE) {
 			gold = (uint)GlobatData.playerLV() * 50;

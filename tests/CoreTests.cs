@@ -22,6 +22,22 @@ public class RuneTests : GameTest
 	}
 
 	[Fact]
+	public void CatalogueNumbersReadTheSameOnEveryMachine()
+	{
+		var culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+		try {
+			Assert.Equal(0.8f, Rune.getBaseRune(Rune.RuneGameList.RUNE_ATTACK_DMG_WP_KNIFE).coolDown);
+			// "M017@8@105.333333333333@11@0.7@11@0.7@1.2@..."
+			Monster ghost = Monster.getMonsterByID(Monster.MonsterList.MON017_GHOST, false);
+			Assert.Equal(0.7f, ghost.critical);
+			Assert.Equal(1.2f, ghost.speed);
+		} finally {
+			System.Globalization.CultureInfo.CurrentCulture = culture;
+		}
+	}
+
+	[Fact]
 	public void EachLevelAboveOneAddsTheEnhanceValues()
 	{
 		Assert.Equal(4f, Rune.getEnhancedRune(Rune.RuneGameList.RUNE_ATTACK_DMG_WP_DAGGER, 1).power);
