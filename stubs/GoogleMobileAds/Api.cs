@@ -15,7 +15,5 @@ namespace GoogleMobileAds.Api
 
 		/// <summary>Nothing is fetched.</summary>
 		public void LoadAd(AdRequest request) { }
-
-		public bool IsLoaded() { return false; }
 	}
 }

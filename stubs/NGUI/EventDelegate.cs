@@ -17,7 +17,6 @@ public class EventDelegate
 	public MonoBehaviour target { get { return mTarget; } }
 	public string methodName { get { return mMethodName; } }
 
-	public EventDelegate() { }
 	public EventDelegate(Callback call) { mCallback = call; }
 	public EventDelegate(MonoBehaviour target, string methodName) { mTarget = target; mMethodName = methodName; }
 

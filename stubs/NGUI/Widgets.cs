@@ -3,7 +3,7 @@ using UnityEngine;
 
 public class UIWidget : MonoBehaviour
 {
-	public enum Pivot { TopLeft, Top, TopRight, Left, Center, Right, BottomLeft, Bottom, BottomRight }
+	public enum Pivot { Center, Bottom }
 
 	Color mColor = Color.white;
 	public Color color { get { return mColor; } set { mColor = value; } }
@@ -31,7 +31,7 @@ public class UILabel : UIWidget
 
 public class UIBasicSprite : UIWidget
 {
-	public enum Flip { Nothing, Horizontally, Vertically, Both }
+	public enum Flip { Nothing, Vertically }
 
 	float mFillAmount = 1f;
 	/// <summary>Clamped to 0..1 as NGUI does.</summary>

@@ -47,11 +47,9 @@ namespace UnityEngine
 	{
 		internal Material() { }
 		public Material(Shader shader) { this.shader = shader; }
-		public Material(Material source) { shader = source.shader; mainTexture = source.mainTexture; renderQueue = source.renderQueue; color = source.color; }
 		public Shader shader { get; set; }
 		public Texture mainTexture { get; set; }
 		public int renderQueue { get; set; } = 3000;
-		public Color color { get; set; } = Color.white;
 	}
 
 	public sealed class Resources
@@ -59,7 +57,6 @@ namespace UnityEngine
 		internal static Dictionary<string, Object> cache = new Dictionary<string, Object>();
 
 		public static Object Load(string path) { return Load(path, null); }
-		public static T Load<T>(string path) where T : Object { return Load(path, typeof(T)) as T; }
 
 		// text from a file under Resources/ in the output; anything else is a blank placeholder of the asked type
 		public static Object Load(string path, System.Type systemTypeInstance)

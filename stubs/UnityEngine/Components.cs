@@ -16,7 +16,6 @@ namespace UnityEngine
 		public float volume { get; set; } = 1f;
 		public bool isPlaying { get; private set; }
 		public void Play() { isPlaying = true; }
-		public void Stop() { isPlaying = false; }
 	}
 
 	public class Animator : Behaviour
@@ -29,7 +28,6 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		Material mat;
-		public bool enabled { get; set; } = true;
 		public Material material { get { return mat ?? (mat = new Material((Shader)null)); } set { mat = value; } }
 		public Material sharedMaterial { get { return material; } set { mat = value; } }
 	}
@@ -37,7 +35,6 @@ namespace UnityEngine
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite { get; set; }
-		public Color color { get; set; } = Color.white;
 	}
 
 	public class Collider : Component
@@ -63,7 +60,6 @@ namespace UnityEngine
 		public bool enableEmission { get; set; } = true;
 		public float gravityModifier { get; set; }
 		public int particleCount { get { return 0; } }
-		public bool isPlaying { get { return IsAlive(); } }
 
 		public void Play() { startTime = Engine.now; stopped = false; }
 		public void Stop() { stopped = true; }

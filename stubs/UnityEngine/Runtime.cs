@@ -9,24 +9,18 @@ namespace UnityEngine
 		public static float time { get { return (float)Engine.now; } }
 		public static float deltaTime { get; internal set; } = 0.02f;
 		public static float timeScale { get; set; } = 1f;
-		public static float fixedDeltaTime { get { return 0.02f; } }
-		public static float unscaledDeltaTime { get { return 0.02f; } }
-		public static float realtimeSinceStartup { get { return (float)Engine.unscaled; } }
-		public static int frameCount { get { return Engine.frameCount; } }
 	}
 
 	public sealed class Debug
 	{
 		public static void Log(object message) { System.Console.Error.WriteLine(message); }
-		public static void Log(object message, Object context) { Log(message); }
 		public static void LogWarning(object message) { System.Console.Error.WriteLine("Warning: " + message); }
 		public static void LogError(object message) { System.Console.Error.WriteLine("Error: " + message); }
-		public static void LogException(System.Exception exception) { LogError(exception); }
 	}
 
 	public enum KeyCode
 	{
-		None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, Mouse0 = 323
+		Escape = 27
 	}
 
 	// no pointer; keys come from Engine.PressKey for one frame
@@ -41,7 +35,6 @@ namespace UnityEngine
 	public sealed class Application
 	{
 		public static bool isPlaying { get { return true; } }
-		public static string loadedLevelName { get { return Engine.LoadedLevel; } }
 		// both take effect at the start of the next frame
 		public static void LoadLevel(string name) { Engine.loads.Add(new KeyValuePair<string, bool>(name, false)); }
 		public static void LoadLevelAdditive(string name) { Engine.loads.Add(new KeyValuePair<string, bool>(name, true)); }
@@ -81,8 +74,6 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) { store[key] = value; Save(); }
 		public static void SetFloat(string key, float value) { store[key] = value; Save(); }
 		public static void SetString(string key, string value) { store[key] = value; Save(); }
-		public static bool HasKey(string key) { return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { store.Remove(key); Save(); }
 		public static void DeleteAll() { store.Clear(); Save(); }
 
 		public static void Save()
@@ -115,7 +106,5 @@ namespace UnityEngine
 	{
 		public System.Type m_Type0, m_Type1, m_Type2;
 		public RequireComponent(System.Type requiredComponent) { m_Type0 = requiredComponent; }
-		public RequireComponent(System.Type requiredComponent, System.Type requiredComponent2) : this(requiredComponent) { m_Type1 = requiredComponent2; }
-		public RequireComponent(System.Type requiredComponent, System.Type requiredComponent2, System.Type requiredComponent3) : this(requiredComponent, requiredComponent2) { m_Type2 = requiredComponent3; }
 	}
 }
