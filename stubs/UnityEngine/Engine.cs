@@ -74,7 +74,7 @@ namespace UnityEngine
 			try { ok = SceneBuilder != null && SceneBuilder(name); }
 			finally
 			{
-				for (int i = 0; i < links.Count; i++) if (links[i].Value.GetValue(links[i].Key) == null) Link(links[i].Key, links[i].Value); // unless the scene table set it
+				for (int i = 0; i < links.Count; i++) Link(links[i].Key, links[i].Value); // Link keeps a field the scene table set
 				links.Clear();
 				building = false;
 				sceneFirst = 0;
