@@ -175,7 +175,7 @@ namespace UnityEngine
 			return go;
 		}
 
-		static GameObject AutoChild(string name, Transform parent)
+		internal static GameObject AutoChild(string name, Transform parent)
 		{
 			GameObject go = Placeholder(name, parent);
 			go.auto = true;

@@ -48,11 +48,7 @@ namespace UnityEngine
 			foreach (string part in name.Split('/'))
 			{
 				Transform found = t.children.Find(c => c.name == part && !c.destroyed);
-				if (found == null && t.gameObject.placeholder)
-				{
-					found = Engine.Placeholder(part, t).transform;
-					found.gameObject.auto = true;
-				}
+				if (found == null && t.gameObject.placeholder) found = Engine.AutoChild(part, t).transform;
 				if (found == null) return null;
 				t = found;
 			}
