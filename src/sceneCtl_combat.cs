@@ -1601,8 +1601,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 		if(enemy.gold > 0){ lootGold.setLootLabel((int)enemy.gold, 1.5f); loots.Add(lootGold); }
 		if(enemy.shard > 0){ lootShard.setLootLabel((int)enemy.shard, 1.75f); loots.Add(lootShard); }
 		if(enemy.crystal > 0){
-			int[] crystalIdx = { 1, 2, 6, 5, 4, 3 };	// crystalType order red, green, blue, yellow, white, purple
-			lootCrystal.setCrystalSprite(crystalIdx[(int)cType]);
+			lootCrystal.sprite_icon.spriteName = Monster.getMonsterCrystalString(cType);
 			lootCrystal.setLootLabel((int)enemy.crystal, 2.0f);
 			loots.Add(lootCrystal);
 		}
