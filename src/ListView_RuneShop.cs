@@ -110,11 +110,7 @@ public class ListView_RuneShop : MonoBehaviour {
                                                  item.transform.GetComponent<UIWidget>().height * itemPos,
                                                  item.transform.localPosition.z);
       itemPos--;
-      var runeItemCpt = item.GetComponent<ListViewItem_RuneShop>();
-
-      runeItemCpt.itemRuneID = runeItemArray[itemCount * -1];
-
-      runeItemCpt.updateCellContent(itemCount);
+      item.GetComponent<ListViewItem_RuneShop>().updateCellContent(itemCount);
 
       itemCount--;
 
