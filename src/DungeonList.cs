@@ -127,13 +127,13 @@ public class DungeonList {
 	public int mDifficulty;
 
 	static public DungeonList getDungeon(dungeonID ID) {
-		// A purchased-map slot holds the map at that index of the saved purchase list.
+		// A purchased-map slot holds the map at that index of the saved purchase list. An empty
+		// slot (its map used up by a run) reads as no stage, of progress 0 like a map.
 		int slot = (int)ID - PURCHASE_MAP_SLOT_ID;
 		if (slot >= 0 && slot < GlobatData.MAX_PURCHASE_MAP_SLOT) {
 			purchaseDungeonID[] purchaseArray = GlobatData.getPurchaseMapArray();
 			if (slot >= purchaseArray.Length) {
-				Debug.LogError("Empty purchase map slot " + ID);
-				return null;
+				return getDungeon(dungeonID.DUNGEON_ID_NONE);
 			}
 			DungeonList purchaseDungeon = getPurchaseDungeon(purchaseArray[slot]);
 			if (purchaseDungeon != null) {

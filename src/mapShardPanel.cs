@@ -21,10 +21,13 @@ public class mapShardPanel : MonoBehaviour {
 		onDestoryPanel = cb;
 	}
 
+	/// <summary>
+	/// The panel's close: the owner's callback runs, then the panel is gone.
+	/// </summary>
 	public void exitPanel() {
-		// The owner decides what closing means, as with chestPanel.
 		if (onDestoryPanel != null) {
 			onDestoryPanel();
 		}
+		Destroy(gameObject);
 	}
 }

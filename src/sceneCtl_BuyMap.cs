@@ -261,6 +261,8 @@ public class sceneCtl_BuyMap : MonoBehaviour {
 	}
 	
 	public void startExlore() {			
+		// A new run, from the start of the map, as StageSelect starts one.
+		GlobatData.gv().explorePercent = 0;
 		GlobatData.gv().gRemovePurchaseMap = true;
 		DungeonList dd 						= DungeonList.getDungeon (GlobatData.gv().selectedStage);
 		GlobatData.gv().selectedPurchaseStage = dd.purchaseID;

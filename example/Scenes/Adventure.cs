@@ -1,5 +1,6 @@
-// Adventure: the scrolling background, compass and cursor, an event window on display, the rat hunt, a dungeon chest
-// and the story page. The explore controller that would open these panels is not in src.
+// Adventure: the run (sceneCtl_dungeonExplore) with the scrolling background, compass and cursor, and what the run opens:
+// the event window (hidden until an event), the rat hunt and the story page (both off until an event starts them), the
+// dungeon chest (Prefabs/Panel_chest) and the map shard panel (Prefabs/Panel_MapShard, a placeholder).
 using UnityEngine;
 
 public static partial class SceneTable
@@ -11,17 +12,19 @@ public static partial class SceneTable
 		Button<dungeonExplore_compass>(root, "Compass");
 		Button<dungeonExplore_floatingCursor>(root, "Sprite_FloatingCursor");
 
-		// The event window with its yes/no, four option buttons and the close button; shown (faded in).
+		// The event window with its yes/no, four option buttons and the close button; faded out until the run opens it.
 		eventOptionPanel ev = Button<eventOptionPanel>(root, "Panel_Event");
 		TweenAlpha fade = ev.gameObject.AddComponent<TweenAlpha>();
 		fade.from = 0f;
 		fade.to = 1f;
+		fade.enabled = false;
 		ctl.eventWindow = ev;
 		string[] names = { "Btn_Yes", "Btn_No", "Btn_Option1", "Btn_Option2", "Btn_Option3", "Btn_Option4" };
 		eventOptionBtn[] btns = new eventOptionBtn[names.Length];
 		for (int i = 0; i < names.Length; i++) {
 			btns[i] = Engine.Placeholder(names[i], ev.transform).AddComponent<eventOptionBtn>();
 			btns[i].btnNumber = i;
+			btns[i].gameObject.SetActive(false);
 		}
 		ev.btn_yes = btns[0];
 		ev.btn_no = btns[1];
@@ -29,10 +32,6 @@ public static partial class SceneTable
 		ev.btn_option02 = btns[3];
 		ev.btn_option03 = btns[4];
 		ev.btn_option04 = btns[5];
-		// as the explore controller leaves an event on display: its leave option closes the window; options without a
-		// choice stay hidden
-		ev.btn_no.cbFunctionList.Add(ctl.closeEventDisplay);
-		foreach (eventOptionBtn b in btns) b.gameObject.SetActive(b == ev.btn_no);
 		Engine.Placeholder("Btn_EventClose", ev.transform).AddComponent<btn_DE_eventClose>();
 
 		// The rat hunt: four start points; the rat prefabs score 1 (rat01) or 2 (rat02, the fast one) and end
@@ -48,17 +47,15 @@ public static partial class SceneTable
 			r.meatNumber = i;
 			rat.AddComponent<TweenPosition>().onFinished.Add(new EventDelegate(r, "moveEnd"));
 		}
+		ctl.ratHuntPanel = rats;
+		rats.gameObject.SetActive(false);
 
-		// A dungeon chest (not the lucky one) as the explore controller opens it: panel > container > chest button, and
-		// the tap-to-continue layer; the result panel starts hidden.
-		chestPanel chest = Button<chestPanel>(root, "Panel_Chest");
-		chest.isLuckyChest = false;
-		btn_chest_press press = Engine.Placeholder("btn_chest_press", Engine.Placeholder("Widget_Chest", chest.transform).transform).AddComponent<btn_chest_press>();
-		press.chestPanel = chest.gameObject;
-		press.tapLayer = Engine.Placeholder("tapLayer", chest.transform).AddComponent<tapToContinue>();
-		press.tapLayer.gameObject.SetActive(false);
-		press.resourcePanel.SetActive(false);
+		// The story page with its close, which goes on with the run as the event window's close does.
+		dungeonExplore_worldStory story = Button<dungeonExplore_worldStory>(root, "Panel_WorldStory");
+		Engine.Placeholder("Btn_StoryClose", story.transform).AddComponent<btn_DE_eventClose>();
+		ctl.worldStoryPanel = story;
+		story.gameObject.SetActive(false);
 
-		Button<dungeonExplore_worldStory>(root, "Panel_WorldStory");
+		ChestPrefab();
 	}
 }

@@ -111,6 +111,8 @@ public static partial class SceneTable
 		go.AddComponent<UIButton>();
 		stageBtn s = go.AddComponent<stageBtn>();
 		s.stageHexValue = (GlobatData.HexValue)bit;
+		// S5 is the area's last stage: its first clear in the newest area opens the next area
+		s.isFinalStage = !hidden && bit == 0x10;
 		s.missionHint = StagePart("Sprite_MissionHint", go.transform);
 		StagePart("Sprite_Selected", go.transform).AddComponent<TweenAlpha>();
 		GameObject label = StagePart("Label_StageName", go.transform);

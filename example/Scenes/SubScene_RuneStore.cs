@@ -23,6 +23,8 @@ public static partial class SceneTable
 		levelTranslationBtn close = ctl.normalCloseBtn.AddComponent<levelTranslationBtn>();
 		close.levelToTransfer = GlobatData.sceneList.scene_StoreList;
 		close.mySubRoot = root;
+		// the black market's close, after a run: to the run's result (its wiring, stopExploreBGM, sets isBossFight)
+		ctl.blackShopCloseBtn.AddComponent<levelTranslationBtn>().levelToTransfer = GlobatData.sceneList.scene_CombatResult;
 		AskIAPPrefab();
 	}
 }
