@@ -426,7 +426,8 @@ public partial class Rune
 
 	public RuneGameList ID;
 	public int LV;
-	public string keyName;
+	// Empty for the no-rune entry (an empty slot), whose image path then names no image.
+	public string keyName = "";
 	public string name;
 	public RuneTypeList Type;
 	public float power;

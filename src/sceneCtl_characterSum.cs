@@ -90,13 +90,15 @@ public class sceneCtl_characterSum : MonoBehaviour {
 
 	/// <summary>
 	/// The stored percentages of the selected rune with their bonus and bar. The rune becomes
-	/// gv().selectedRuneID, which the add-ability buttons read.
+	/// gv().selectedRuneID, which the add-ability buttons read. An empty slot selects no rune,
+	/// whose figures read 0 without a lookup.
 	/// </summary>
 	public void setRuneCrystalPercentageDisplay() {
 		GlobatData.gv().selectedRuneID = selectedRune;
-		Rune rune = Rune.getPlayerRune(selectedRune);
+		bool hasRune = selectedRune != Rune.RuneGameList.RUNE_GEM_NONE;
+		Rune rune = hasRune ? Rune.getPlayerRune(selectedRune) : Rune.getBaseRune(selectedRune);
 		for(int i=0; i<label_crystalPercentage.Length; i++) {
-			int percentage = GlobatData.getRuneCrystalPercentage(selectedRune, (GlobatData.crystalType)i);
+			int percentage = hasRune ? GlobatData.getRuneCrystalPercentage(selectedRune, (GlobatData.crystalType)i) : 0;
 			label_crystalPercentage[i].text = percentage.ToString() + "%";
 			label_crystalAddValue[i].text = "(+" + Rune.getAbilityEffectAddedValue(rune, percentage).ToString("F2") + ")";
 			sprite_crystal[i].fillAmount = (float)percentage/100.0f;
@@ -105,8 +107,11 @@ public class sceneCtl_characterSum : MonoBehaviour {
 
 	/// <summary>
 	/// Saves what the labels hold: the crystal counts and the percentages of gv().selectedRuneID.
+	/// With no rune selected nothing is saved, so no crystal is spent.
 	/// </summary>
 	public void applyRuneCrystalChange() {
+		if(GlobatData.gv().selectedRuneID == Rune.RuneGameList.RUNE_GEM_NONE)
+			return;
 		for(int i=0; i<label_crystalValue.Length; i++) {
 			GlobatData.crystalType type = (GlobatData.crystalType)i;
 			GlobatData.setCrystal(type, uint.Parse(label_crystalValue[i].text));

@@ -77,6 +77,11 @@ public class CharacterSummaryTests : GameTest
 		Assert.Equal(Rune.runeClassName(Dagger) + " - " + Rune.runeTypeName(rune), Text(info.label_Type));
 		Assert.Equal("12%", Text(info.label_ability_Red));
 		Assert.Equal("0%", Text(info.label_ability_Blue));
+
+		Click("Btn_Skill3");                                  // an empty slot: no rune to show
+		Click("Btn_Info");
+		Assert.True(string.IsNullOrEmpty(Text(info.label_Name)));
+		Assert.Equal("0%", Text(info.label_ability_Red));
 	}
 
 	[Fact]
@@ -109,6 +114,15 @@ public class CharacterSummaryTests : GameTest
 		confirm.cancelBtn();
 		confirm.pressYesBtn();
 		Assert.Equal("2%", Text("Label_PercentRed"));
+		Assert.Equal("1", Text("Label_CrystalRed"));
+		Assert.Equal(2, GlobatData.getRuneCrystalPercentage(Dagger, Red));
+
+		Click("Btn_Skill3");                                  // an empty slot: Apply spends nothing
+		Assert.Equal("0%", Text("Label_PercentBlue"));
+		Click("Btn_AddRed");
+		confirm.applyBtn();
+		confirm.pressYesBtn();
+		Assert.Equal(1u, GlobatData.getCrystal(Red));
 		Assert.Equal("1", Text("Label_CrystalRed"));
 		Assert.Equal(2, GlobatData.getRuneCrystalPercentage(Dagger, Red));
 	}
