@@ -82,6 +82,20 @@ public static partial class SceneTable
 	static partial void SubScene_UserManual(GameObject camera, GameObject root);
 	static partial void sceneCtl_Debug(GameObject camera, GameObject root);
 
+	// A menu's one-time hint (J9): hidden until its first visit fades it in; its tap-to-continue label shows after 2 s.
+	// checkBit picks the guide word (1 or 2) that holds the menu's bit.
+	static void FirstVisitHint(GameObject root, string name, GlobatData.GameGuideList item, int checkBit)
+	{
+		optionFirstGuidePanel hint = Engine.Placeholder(name, root.transform).AddComponent<optionFirstGuidePanel>();
+		hint.checkItem = item;
+		hint.checkBit = checkBit;
+		hint.tabContinueLabel.SetActive(false);
+		hint.tabContinueLabel.AddComponent<UILabel>().text = "Tap to continue";
+		TweenAlpha fade = hint.gameObject.AddComponent<TweenAlpha>();
+		fade.enabled = false;
+		fade.from = 0;
+	}
+
 	// A button object under the root holding the given script, as the scene would place it.
 	public static T Button<T>(GameObject root, string name) where T : Component
 	{

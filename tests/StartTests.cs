@@ -250,7 +250,7 @@ public class StartTests : GameTest
 	}
 
 	[Fact]
-	public void MainMenuHintShowsOnceAndDismissesAfterTwoSeconds()
+	public void MenuHintsShowOnceAndDismissAfterTwoSeconds()
 	{
 		FirstPlayDone();
 		Load("MainMenu");
@@ -265,6 +265,11 @@ public class StartTests : GameTest
 		Advance(0.6f);
 		Assert.True(hint == null);
 		Load("MainMenu");
+		Assert.Null(Find<optionFirstGuidePanel>());
+		Load("StoreList");                                     // the other menus keep their bits in the first guide word
+		Assert.NotNull(Find<optionFirstGuidePanel>());
+		Assert.True(GlobatData.ChkGameGuide01Bit(GlobatData.GameGuideList.OPTION_GUIDE_STORE));
+		Load("StoreList");
 		Assert.Null(Find<optionFirstGuidePanel>());
 	}
 }

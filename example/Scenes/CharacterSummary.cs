@@ -1,4 +1,5 @@
-// CharacterSummary: skill slots, the rune list with its type and OK buttons, rune info, the ability panel, the guide.
+// CharacterSummary: skill slots, the rune list with its type and OK buttons, rune info, the ability panel, the guide and
+// the first-visit hint.
 using UnityEngine;
 
 public static partial class SceneTable
@@ -80,5 +81,6 @@ public static partial class SceneTable
 		ok.isSet = true;
 		ok.runeListItem = guide.skillItem;
 		Button<playerSum_btnOKNoSkill>(root, "Btn_OKNoSkill").controlcamera = cam;
+		FirstVisitHint(root, "Panel_CharacterHint", GlobatData.GameGuideList.OPTION_GUIDE_CHARACTER, 1);
 	}
 }

@@ -28,15 +28,7 @@ public static partial class SceneTable
 			ctl.btnLabel[i] = ctl.mainBtn[i].AddComponent<UISubLabel>();
 		}
 
-		// the one-time hint of the main menu
-		optionFirstGuidePanel hint = Engine.Placeholder("Panel_MainMenuHint", root.transform).AddComponent<optionFirstGuidePanel>();
-		hint.checkItem = GlobatData.GameGuideList.OPTION_GUIDE_MAIN_MENU;
-		hint.checkBit = 2;
-		hint.tabContinueLabel.SetActive(false);
-		hint.tabContinueLabel.AddComponent<UILabel>().text = "Tap to continue";
-		TweenAlpha fade = hint.gameObject.AddComponent<TweenAlpha>();
-		fade.enabled = false;
-		fade.from = 0;
+		FirstVisitHint(root, "Panel_MainMenuHint", GlobatData.GameGuideList.OPTION_GUIDE_MAIN_MENU, 2);
 	}
 
 	// a main button leading to a scene, or opening a sub-scene on top (a main scene's button has no sub-root to return from)

@@ -1,6 +1,7 @@
 // SettingScreen: music and sound switches (J7), reset (J54), rate (J55), Facebook share (J56), the world-story book (J58),
-// the monster collection with its practice fight (J59, J60) and the user manual (J61). The switches, rate, share and the
-// two books are onClick wiring of sceneCtl_Setting's public methods (host: call sceneCtl_Setting <method>).
+// the monster collection with its practice fight (J59, J60), the user manual (J61) and the first-visit hint (J9). The
+// switches, rate, share and the two books are onClick wiring of sceneCtl_Setting's public methods (host: call
+// sceneCtl_Setting <method>).
 using UnityEngine;
 
 public static partial class SceneTable
@@ -22,6 +23,7 @@ public static partial class SceneTable
 		Button<levelAdditiveBtn>(root, "btn_manual").levelToTransfer = GlobatData.sceneList.SubScene_UserManual;
 		WorldStoryPrefab();
 		MonsterCollectPrefab();
+		FirstVisitHint(root, "Panel_SettingHint", GlobatData.GameGuideList.OPTION_GUIDE_SETTING, 1);
 	}
 
 	// Prefabs/Panel_WorldStoryPrefabs: the book, its list and its detail page on the root (the rows and tabs link to them

@@ -1,4 +1,5 @@
-// StoreList: the shop menu (J40), the lucky chest (J44, J19) and the IAP ask dialog that every "not enough" path opens (J45).
+// StoreList: the shop menu (J40), the lucky chest (J44, J19), the IAP ask dialog that every "not enough" path opens (J45)
+// and the first-visit hint (J9).
 using UnityEngine;
 
 public static partial class SceneTable
@@ -17,6 +18,7 @@ public static partial class SceneTable
 		exit.mySubRoot = null;
 		ChestPrefab();
 		AskIAPPrefab();
+		FirstVisitHint(root, "Panel_StoreHint", GlobatData.GameGuideList.OPTION_GUIDE_STORE, 1);
 	}
 
 	// Prefabs/Panel_chest: chestPanel at the root, its chest button two levels down, a tap layer; the result panel and

@@ -1,5 +1,5 @@
 // The arena: the controller with its mode buttons' handlers and the confirm panel (title, description, Start); its
-// close button goes back to the scene below, its exit button to the main menu.
+// close button goes back to the scene below, its exit button to the main menu; the first-visit hint.
 using UnityEngine;
 
 public static partial class SceneTable
@@ -9,5 +9,6 @@ public static partial class SceneTable
 		sceneCtl_Arena ctl = camera.AddComponent<sceneCtl_Arena>();
 		ReturnButtons(root, ctl.closeBtn, ctl.exitBtn);
 		AskIAPPrefab();
+		FirstVisitHint(root, "Panel_ArenaHint", GlobatData.GameGuideList.OPTION_GUIDE_ARENA, 1);
 	}
 }

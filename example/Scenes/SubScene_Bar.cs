@@ -1,5 +1,6 @@
 // The bar: its controller, the event window (missions, and the gamble game's restart prompt) and the gamble panel;
-// the back button (over a menu) and the main-screen button (the bar as a whole scene), of which Start shows one.
+// the back button (over a menu) and the main-screen button (the bar as a whole scene), of which Start shows one; the
+// first-visit hint.
 using UnityEngine;
 
 public static partial class SceneTable
@@ -11,6 +12,7 @@ public static partial class SceneTable
 		Engine.Placeholder("gamblePanel", root.transform).AddComponent<gamblePanel>();
 		ReturnButtons(root, ctl.backBtn, ctl.mainScreenBtn);
 		AskIAPPrefab();
+		FirstVisitHint(root, "Panel_BarHint", GlobatData.GameGuideList.OPTION_GUIDE_BAR, 1);
 	}
 
 	// a sub-scene's way out: back to the scene below it, or to the main menu when it was loaded as a whole scene
