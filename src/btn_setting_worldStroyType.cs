@@ -9,6 +9,7 @@ public class btn_setting_worldStroyType : MonoBehaviour {
 
     public WorldStory.WorldStoryID storyType = WorldStory.WorldStoryID.STORY_TYPE_GOD;
     public ListView_WorldStory scrollView;
+    public settingScreen_WorldStoryDetail storyDetail;
     private bool selectFlg;
     private bool unSelectFlg;
 
@@ -52,6 +53,10 @@ public class btn_setting_worldStroyType : MonoBehaviour {
 	}
 
     void OnClick(){
+        // The story page is modal over the list: a tab switch closes an open page first, so its
+        // Next and Previous never run over another topic's list.
+        if (storyDetail.particleEffect.activeSelf)
+            storyDetail.closeWorldStoryDetail();
         scrollView.setDisplayData(storyType);
     }
 

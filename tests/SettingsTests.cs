@@ -92,7 +92,7 @@ public class SettingsTests : GameTest
 	static string Row(GameObject book, int i) { return book.GetComponent<ListView_WorldStory>().listItem[i].GetComponent<ListViewItem_WorldStory>().label_title.text; }
 
 	[Fact]
-	public void WorldStoryPageNextAndPreviousOverOwnedStories()
+	public void WorldStoryPageNextAndPreviousOverOwnedStoriesATabSwitchClosesIt()
 	{
 		GameObject book = OpenBook();
 		settingScreen_WorldStoryDetail page = book.GetComponent<settingScreen_WorldStoryDetail>();
@@ -106,7 +106,10 @@ public class SettingsTests : GameTest
 		Assert.Equal(0, page.currentIdx);
 		page.preStory();
 		Assert.Equal(2, page.currentIdx);
-		page.closeWorldStoryDetail();
+		Click("btn_ws_legend");                         // a tab switch with the page open closes the page first
+		Assert.False(page.particleEffect.activeSelf);
+		Assert.Equal("???", Row(book, 0));
+		Click("btn_ws_god");
 		Assert.False(book.GetComponent<ListView_WorldStory>().listItem[2].GetComponent<ListViewItem_WorldStory>().newMark.activeSelf);
 	}
 
