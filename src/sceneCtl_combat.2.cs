@@ -460,8 +460,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// Signed change of the player's HP, kept in 0..maxHp; at 0 the fight is lost.
 	/// </summary>
-	private void setPlayerHP(float delta)
-	{
+	private void setPlayerHP(float delta){
 		if(combatFinish)
 			return;
 		player.hp = Mathf.Clamp(player.hp + delta, 0, player.maxHp);
@@ -474,8 +473,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// Signed change of the monster's HP, kept in 0..maxHp; at 0 the fight is won.
 	/// </summary>
-	private void setEnemyHP(float delta)
-	{
+	private void setEnemyHP(float delta){
 		if(combatFinish)
 			return;
 		if(delta < 0)
@@ -487,16 +485,14 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			combatVictory();
 	}
 
-	IEnumerator setPlayerHPWait(float delta, float delay)
-	{
+	IEnumerator setPlayerHPWait(float delta, float delay){
 		yield return new WaitForSeconds(delay);
 		if(delta < 0)
 			lastDamage_EnemyCause = (int)-delta;
 		setPlayerHP(delta);
 	}
 
-	IEnumerator setEnemyHPWait(float delta, float delay)
-	{
+	IEnumerator setEnemyHPWait(float delta, float delay){
 		yield return new WaitForSeconds(delay);
 		setEnemyHP(delta);
 	}
@@ -504,17 +500,14 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// The HP labels count toward the current HP within VALUE_CHANGE_DURATION, and the bars follow.
 	/// </summary>
-	private void updateHPBar()
-	{
-		if(enemyHpLabelDisplayNumber != (int)enemy.hp)
-		{
+	private void updateHPBar(){
+		if(enemyHpLabelDisplayNumber != (int)enemy.hp){
 			currentDur_HP_enemy += Time.deltaTime;
 			enemyHpLabelDisplayNumber = (int)Mathf.Lerp(currentEnemyHPDisplayValue, (int)enemy.hp, currentDur_HP_enemy / VALUE_CHANGE_DURATION);
 			enemyHPLabel.text = enemyHpLabelDisplayNumber + "/" + (int)enemy.maxHp;
 			enemyHPBar.fillAmount = enemyHpLabelDisplayNumber / enemy.maxHp;
 		}
-		if(playerHpLabelDisplayNumber != (int)player.hp)
-		{
+		if(playerHpLabelDisplayNumber != (int)player.hp){
 			currentDur_HP_player += Time.deltaTime;
 			playerHpLabelDisplayNumber = (int)Mathf.Lerp(playerDisplayHP, (int)player.hp, currentDur_HP_player / VALUE_CHANGE_DURATION);
 			playerHPLabel.text = playerHpLabelDisplayNumber + "/" + (int)player.maxHp;
@@ -522,8 +515,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		}
 	}
 
-	private void setMonsterShadow(Texture2D img)
-	{
+	private void setMonsterShadow(Texture2D img){
 		// The shadow is as wide as the monster and a fifth of its height, under its feet.
 		monsterShadowImage.SetDimensions(img.width, img.height / 5);
 		monsterShadowImage.transform.localPosition = new Vector3(0, -(img.height / 2) - img.height / 10, 0);
@@ -535,8 +527,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// Spawns the damage number (or Block / Dodge), plays the hit sound, shakes or flashes the one
 	/// who is hit. Returns the delay after which the HP changes.
 	/// </summary>
-	private float applyAttackVisualEffect(Skill skill, uint damage, bool attackerIsPlayer, bool isCritical, bool isBlock, bool isDodge, bool isMiss, Buffer buffer)
-	{
+	private float applyAttackVisualEffect(Skill skill, uint damage, bool attackerIsPlayer, bool isCritical, bool isBlock, bool isDodge, bool isMiss, Buffer buffer){
 		float delay = 0.25f;
 		if(attackerIsPlayer && skill != null && buffer == null)
 			delay = Rune.getRuneAnimateScript(skill.r1).hpChangeDelay;
@@ -578,8 +569,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		return delay;
 	}
 
-	private void applyHealVisualEffect(Skill skill, uint heal, bool targetIsPlayer, bool isCritical)
-	{
+	private void applyHealVisualEffect(Skill skill, uint heal, bool targetIsPlayer, bool isCritical){
 		GameObject parent = targetIsPlayer ? playerBufferContainer : monsterContainer;
 		GameObject label = NGUITools.AddChild(parent, (GameObject)Resources.Load("Prefabs/Label_Heal"));
 		randomDamagePosition healLabel = label.GetComponent<randomDamagePosition>();
@@ -594,11 +584,9 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// DMG debuffers on the target add their power to every hit it takes.
 	/// </summary>
-	private int check_DMG_Buffer(Player target, Buffer buffer)
-	{
+	private int check_DMG_Buffer(Player target, Buffer buffer){
 		int value = 0;
-		foreach(Buffer b in target.debuf)
-		{
+		foreach(Buffer b in target.debuf){
 			if(b.ID.ToString().Contains("_DMG_")){
 				value += (int)b.power;
 				spotBufIcon(b, target);
@@ -611,14 +599,12 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// DCN buffers (armour, fields) of the one who is hit take their power in percent off the
 	/// skill's damage, so the value is negative and never more than the skill's power.
 	/// </summary>
-	private int check_DCN_Buffer(Player caster, Player target, Skill skill)
-	{
+	private int check_DCN_Buffer(Player caster, Player target, Skill skill){
 		if(skill == null)
 			return 0;
 		float skillPower = Rune.getEnhancedRune(skill.r1, skill.r1Lv).power;
 		float percent = 0;
-		foreach(Buffer b in target.buf)
-		{
+		foreach(Buffer b in target.buf){
 			if(b.ID.ToString().Contains("_DCN_")){
 				percent += b.power;
 				spotBufIcon(b, target);
@@ -630,11 +616,9 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// DAP debuffers of the one who is hit add their power in percent to the damage.
 	/// </summary>
-	private int check_DAP_Buffer(Player caster, Player target, Skill skill, Buffer buffer, int damage, bool critical)
-	{
+	private int check_DAP_Buffer(Player caster, Player target, Skill skill, Buffer buffer, int damage, bool critical){
 		int value = 0;
-		foreach(Buffer b in target.debuf)
-		{
+		foreach(Buffer b in target.debuf){
 			if(b.ID.ToString().Contains("_DAP_") && damage > 0){
 				value += (int)(damage * b.power / 100f);
 				spotBufIcon(b, target);

@@ -694,12 +694,10 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// target and doubled by a critical. Heals heal the caster, buffers go on the caster,
 	/// debuffers on the target, recovery removes buffers.
 	/// </summary>
-	IEnumerator applySkillEffect(Skill skill, Player caster, Player target)
-	{
+	IEnumerator applySkillEffect(Skill skill, Player caster, Player target){
 		bool casterIsPlayer = caster == player;
 		bool critical = casterIsPlayer && criticalHit;
-		if(casterIsPlayer)
-		{
+		if(casterIsPlayer) {
 			criticalHit = false;
 			skiAdjustPower = check_SKI_power_Buffer(player, enemy, skill);
 		}
@@ -708,57 +706,38 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		power = Mathf.CeilToInt(power * Buffer.getElementEffectValue(skill, target.crystalType));
 		bool isDodge = GlobatData.rndValue(1, 100) <= target.dodge - caster.hitRate;
 
-		if(skill.r1 == Rune.RuneGameList.RUNE_COMPOSE_HUNDRED_FIST)
-		{
+		if(skill.r1 == Rune.RuneGameList.RUNE_COMPOSE_HUNDRED_FIST) {
 			ComposeEffect_HundredFist_add();
-		}
-		else if(Rune.runeIsAttackGroup(skill.r1) || Rune.runeIsComposeGroup(skill.r1))
-		{
+		}else if(Rune.runeIsAttackGroup(skill.r1) || Rune.runeIsComposeGroup(skill.r1)) {
 			bool isBlock;
-			if(casterIsPlayer)
-			{
+			if(casterIsPlayer) {
 				enemyBlockSuccess = GlobatData.rndValue(1, 100) <= enemy.blocking;
 				isBlock = enemyBlockSuccess;
-			}
-			else
-			{
+			}else{
 				isBlock = playerBlockSuccess || GlobatData.gv().TEST_FLAG_BLOCK_TEST;
 				playerBlockSuccess = false;
 			}
 
-			if(isDodge)
-			{
+			if(isDodge) {
 				applyAttackVisualEffect(skill, 0, casterIsPlayer, false, false, true, false, null);
-			}
-			else if(isBlock)
-			{
+			}else if(isBlock) {
 				applyAttackVisualEffect(skill, 0, casterIsPlayer, false, true, false, false, null);
-			}
-			else if(!check_SCH_Attack(skill, caster, target, casterIsPlayer))
-			{
+			}else if(!check_SCH_Attack(skill, caster, target, casterIsPlayer)) {
 				if(power > 0)
 					StartCoroutine(damageTargetByEFTAttackDelay(true, target, (int)power, skill, null, critical));
 				check_EFT_Attack(skill, target, casterIsPlayer, critical);
 				check_AAP_Buffer(caster, target, skill, (int)power, critical);
 			}
-		}
-		else if(Rune.runeIsHealGroup(skill.r1))
-		{
+		}else if(Rune.runeIsHealGroup(skill.r1)) {
 			StartCoroutine(healTargetAfterAttack(caster, skill, (uint)power, null));
-		}
-		else if(Rune.runeIsBufferGroup(skill.r1))
-		{
+		}else if(Rune.runeIsBufferGroup(skill.r1)) {
 			StartCoroutine(addBufferAfterAttack(caster, skill.r1, skill.r1, skill.r1Lv, casterIsPlayer));
-		}
-		else if(Rune.runeIsDeBufferGroup(skill.r1))
-		{
+		}else if(Rune.runeIsDeBufferGroup(skill.r1)) {
 			if(isDodge)
 				applyAttackVisualEffect(skill, 0, casterIsPlayer, false, false, true, false, null);
 			else
 				StartCoroutine(addBufferAfterAttack(target, skill.r1, skill.r1, skill.r1Lv, casterIsPlayer));
-		}
-		else if(Rune.runeIsRecoveryGroup(skill.r1))
-		{
+		}else if(Rune.runeIsRecoveryGroup(skill.r1)) {
 			// Dispel and the howls strip the target's buffers; the other recoveries cure the
 			// caster's debuffers.
 			bool strip = skill.r1 == Rune.RuneGameList.RUNE_RECOVERY_DIS_DISPEL
@@ -766,8 +745,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 				|| skill.r1 == Rune.RuneGameList.RUNE_RECOVERY_DIS_DEMON_HOWL;
 			Player owner = strip ? target : caster;
 			List<Buffer> list = strip ? owner.buf : owner.debuf;
-			foreach(Buffer b in list.ToArray())
-			{
+			foreach(Buffer b in list.ToArray()) {
 				if(b.isStillBuffer)
 					continue;
 				check_DIR_Buffer(b, owner, owner == player, false);
@@ -782,8 +760,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// After the caster's animation, bufferID goes on target with its icon. A player's own rune
 	/// scales the buffer by its crystals.
 	/// </summary>
-	IEnumerator addBufferAfterAttack(Player target, Rune.RuneGameList cause, Rune.RuneGameList bufferID, int lv, bool casterIsPlayer)
-	{
+	IEnumerator addBufferAfterAttack(Player target, Rune.RuneGameList cause, Rune.RuneGameList bufferID, int lv, bool casterIsPlayer){
 		float addDelay = 0.25f;
 		if(casterIsPlayer)
 			addDelay = Rune.getRuneAnimateScript(cause).hpChangeDelay;
@@ -803,8 +780,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// The player's own power bonus; no rune in the catalogue changes it during a fight.
 	/// </summary>
-	int check_SKI_power_Buffer(Player caster, Player target, Skill skill)
-	{
+	int check_SKI_power_Buffer(Player caster, Player target, Skill skill){
 		return caster.additionPower;
 	}
 
@@ -812,16 +788,14 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// An EFT attack shows its effect in place of a damage number; returns false for any other
 	/// skill.
 	/// </summary>
-	bool display_EFT_Attack_Damage(Skill skill, Player target, bool casterIsPlayer = true, bool critical = false)
-	{
+	bool display_EFT_Attack_Damage(Skill skill, Player target, bool casterIsPlayer = true, bool critical = false){
 		if(!skill.r1.ToString().Contains("_EFT_"))
 			return false;
 		applyEFTAttackVisualEffect(skill, 0, casterIsPlayer, critical, false, false, false, null);
 		return true;
 	}
 
-	void applyEFTAttackVisualEffect(Skill skill, int value, bool casterIsPlayer, bool isCritical, bool isBlock, bool isDodge, bool isMiss, Buffer buffer)
-	{
+	void applyEFTAttackVisualEffect(Skill skill, int value, bool casterIsPlayer, bool isCritical, bool isBlock, bool isDodge, bool isMiss, Buffer buffer){
 		if(value > 0 || isBlock || isDodge || isMiss)
 			applyAttackVisualEffect(skill, (uint)value, casterIsPlayer, isCritical, isBlock, isDodge, isMiss, buffer);
 		else
@@ -831,8 +805,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// A crystallised monster sheds a crystal each time it is hit.
 	/// </summary>
-	IEnumerator applyCrystalEffectAfterAttack(Rune.RuneGameList attackSkillID)
-	{
+	IEnumerator applyCrystalEffectAfterAttack(Rune.RuneGameList attackSkillID){
 		yield return new WaitForSeconds(Rune.getRuneAnimateScript(attackSkillID).hpChangeDelay);
 		enemy.crystal += 1;
 		particleCrystal.Play();
@@ -843,20 +816,17 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	/// <summary>
 	/// The six slot skills, index-aligned with skillButtons; an empty slot is null.
 	/// </summary>
-	Skill[] getPlayerAllSkill()
-	{
+	Skill[] getPlayerAllSkill(){
 		return new Skill[] { player.skill01, player.skill02, player.skill03, player.skill04, player.skill05, player.skill06 };
 	}
 
 	/// <summary>
 	/// The skills whose buttons are on screen.
 	/// </summary>
-	Skill[] getPlayerVisibleSkill()
-	{
+	Skill[] getPlayerVisibleSkill(){
 		List<Skill> visible = new List<Skill>();
 		Skill[] all = getPlayerAllSkill();
-		for(int i = 0; i < all.Length; i++)
-		{
+		for(int i = 0; i < all.Length; i++) {
 			if(all[i] != null && skillButtons[i].activeSelf)
 				visible.Add(all[i]);
 		}
