@@ -1084,8 +1084,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 	#region Combat Info
 	private void setEnemyInfo()
 	{
-		// Every fight starts the monster at full HP.
-		enemy.hp = enemy.maxHp;
+		// Every fight starts the monster at full HP; a raise goes on from the HP the lost fight left.
+		enemy.hp = GlobatData.gv().isRaiseCombat ? GlobatData.gv().lastEmenyHP : enemy.maxHp;
 
 		origin_enemy_hitRate = enemy.hitRate;
 		origin_enemy_dodge = enemy.dodge;
@@ -1619,7 +1619,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The player fell: the lose screen shows and the run is lost.
+	/// The player fell: the lose screen shows. An adventure fight offers its continue; any other
+	/// fight ends at once.
 	/// </summary>
 	void combatLose()
 	{
@@ -1632,6 +1633,40 @@ public partial class sceneCtl_combat : MonoBehaviour
 		GlobatData.gv().adventure_HP = 0;
 		GlobatData.gv().lastEnemy = enemy;
 		GlobatData.gv().lastEmenyHP = enemy.hp;
+		if(!GlobatData.gv().isGuideCombat && !GlobatData.gv().isArenaFight && !GlobatData.gv().isLuckyChestFight && !GlobatData.gv().isTestCombat)
+		{
+			continueEffectPanel.SetActive(true);
+			continueBtnContainer.PlayForward();
+		}
+		else
+			exitCombat(false);
+	}
+
+	/// <summary>
+	/// The continue offer's yes: CONTINUE_SHARDS shards raise the player at full HP against the
+	/// monster as the lost fight left it; with fewer shards the shard ask dialog opens.
+	/// </summary>
+	public void pressContinueYesBtn()
+	{
+		if(GlobatData.getShard() < GlobatData.CONTINUE_SHARDS)
+		{
+			GlobatData.displayIAPAskMessageDialog(2);
+			return;
+		}
+		GlobatData.addShard(-GlobatData.CONTINUE_SHARDS);
+		continueEffectPanel.SetActive(false);
+		GlobatData.gv().isRaiseCombat = true;
+		GlobatData.gv().combatEnemy = GlobatData.gv().lastEnemy;
+		GlobatData.gv().adventure_HP = GlobatData.playerHP();
+		GlobatData.setLevelTranslation(0f, 1f, 1f, GlobatData.getSceneName(GlobatData.sceneList.scene_CombatScreen));
+	}
+
+	/// <summary>
+	/// The continue offer's no: the run is lost.
+	/// </summary>
+	public void pressContinueNoBtn()
+	{
+		continueEffectPanel.SetActive(false);
 		exitCombat(false);
 	}
 
@@ -1649,6 +1684,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 			GlobatData.gv().adventure_HP = player.hp;
 		}
 		combatFinish = true;
+		GlobatData.gv().isRaiseCombat = false;
 		bool isWin = !isEscape && enemy.hp <= 0;
 		GlobatData.sceneList next = GlobatData.sceneList.scene_Adventure;
 

@@ -160,17 +160,11 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
-	public void GambleStrikeHundredFistFogPauseAndRaise()
+	public void GambleStrikeHundredFistFogAndPause()
 	{
 		GiveSkill(1, Rune.RuneGameList.RUNE_COMPOSE_GAMBLER_STRIKE);
 		GiveSkill(2, Rune.RuneGameList.RUNE_COMPOSE_HUNDRED_FIST);
-		GlobatData.gv().isRaiseCombat = true;
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON035_MUSHROOM_CHIEF, 30);
-		// raise: the fight waits behind its panel until Close
-		Assert.True(c.gameIsPause());
-		Find<combatScreen_RaisePanel>().pressNextBtn();
-		Find<combatScreen_RaisePanel>().pressCloseBtn();
-		Assert.False(c.gameIsPause());
 		// mushroom fog: holding it removes the monster's dodge bonus
 		float dodge = c.enemy.dodge;
 		runeEffect_MushroomFog fog = Find<runeEffect_MushroomFog>();
@@ -258,21 +252,57 @@ public class CombatTests : GameTest
 		Assert.True(GlobatData.gv().adventure_Gold > 0);
 	}
 
-	[Fact]
-	public void Loss_ShowsTheLosePlaneAndEndsTheRun()
+	// An adventure fight lost to the weak rat, left at 2 HP: the continue offer shows.
+	static sceneCtl_combat LoseFight()
 	{
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON999_WEAK_RAT, 1);
-		GlobatData.gv().adventure_Gold = 50;
 		c.player.hp = 1;
+		c.enemy.hp = 2;
 		for (int i = 0; i < 5 && !c.combatFinish; i++) {
 			WaitMonster(c, "isWaitingBlockResult");
 			Advance(2f);
 		}
-		Assert.True(c.combatFinish);
 		Assert.True(c.combatLosePlane.activeSelf);
+		Assert.True(c.continueEffectPanel.activeSelf);
+		return c;
+	}
+
+	[Fact]
+	public void Loss_ContinueWithTooFewShardsAsksForShards_NoEndsTheRun()
+	{
+		GlobatData.setShard((uint)GlobatData.CONTINUE_SHARDS - 1);
+		sceneCtl_combat c = LoseFight();
+		GlobatData.gv().adventure_Gold = 50;
+		Advance(6f);
+		Assert.Equal("CombatScreen", Engine.LoadedLevel);
+		c.pressContinueYesBtn();
+		Advance(0.1f);
+		Assert.Equal(2, GlobatData.gv().iapFirstPage);
+		Assert.NotNull(Find<askIAPPanel>());
+		Assert.Equal((uint)GlobatData.CONTINUE_SHARDS - 1, GlobatData.getShard());
+		c.pressContinueNoBtn();
 		Advance(6f);
 		Assert.Equal("StageSelect", Engine.LoadedLevel);
 		Assert.Equal(0u, GlobatData.gv().adventure_Gold);
+	}
+
+	[Fact]
+	public void Continue_PaysTheShardsAndRaisesAgainstTheMonsterAsTheLossLeftIt()
+	{
+		GlobatData.setShard(7);
+		sceneCtl_combat c = LoseFight();
+		c.pressContinueYesBtn();
+		Assert.Equal(2u, GlobatData.getShard());
+		Advance(2.5f);
+		c = Find<sceneCtl_combat>();
+		Assert.True(c.gameIsPause());
+		Assert.True(c.raiseMessagePanel.activeSelf);
+		Assert.Equal(Monster.MonsterList.MON999_WEAK_RAT, c.enemy.ID);
+		Assert.Equal(2f, c.enemy.hp);
+		Assert.Equal(GlobatData.playerHP(), c.player.hp);
+		Find<combatScreen_RaisePanel>().pressNextBtn();
+		Find<combatScreen_RaisePanel>().pressCloseBtn();
+		Assert.False(c.gameIsPause());
 	}
 
 	[Fact]

@@ -70,6 +70,12 @@ public static partial class SceneTable
 		combat.combatVictoryText.SetActive(false);
 		combat.missionCompleteLabel.SetActive(false);
 		combat.combatLosePlane.SetActive(false);
+		// A lost adventure fight's continue offer: its yes and no (onClick wiring of pressContinueYesBtn / pressContinueNoBtn).
+		combat.continueBtnContainer.transform.SetParent(combat.continueEffectPanel.transform, false);
+		Engine.Placeholder("Btn_ContinueYes", combat.continueBtnContainer.transform).AddComponent<UIButton>();
+		Engine.Placeholder("Btn_ContinueNo", combat.continueBtnContainer.transform).AddComponent<UIButton>();
+		combat.continueEffectPanel.SetActive(false);
+		AskIAPPrefab();
 
 		// Arena fights: the round title (sceneCtl_arenaCombat); its animation's event calls combatStart.
 		sceneCtl_arenaCombat arena = Engine.Placeholder("Panel_ArenaTitle", root.transform).AddComponent<sceneCtl_arenaCombat>();
