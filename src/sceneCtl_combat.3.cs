@@ -404,6 +404,12 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		case Rune.RuneGameList.RUNE_MON_ATTACK_OTH_OUSIDER_TRANSFER :
 			addOutsiderTransferEffect();
 			break;
+		case Rune.RuneGameList.RUNE_MON_ATTACK_OTH_ESCAPE :
+			// The monster tries to run off; the rune's probability decides.
+			audio_manager.playRuneSoundClip(audio_manager.RuneSoundList.effect_escape_try);
+			if(GlobatData.rndValue(0,100) <= (int)Rune.getEnhancedRune(skill.r1,skill.r1Lv).probability)
+				digSuccess();
+			break;
 		case Rune.RuneGameList.RUNE_MON_ATTACK_DMG_FEATHER_ARROW :
 			GameObject arrow = NGUITools.AddChild(gRoot, (GameObject)Resources.Load("Screen_Combat/runeEffect/Panel_runeEffect_FeatherArrow"));
 			arrow.transform.FindChild("FeatherArrow").GetComponent<runeEffect_featherArrow>().damage = (int)Rune.getEnhancedRune(skill.r1,skill.r1Lv).probability;

@@ -1671,7 +1671,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Leaves the fight. isEscape: the player got away (Dig) and goes on with the run. Otherwise
+	/// Leaves the fight. isEscape: the monster got away (digSuccess) and the run goes on. Otherwise
 	/// the result decides: the guide goes back to its scene, the arena to arenaNextScene, a lucky chest
 	/// to the bar, a test fight to the settings; a won adventure fight goes on with the run, or to
 	/// the result screen after a boss; a lost adventure ends the run at the stage select.

@@ -306,6 +306,17 @@ public class CombatTests : GameTest
 	}
 
 	[Fact]
+	public void MonsterEscape_EndsTheFightAndTheRunGoesOn()
+	{
+		sceneCtl_combat c = StartFight(Monster.MonsterList.MON066_BURROWING_WORM, 30);
+		for (int i = 0; i < 3000 && !c.combatFinish; i++) Engine.Frame();
+		Assert.True(c.combatFinish);
+		Assert.True(c.enemy.hp > 0 && c.player.hp > 0);
+		Advance(3f);
+		Assert.Equal("Adventure", Engine.LoadedLevel);
+	}
+
+	[Fact]
 	public void Thorns_TappingThemHurtsThePlayerWhileTheDebufferHolds()
 	{
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON020_CANNIBAL_PLANT, 30);
