@@ -1560,6 +1560,13 @@ public partial class sceneCtl_combat : MonoBehaviour
 		{
 			GlobatData.setPlayerEXP(GlobatData.playerEXP() - Player.getLevelUpExp(GlobatData.playerLV()));
 			GlobatData.addPlayerLV(1);
+			// Reaching level 10, 20 or 30 the first time, the stage select announces new monsters.
+			if(GlobatData.playerLV() == 10 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER, 1);
+			if(GlobatData.playerLV() == 20 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER, 1);
+			if(GlobatData.playerLV() == 30 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER, 1);
 		}
 
 		// Loot of an adventure fight is carried in the run and banked when the run ends; any other

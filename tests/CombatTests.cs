@@ -1,4 +1,5 @@
 // Combat (CombatScreen): skills and QTE, critical, block, monster skills, buffers, hazards, mine, and the end of a fight.
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -314,6 +315,22 @@ public class CombatTests : GameTest
 		Assert.True(c.enemy.hp > 0 && c.player.hp > 0);
 		Advance(3f);
 		Assert.Equal("Adventure", Engine.LoadedLevel);
+	}
+
+	[Fact]
+	public void LevelTen_TheStageSelectAnnouncesNewMonstersOnce()
+	{
+		GlobatData.setPlayerEXP(Player.getLevelUpExp(9) - 1);
+		sceneCtl_combat c = StartFight(Monster.MonsterList.MON999_WEAK_RAT, 9);
+		c.enemy.hp = 1;
+		Click("Skill_6");
+		PressSymbols(c);
+		Advance(1f);
+		Assert.Equal(10f, GlobatData.playerLV());
+		Assert.Equal(1, GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER));
+		Load("StageSelect");
+		Assert.Contains(Engine.Objects, o => o.GetComponents<UILabel>().Any(l => l.text == "UI_NewMonsterAppear"));
+		Assert.Equal(2, GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER));
 	}
 
 	[Fact]
