@@ -1084,8 +1084,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 	#region Combat Info
 	private void setEnemyInfo()
 	{
-		// Every fight starts the monster at full HP.
-		enemy.hp = enemy.maxHp;
+		// Every fight starts the monster at full HP; a raise goes on from the HP the lost fight left.
+		enemy.hp = GlobatData.gv().isRaiseCombat ? GlobatData.gv().lastEmenyHP : enemy.maxHp;
 
 		origin_enemy_hitRate = enemy.hitRate;
 		origin_enemy_dodge = enemy.dodge;
@@ -1560,6 +1560,13 @@ public partial class sceneCtl_combat : MonoBehaviour
 		{
 			GlobatData.setPlayerEXP(GlobatData.playerEXP() - Player.getLevelUpExp(GlobatData.playerLV()));
 			GlobatData.addPlayerLV(1);
+			// Reaching level 10, 20 or 30 the first time, the stage select announces new monsters.
+			if(GlobatData.playerLV() == 10 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER, 1);
+			if(GlobatData.playerLV() == 20 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER, 1);
+			if(GlobatData.playerLV() == 30 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER, 1);
 		}
 
 		// Loot of an adventure fight is carried in the run and banked when the run ends; any other
@@ -1619,7 +1626,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The player fell: the lose screen shows and the run is lost.
+	/// The player fell: the lose screen shows. An adventure fight offers its continue; any other
+	/// fight ends at once.
 	/// </summary>
 	void combatLose()
 	{
@@ -1632,11 +1640,45 @@ public partial class sceneCtl_combat : MonoBehaviour
 		GlobatData.gv().adventure_HP = 0;
 		GlobatData.gv().lastEnemy = enemy;
 		GlobatData.gv().lastEmenyHP = enemy.hp;
+		if(!GlobatData.gv().isGuideCombat && !GlobatData.gv().isArenaFight && !GlobatData.gv().isLuckyChestFight && !GlobatData.gv().isTestCombat)
+		{
+			continueEffectPanel.SetActive(true);
+			continueBtnContainer.PlayForward();
+		}
+		else
+			exitCombat(false);
+	}
+
+	/// <summary>
+	/// The continue offer's yes: CONTINUE_SHARDS shards raise the player at full HP against the
+	/// monster as the lost fight left it; with fewer shards the shard ask dialog opens.
+	/// </summary>
+	public void pressContinueYesBtn()
+	{
+		if(GlobatData.getShard() < GlobatData.CONTINUE_SHARDS)
+		{
+			GlobatData.displayIAPAskMessageDialog(2);
+			return;
+		}
+		GlobatData.addShard(-GlobatData.CONTINUE_SHARDS);
+		continueEffectPanel.SetActive(false);
+		GlobatData.gv().isRaiseCombat = true;
+		GlobatData.gv().combatEnemy = GlobatData.gv().lastEnemy;
+		GlobatData.gv().adventure_HP = GlobatData.playerHP();
+		GlobatData.setLevelTranslation(0f, 1f, 1f, GlobatData.getSceneName(GlobatData.sceneList.scene_CombatScreen));
+	}
+
+	/// <summary>
+	/// The continue offer's no: the run is lost.
+	/// </summary>
+	public void pressContinueNoBtn()
+	{
+		continueEffectPanel.SetActive(false);
 		exitCombat(false);
 	}
 
 	/// <summary>
-	/// Leaves the fight. isEscape: the player got away (Dig) and goes on with the run. Otherwise
+	/// Leaves the fight. isEscape: the monster got away (digSuccess) and the run goes on. Otherwise
 	/// the result decides: the guide goes back to its scene, the arena to arenaNextScene, a lucky chest
 	/// to the bar, a test fight to the settings; a won adventure fight goes on with the run, or to
 	/// the result screen after a boss; a lost adventure ends the run at the stage select.
@@ -1649,6 +1691,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 			GlobatData.gv().adventure_HP = player.hp;
 		}
 		combatFinish = true;
+		GlobatData.gv().isRaiseCombat = false;
 		bool isWin = !isEscape && enemy.hp <= 0;
 		GlobatData.sceneList next = GlobatData.sceneList.scene_Adventure;
 
