@@ -63,7 +63,7 @@ public static class Program
 			break;
 		case "show":
 			Console.WriteLine("scene: " + Engine.LoadedLevel);
-			foreach (UILabel l in Engine.Objects.Where(o => o != null && o.activeInHierarchy).SelectMany(o => o.GetComponents<UILabel>()))
+			foreach (UILabel l in Engine.Objects.Where(o => o != null && o.activeInHierarchy && !FadedOut(o)).SelectMany(o => o.GetComponents<UILabel>()))
 				if (l.enabled && !string.IsNullOrEmpty(l.text)) Console.WriteLine("  " + l.name + ": " + l.text.Replace("\n", " / "));
 			foreach (UISprite sp in Engine.Objects.Where(o => o != null && o.activeInHierarchy).SelectMany(o => o.GetComponents<UISprite>()))
 				if (!string.IsNullOrEmpty(sp.spriteName)) Console.WriteLine("  " + sp.name + " (sprite): " + sp.spriteName);
@@ -78,6 +78,15 @@ public static class Program
 			break;
 		}
 		return !Engine.QuitRequested;
+	}
+
+	// Under a panel whose alpha tween stands at 0 (such as a closed event window): not visible.
+	static bool FadedOut(GameObject go)
+	{
+		for (Transform t = go.transform; t != null; t = t.parent)
+			foreach (TweenAlpha a in t.GetComponents<TweenAlpha>())
+				if (a.value <= 0f) return true;
+		return false;
 	}
 
 	// A button script that no scene object holds: placed under the scene's root, as the scene would hold it.

@@ -1550,24 +1550,12 @@ public partial class sceneCtl_combat : MonoBehaviour
 			audio_manager.playUISoundClip(audio_manager.SoundList.effect_combat_mission_complete);
 		}
 
-		// EXP: the monster's own, or the default of its level; every full level-up amount raises
-		// the level (up to MAX_PLAYER_LEVEL).
+		// EXP: the monster's own, or the default of its level.
 		int exp = enemy.exp > 0 ? (int)enemy.exp : (int)Monster.getDefaultEXPByMonsterLV((int)enemy.level);
 		exp += GlobatData.gv().gBounsEXP;
 		GlobatData.gv().combatLootEXP += (uint)exp;
 		GlobatData.addPlayerEXP(exp);
-		while(GlobatData.playerLV() < GlobatData.MAX_PLAYER_LEVEL && GlobatData.playerEXP() >= Player.getLevelUpExp(GlobatData.playerLV()))
-		{
-			GlobatData.setPlayerEXP(GlobatData.playerEXP() - Player.getLevelUpExp(GlobatData.playerLV()));
-			GlobatData.addPlayerLV(1);
-			// Reaching level 10, 20 or 30 the first time, the stage select announces new monsters.
-			if(GlobatData.playerLV() == 10 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER) == 0)
-				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER, 1);
-			if(GlobatData.playerLV() == 20 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER) == 0)
-				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER, 1);
-			if(GlobatData.playerLV() == 30 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER) == 0)
-				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER, 1);
-		}
+		levelUp();
 
 		// Loot of an adventure fight is carried in the run and banked when the run ends; any other
 		// fight saves it at once.
@@ -1623,6 +1611,25 @@ public partial class sceneCtl_combat : MonoBehaviour
 		GlobatData.gv().lastEmenyHP = 0;
 
 		exitCombat(false);
+	}
+
+	/// <summary>
+	/// Every full level-up amount of the saved EXP raises the level (up to MAX_PLAYER_LEVEL);
+	/// reaching level 10, 20 or 30 the first time, the stage select announces new monsters.
+	/// </summary>
+	public static void levelUp()
+	{
+		while(GlobatData.playerLV() < GlobatData.MAX_PLAYER_LEVEL && GlobatData.playerEXP() >= Player.getLevelUpExp(GlobatData.playerLV()))
+		{
+			GlobatData.setPlayerEXP(GlobatData.playerEXP() - Player.getLevelUpExp(GlobatData.playerLV()));
+			GlobatData.addPlayerLV(1);
+			if(GlobatData.playerLV() == 10 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV10_NEW_MONSTER, 1);
+			if(GlobatData.playerLV() == 20 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV20_NEW_MONSTER, 1);
+			if(GlobatData.playerLV() == 30 && GlobatData.getEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER) == 0)
+				GlobatData.setEventDB(GlobatData.eventDBValue.EV_LV30_NEW_MONSTER, 1);
+		}
 	}
 
 	/// <summary>

@@ -68,11 +68,7 @@ public class sceneCtl_combatResult : MonoBehaviour {
 
 		// Each fight's EXP was saved by the fight; the stage's own EXP is added once here.
 		GlobatData.addPlayerEXP((int)d.exp);
-		while(GlobatData.playerLV() < GlobatData.MAX_PLAYER_LEVEL && GlobatData.playerEXP() >= Player.getLevelUpExp(GlobatData.playerLV()))
-		{
-			GlobatData.setPlayerEXP(GlobatData.playerEXP() - Player.getLevelUpExp(GlobatData.playerLV()));
-			GlobatData.addPlayerLV(1);
-		}
+		sceneCtl_combat.levelUp();
 
 		setStageProgress(d);
 

@@ -37,6 +37,9 @@ public class sceneCtl_dungeonExplore : MonoBehaviour {
 
 	private float walked;
 	private exploreEvent currentEvent;
+	// An event, or the panel it opened, waits for the player; the window waits for yes or no.
+	private bool eventOpen;
+	private bool choosing;
 
 	void Start()
 	{
@@ -167,6 +170,7 @@ public class sceneCtl_dungeonExplore : MonoBehaviour {
 				kinds.Add(e);
 			}
 		}
+		eventOpen = choosing = true;
 		currentEvent = GlobatData.gv().TEST_FLAG_RAT_SHOOT ? exploreEvent.RAT_HUNT : kinds[GlobatData.rndValue(0, kinds.Count - 1)];
 
 		eventWindow.eventTitle.SetActive(false);
@@ -189,6 +193,11 @@ public class sceneCtl_dungeonExplore : MonoBehaviour {
 	// The one callback of the event window's buttons.
 	void chooseEventOption()
 	{
+		if(!choosing)
+		{
+			return;
+		}
+		choosing = false;
 		if(GlobatData.gv().lastPressEventOptionBtn != eventWindow.btn_yes.btnNumber)
 		{
 			closeEventDisplay();
@@ -344,10 +353,15 @@ public class sceneCtl_dungeonExplore : MonoBehaviour {
 
 	/// <summary>
 	/// Fades the event window and any story page out and goes on with the run. The window's no, its
-	/// close button and the close of each panel the run opens end here.
+	/// close button and the close of each panel the run opens end the open event here.
 	/// </summary>
 	public void closeEventDisplay()
 	{
+		if(!eventOpen)
+		{
+			return;
+		}
+		eventOpen = choosing = false;
 		eventWindow.GetComponent<TweenAlpha>().PlayReverse();
 		worldStoryPanel.gameObject.SetActive(false);
 		isPause = false;
