@@ -61,15 +61,44 @@ public class AdventureTests : GameTest
 		Assert.Fail("no " + kind + " event");
 	}
 
+	// Takes the offered event that leaves the scene; `scene` is where it leads.
+	static void Take(sceneCtl_dungeonExplore.exploreEvent kind, string scene)
+	{
+		Offer(kind);
+		Click("Btn_Yes");
+		Advance(2);
+		Assert.Equal(scene, Engine.LoadedLevel);
+	}
+
+	// The symbols the fight (or the mine) shows, in the order they are asked for.
+	static string Symbols(sceneCtl_combat c)
+	{
+		return (string)typeof(sceneCtl_combat).GetField("symbolString", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c) ?? "";
+	}
+
+	// What the run carries: gold, shards and crystals.
+	static uint RunLoot()
+	{
+		return V.adventure_Gold + V.adventure_Shard + V.adventure_Crystal_Red + V.adventure_Crystal_Green
+			+ V.adventure_Crystal_Blue + V.adventure_Crystal_Yellow + V.adventure_Crystal_White + V.adventure_Crystal_Purple;
+	}
+
+	// What the save holds of the same, past the gold it had.
+	static uint Saved(uint goldBefore)
+	{
+		uint saved = GlobatData.getGold() - goldBefore + GlobatData.getShard();
+		foreach (GlobatData.crystalType t in System.Enum.GetValues(typeof(GlobatData.crystalType))) saved += GlobatData.getCrystal(t);
+		return saved;
+	}
+
 	// Wins the fight on screen with the dagger and waits for the scene after it.
 	static void WinFight()
 	{
 		Advance(0.5f);
 		sceneCtl_combat c = Find<sceneCtl_combat>();
-		FieldInfo symbols = typeof(sceneCtl_combat).GetField("symbolString", BindingFlags.Instance | BindingFlags.NonPublic);
 		for (int i = 0; i < 200 && !c.combatFinish; i++) {
 			Click("Skill_6");
-			foreach (char d in (string)symbols.GetValue(c) ?? "") Click("QTE_" + d);
+			foreach (char d in Symbols(c)) Click("QTE_" + d);
 			Advance(0.5f);
 		}
 		Assert.True(c.enemy.hp <= 0, "the fight was lost");
@@ -252,8 +281,7 @@ public class AdventureTests : GameTest
 		Assert.False(chest.isLuckyChest);
 		Assert.Equal(Chest.chestType.chestType_Chest01, chest.chestID);
 		Click("btn_chest_press");
-		uint loot = V.adventure_Gold + V.adventure_Shard + V.adventure_Crystal_Red + V.adventure_Crystal_Green
-			+ V.adventure_Crystal_Blue + V.adventure_Crystal_Yellow + V.adventure_Crystal_White + V.adventure_Crystal_Purple;
+		uint loot = RunLoot();
 		Assert.True(loot > 0);
 		Assert.Equal("x" + loot, Find<btn_chest_press>().resourceValue.GetComponent<UILabel>().text);
 		Assert.Equal(990u, GlobatData.getGold());
@@ -269,11 +297,8 @@ public class AdventureTests : GameTest
 
 		PlayTo("CombatResult");
 		Advance(1);
-		uint saved = GlobatData.getGold() - 990 + GlobatData.getShard();
-		foreach (GlobatData.crystalType c in System.Enum.GetValues(typeof(GlobatData.crystalType))) saved += (uint)GlobatData.getCrystal(c);
-		Assert.Equal(V.adventure_Gold + V.adventure_Shard + V.adventure_Crystal_Red + V.adventure_Crystal_Green
-			+ V.adventure_Crystal_Blue + V.adventure_Crystal_Yellow + V.adventure_Crystal_White + V.adventure_Crystal_Purple, saved);
-		Assert.True(saved >= loot);
+		Assert.Equal(RunLoot(), Saved(990));
+		Assert.True(RunLoot() >= loot);
 	}
 
 	[Fact]
@@ -382,24 +407,16 @@ public class AdventureTests : GameTest
 	public void TheMineEndsTheRunAtTheResultWhichBanksWhatWasDug()
 	{
 		Go("Area_D1", "Btn_Stage1");
-		Offer(sceneCtl_dungeonExplore.exploreEvent.MINE);
-		Click("Btn_Yes");
-		Advance(2);
-		Assert.Equal("CombatScreen", Engine.LoadedLevel);
+		Take(sceneCtl_dungeonExplore.exploreEvent.MINE, "CombatScreen");
 		Assert.True(V.isMineCombat);
 		sceneCtl_combat c = Find<sceneCtl_combat>();
-		FieldInfo symbols = typeof(sceneCtl_combat).GetField("symbolString", BindingFlags.Instance | BindingFlags.NonPublic);
 		Advance(1.5f);
-		for (int i = 0; i < 6; i++) Click("QTE_" + ((string)symbols.GetValue(c))[0]);
+		for (int i = 0; i < 6; i++) Click("QTE_" + Symbols(c)[0]);
 		Advance(19);
 		Assert.Equal("CombatResult", Engine.LoadedLevel);
 		Advance(1);
-		uint dug = V.adventure_Shard + V.adventure_Crystal_Red + V.adventure_Crystal_Green + V.adventure_Crystal_Blue
-			+ V.adventure_Crystal_Yellow + V.adventure_Crystal_White + V.adventure_Crystal_Purple;
-		Assert.True(dug > 0);
-		uint saved = GlobatData.getShard();
-		foreach (GlobatData.crystalType t in System.Enum.GetValues(typeof(GlobatData.crystalType))) saved += (uint)GlobatData.getCrystal(t);
-		Assert.Equal(dug, saved);
+		Assert.True(RunLoot() > 0);
+		Assert.Equal(RunLoot(), Saved(990));
 		Assert.Equal(3, GlobatData.getStageProgress("D1_Name"));
 		LeaveResult();
 	}
@@ -408,10 +425,7 @@ public class AdventureTests : GameTest
 	public void TheBlackMarketEndsTheRunWithItsOwnListAndItsCloseLeadsToTheResult()
 	{
 		Go("Area_D1", "Btn_Stage1");
-		Offer(sceneCtl_dungeonExplore.exploreEvent.BLACK_MARKET);
-		Click("Btn_Yes");
-		Advance(2);
-		Assert.Equal("SubScene_RuneStore", Engine.LoadedLevel);
+		Take(sceneCtl_dungeonExplore.exploreEvent.BLACK_MARKET, "SubScene_RuneStore");
 		sceneCtl_RuneShop shop = Find<sceneCtl_RuneShop>();
 		Assert.True(shop.blackShopCloseBtn.activeSelf && !shop.normalCloseBtn.activeSelf);
 		Assert.Contains(Find<ListView_RuneShop>().runeItemArray[0], StoreList.Store_BlackMarket_Attack);
