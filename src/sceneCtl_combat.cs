@@ -1560,8 +1560,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 		// Loot of an adventure fight is carried in the run and banked when the run ends; any other
 		// fight saves it at once.
 		GlobatData.crystalType cType = enemy.crystalType;
-		bool inAdventure = !GlobatData.gv().isGuideCombat && !GlobatData.gv().isArenaFight && !GlobatData.gv().isLuckyChestFight && !GlobatData.gv().isTestCombat;
-		if(inAdventure)
+		if(isAdventureFight())
 		{
 			GlobatData.gv().adventure_Gold += enemy.gold;
 			GlobatData.gv().adventure_Shard += enemy.shard;
@@ -1574,14 +1573,6 @@ public partial class sceneCtl_combat : MonoBehaviour
 			case GlobatData.crystalType.CRYSTAL_YELLOW: GlobatData.gv().adventure_Crystal_Yellow += enemy.crystal; break;
 			case GlobatData.crystalType.CRYSTAL_BLUE: GlobatData.gv().adventure_Crystal_Blue += enemy.crystal; break;
 			}
-			GlobatData.gv().combatLootGold = GlobatData.gv().adventure_Gold;
-			GlobatData.gv().combatLootShard = GlobatData.gv().adventure_Shard;
-			GlobatData.gv().combatLoot_Crystal_Red = GlobatData.gv().adventure_Crystal_Red;
-			GlobatData.gv().combatLoot_Crystal_Green = GlobatData.gv().adventure_Crystal_Green;
-			GlobatData.gv().combatLoot_Crystal_Purple = GlobatData.gv().adventure_Crystal_Purple;
-			GlobatData.gv().combatLoot_Crystal_White = GlobatData.gv().adventure_Crystal_White;
-			GlobatData.gv().combatLoot_Crystal_Yellow = GlobatData.gv().adventure_Crystal_Yellow;
-			GlobatData.gv().combatLoot_Crystal_Blue = GlobatData.gv().adventure_Crystal_Blue;
 		}
 		else
 		{
@@ -1611,6 +1602,14 @@ public partial class sceneCtl_combat : MonoBehaviour
 		GlobatData.gv().lastEmenyHP = 0;
 
 		exitCombat(false);
+	}
+
+	/// <summary>
+	/// A fight of a run: not the guide's, the arena's, a lucky chest's or a practice fight.
+	/// </summary>
+	bool isAdventureFight()
+	{
+		return !GlobatData.gv().isGuideCombat && !GlobatData.gv().isArenaFight && !GlobatData.gv().isLuckyChestFight && !GlobatData.gv().isTestCombat;
 	}
 
 	/// <summary>
@@ -1647,7 +1646,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 		GlobatData.gv().adventure_HP = 0;
 		GlobatData.gv().lastEnemy = enemy;
 		GlobatData.gv().lastEmenyHP = enemy.hp;
-		if(!GlobatData.gv().isGuideCombat && !GlobatData.gv().isArenaFight && !GlobatData.gv().isLuckyChestFight && !GlobatData.gv().isTestCombat)
+		if(isAdventureFight())
 		{
 			continueEffectPanel.SetActive(true);
 			continueBtnContainer.PlayForward();
