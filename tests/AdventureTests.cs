@@ -1,7 +1,6 @@
 // Adventure: the run (sceneCtl_dungeonExplore) from GO through its fights and events (chest, rat hunt, story, bless, map shard,
 // mine, forge, black market) to the boss, its result (CombatResult, sceneCtl_combatResult) and back at StageSelect.
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -68,12 +67,6 @@ public class AdventureTests : GameTest
 		Click("Btn_Yes");
 		Advance(2);
 		Assert.Equal(scene, Engine.LoadedLevel);
-	}
-
-	// The symbols the fight (or the mine) shows, in the order they are asked for.
-	static string Symbols(sceneCtl_combat c)
-	{
-		return (string)typeof(sceneCtl_combat).GetField("symbolString", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(c) ?? "";
 	}
 
 	// What the run carries: gold, shards and crystals.

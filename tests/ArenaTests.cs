@@ -38,8 +38,7 @@ public class ArenaTests : GameTest
 		sceneCtl_combat c = Find<sceneCtl_combat>();
 		title.combatStart();
 		Click("Skill_6");
-		string symbols = (string)typeof(sceneCtl_combat).GetField("symbolString", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(c);
-		foreach (char d in symbols) Click("QTE_" + d);
+		foreach (char d in Symbols(c)) Click("QTE_" + d);
 		Advance(1);
 		Assert.True(c.combatFinish);
 		Advance(3);	// the fight's scene fades out

@@ -52,7 +52,7 @@ public class CombatTests : GameTest
 	// Presses the QTE buttons in the order the shown symbols ask for.
 	static void PressSymbols(sceneCtl_combat c)
 	{
-		foreach (char d in (string)Get(c, "symbolString")) Click("QTE_" + d);
+		foreach (char d in Symbols(c)) Click("QTE_" + d);
 	}
 
 	// Runs until the monster has a block window or a skill countdown open.
@@ -67,7 +67,7 @@ public class CombatTests : GameTest
 	{
 		sceneCtl_combat c = StartGuidedFight();
 		Click("Skill_6");
-		Assert.Equal("25", (string)Get(c, "symbolString"));
+		Assert.Equal("25", Symbols(c));
 		Assert.True(GameObject.Find("QTE_2") != null);
 		Click("QTE_2");
 		Click("QTE_5");
@@ -207,7 +207,7 @@ public class CombatTests : GameTest
 		Load("CombatScreen");
 		sceneCtl_combat c = Find<sceneCtl_combat>();
 		Advance(1.5f);
-		for (int i = 0; i < 4; i++) Click("QTE_" + ((string)Get(c, "symbolString"))[0]);
+		for (int i = 0; i < 4; i++) Click("QTE_" + Symbols(c)[0]);
 		Advance(10f);
 		Assert.Equal(4u, GlobatData.gv().adventure_Crystal_Green);
 		Assert.True(c.lootTable.activeSelf);

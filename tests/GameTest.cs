@@ -43,6 +43,12 @@ public abstract class GameTest : IDisposable
 		Engine.Frame();
 	}
 
+	// The symbols the fight (or the mine) shows, in the order it asks for them.
+	protected static string Symbols(sceneCtl_combat c)
+	{
+		return (string)typeof(sceneCtl_combat).GetField("symbolString", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(c) ?? "";
+	}
+
 	protected static T Find<T>() where T : Component
 	{
 		GameObject go = Engine.FindAny(typeof(T).Name);
