@@ -215,6 +215,7 @@ public class Buffer {
     var runeConfig = Rune.getEnhancedRune(runeID, lv);
     buf.ID = runeConfig.ID;
     buf.LV = lv;
+    buf.Type = runeConfig.Type;
     buf.keyName = runeConfig.keyName;
     buf.name = runeConfig.name;
     buf.Description = Rune.runeDescription(runeID, lv, true);

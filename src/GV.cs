@@ -220,7 +220,7 @@ public class GV : MonoBehaviour
             startFadeIn = true;
             startFadeOut = false;
 			currentBGM = bgm;
-			bgmSource.volume = 0.5f;
+			bgmSource.volume = currentVolume = 0.5f;
 			bgmSource.clip = Resources.Load( nextBGM, typeof(AudioClip)) as AudioClip;
 			bgmSource.Play();
 		}else{
@@ -250,7 +250,7 @@ public class GV : MonoBehaviour
         startFadeIn = true;
         startFadeOut = false;
         currentBGM = bgm;
-        bgmSource.volume = 0.5f;
+        bgmSource.volume = currentVolume = 0.5f;
         bgmSource.clip = Resources.Load(nextBGM, typeof(AudioClip)) as AudioClip;
         bgmSource.Play();
     }

@@ -846,9 +846,8 @@ public class GlobatData{
 	
 	public static void addRuneLv(Rune.RuneGameList runeID){
 			
-		// This reads through getRuneLv, so any active Bless bonus is part of the value written
-		// back.
-		int level = getRuneLv(runeID);		
+		// getRuneLv adds any active Bless bonus; it is taken off so only the saved level goes up.
+		int level = getRuneLv(runeID) - gv().gStillBuffer_runeS_Bless;
 		level++;
 		setRuneLv(runeID, level);
 	}

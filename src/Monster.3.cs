@@ -554,7 +554,7 @@ public partial class Monster : Player {
 		// Levels past the table return the last entry without the halving done below; within it
 		// the value is halved, so level 1 yields 42. Level 0 or below would index outside the
 		// array.
-		if(lv > monEXP.Length -1) {
+		if(lv > monEXP.Length) {
 			return monEXP[monEXP.Length -1];
 		}
 		else {
@@ -574,7 +574,7 @@ public partial class Monster : Player {
 		
 		// Levels past the table get the last amount with no spread; within it the amount varies by
 		// up to a tenth either way, so level 10 gives 108..132.
-		if(lv > monGold.Length -1) {
+		if(lv > monGold.Length) {
 			return monGold[monGold.Length -1];
 		}
 		else {

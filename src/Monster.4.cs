@@ -504,9 +504,8 @@ public partial class Monster : Player
 		num = array2.Length;
 		for (int i = 0; i < num; i++)
 		{
-			// Each pass picks a partner index from rndValue(i, num - i - 1) and swaps it with slot
-			// i.
-			int num2 = num - i - 1;
+			// Each pass picks a partner index from rndValue(i, num - 1) and swaps it with slot i.
+			int num2 = num - 1;
 			int num3 = GlobatData.rndValue(i, num2);
 			Monster.SwapSkills(array2, i, num3);
 		}

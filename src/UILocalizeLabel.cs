@@ -25,8 +25,9 @@ public class UILocalizeLabel : MonoBehaviour {
                 selfLabel.trueTypeFont = GlobatData.getLocalizeFont();
                 foreach (Transform child in transform) {
                     UILabel childLabel = child.gameObject.GetComponent<UILabel>();
-                    // Throws if a child has no UILabel.
-                    childLabel.trueTypeFont = localFont;
+                    if (childLabel != null) {
+                        childLabel.trueTypeFont = localFont;
+                    }
                 }
                 // Spacing is 1 for English and 10 for every other language.
                 if (Localization.language.Equals("English")) {

@@ -27,11 +27,11 @@ public class adjustToMatchBackground : MonoBehaviour {
 	void Update () {
         float movingX = 0;
         float movingY = 0;
-        // Ratio of actual to design size; width 1136 over 960 gives about 1.18. Design sizes must
-        // be non-zero.
-        float scaleX = parentWidget.width / parentWidth;
-        float scaleY = parentWidget.height / parentHeight; 
         foreach (Transform t in transform) {
+            // Ratio of actual to design size, taken anew for each child; width 1136 over 960 gives
+            // about 1.18. Design sizes must be non-zero.
+            float scaleX = parentWidget.width / parentWidth;
+            float scaleY = parentWidget.height / parentHeight; 
             if (adjustX) {
                 // At ratio 1.2, x 100 gives -20; unless XmovePlus it becomes +20, putting the
                 // child at 120.
@@ -75,7 +75,7 @@ public class adjustToMatchBackground : MonoBehaviour {
             if (tweenPosition != null && modifyTween) {
                 // The tween restarts from the adjusted position.
                 tweenPosition.from = new Vector3(t.transform.localPosition.x , t.transform.localPosition.y , t.transform.localPosition.z );
-                tweenPosition.to = new Vector3(scaleX * tweenPosition.to.x , scaleX * tweenPosition.to.y , tweenPosition.to.z );
+                tweenPosition.to = new Vector3(scaleX * tweenPosition.to.x , scaleY * tweenPosition.to.y , tweenPosition.to.z );
                 tweenPosition.enabled = true; ;
             }
           }

@@ -16,6 +16,7 @@ public class ds_brn_arrow : MonoBehaviour {
 	}
 	
 	void OnClick () {
+		if(!enabled) return;
 		Debug.Log("ds_brn_arrow OnClick");
 		if(isNextBtn) {
 			mScrollView.btnToNextPage();

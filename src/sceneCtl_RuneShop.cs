@@ -176,9 +176,12 @@ public class sceneCtl_RuneShop : MonoBehaviour {
 			GlobatData.addGold (gold);
 			label_playerGold.setTextContent (GlobatData.getGold ().ToString ());
 			GlobatData.giveRune (currentDisplayRuneID);
-			// The store list is rebuilt after a purchase and the current list type redisplayed, so
-			// the view reflects the change.
-			StoreList.initRuneTypeArray (StoreList.StoreListEnum.Store001);
+			// The bought rune leaves the stock (a black market keeps the rest of its own) and the
+			// current list type is redisplayed, so the view reflects the change.
+			if (GlobatData.gv ().isReturnFromExplore)
+				StoreList.getRuneTypeArray (runeScrollView.listType).Remove (currentDisplayRuneID);
+			else
+				StoreList.initRuneTypeArray (StoreList.StoreListEnum.Store001);
 			runeScrollView.setDisplayData (runeScrollView.listType);
 			panel_Info.PlayReverse ();
 		} 

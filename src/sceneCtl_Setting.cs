@@ -164,13 +164,13 @@ public class sceneCtl_Setting : MonoBehaviour
         Debug.Log("LoginCallback");
         if (result != null)
         {
-            // result.Text is expected to be a JSON object. A "is_logged_in" value that is not a
-            // bool makes the cast throw.
+            // result.Text is expected to be a JSON object; any other text counts as an invalid
+            // result. A "is_logged_in" value that is not a bool makes the cast throw.
             var dict = Json.Deserialize(result.Text) as Dictionary<string, object>;
             Debug.Log(result.Text);
             object obj = 0;
 
-            if (dict.TryGetValue("is_logged_in", out obj))
+            if (dict != null && dict.TryGetValue("is_logged_in", out obj))
             {
                 bool isLogIn = (bool)obj;
                 if (!isLogIn)

@@ -390,7 +390,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 
 		//---------------------
 		//check player & ruby evo
-		if( !casterIsplayer && Buffer.checkHasBuffer(player, Rune.RuneGameList.RUNES_BUFFER_RED_ATTACK) && Rune.getBaseRune(skill.r1).Type == Crystal.CrystalType.RED){
+		if( !casterIsplayer && skill != null && Buffer.checkHasBuffer(player, Rune.RuneGameList.RUNES_BUFFER_RED_ATTACK) && Rune.getBaseRune(skill.r1).Type == Crystal.CrystalType.RED){
 			// The Red attack doubling and the critical doubling stack before the flat buffs are
 			// added. For example, 50 becomes 100, then 200, and only then are dMG and dCN added
 			// undoubled.
@@ -447,7 +447,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		
 		applyAttackVisualEffect(skill, damage, !casterIsplayer, false, false, false, false, buffer);
 		
-		if(casterIsplayer){
+		if(!casterIsplayer){
 			StartCoroutine(setEnemyHPWait( (long)(damage * ulong.MaxValue), 1));
 		} 
 		else{

@@ -145,8 +145,8 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		case Rune.RuneGameList.RUNE_MON_ATTACK_EFT_POSSESSED :
 			int playerHPTemp = (int)player.hp;
 			int enemyHPTemp = (int)enemy.hp;
-			// The HP values are cross-subtracted. Player 30 and enemy 50 give player 20 and enemy
-			// -20.
+			// Each side's HP changes by the difference, so the two swap. Player 30 and enemy 50 give
+			// player 50 and enemy 30.
 			int playerTemp = enemyHPTemp- playerHPTemp;
 			int enemyTemp = playerHPTemp - enemyHPTemp;
 			setPlayerHP(playerTemp);

@@ -372,6 +372,7 @@ public class AdventureTests : GameTest
 	public void AMapShardFoundInARunCountsForItsHiddenStageAtTheEnd()
 	{
 		GlobatData.setDungeonProgress(3);
+		Engine.Seed(2); // a run whose stage rogue does not throw the player out of it (an outsider transfer)
 		Go("Area_D3", "Btn_Stage1");
 		Offer(sceneCtl_dungeonExplore.exploreEvent.MAP_SHARD);
 		Click("Btn_Yes");

@@ -144,7 +144,11 @@ public class CombatTests : GameTest
 	{
 		GiveSkill(1, Rune.RuneGameList.RUNE_BUFFER_DIR_GAZE);
 		GiveSkill(2, Rune.RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION);
+		GlobatData.gv().adventureStillBuffer = Rune.RuneGameList.RUNES_BUFFER_WHITE_ARMOR; // a bless carried from the run
 		sceneCtl_combat c = StartFight(Monster.MonsterList.MON999_TEST_MON, 30);
+		Buffer still = Buffer.getBuffer(c.player, Rune.RuneGameList.RUNES_BUFFER_WHITE_ARMOR);
+		Assert.True(still.isStillBuffer);
+		Assert.Equal(Rune.getBaseRune(Rune.RuneGameList.RUNES_BUFFER_WHITE_ARMOR).Type, Buffer.bufferTypeID(still));
 		float hitRate = c.player.hitRate;
 		Click("Skill_1");
 		PressSymbols(c);

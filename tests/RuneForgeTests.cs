@@ -42,6 +42,20 @@ public class RuneForgeTests : GameTest
 	}
 
 	[Fact]
+	public void ARunsBlessShowsButIsNotSavedIntoTheRune()
+	{
+		Equip(1, Dagger, 1);
+		GlobatData.gv().gStillBuffer_runeS_Bless = 1;
+		Load("Scene_RuneEnhanceForge");
+		Click("Btn_ForgeSkill1");
+		Assert.EndsWith(" Lv.2 at the forge?", Forge().label_confirmMessage.text);
+		Forge().pressConfirmYesButton();
+		Assert.EndsWith(" gained 1 levels and is now Lv.3!", Forge().label_enhanceResult.GetComponent<UILabel>().text);
+		GlobatData.gv().gStillBuffer_runeS_Bless = 0;           // the run ends
+		Assert.Equal(2, GlobatData.getRuneLv(Dagger));
+	}
+
+	[Fact]
 	public void ComposeRuneStopsAtLevelFive()
 	{
 		Equip(1, HundredFist, 4);

@@ -77,6 +77,12 @@ public class SettingsTests : GameTest
 		Assert.False(Setting().fbBlockLayer.activeSelf);
 		Assert.Equal(0u, GlobatData.getGem());
 		Assert.False(GlobatData.ChkGameGuide02Bit(GlobatData.GameGuideList.OPTION_GUIDE_FB_SHARE_DIAMOND));
+
+		// a login answered with an error text, not a JSON object, lifts the block too
+		Setting().fbBlockLayer.SetActive(true);
+		typeof(sceneCtl_Setting).GetMethod("LoginCallback", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+			.Invoke(Setting(), new object[] { new Facebook.FBResult("") });
+		Assert.False(Setting().fbBlockLayer.activeSelf);
 	}
 
 	// the book open on the god stories, with the first and the third one owned

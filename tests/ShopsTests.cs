@@ -158,7 +158,7 @@ public class ShopsTests : GameTest
 	}
 
 	[Fact]
-	public void BlackMarket_AfterRun_OwnList_BoughtThenNormalList()
+	public void BlackMarket_AfterRun_OwnList_BoughtRuneLeavesIt()
 	{
 		GlobatData.gv().isReturnFromExplore = true;
 		GlobatData.gv().selectedStage = DungeonList.dungeonID.STAGE_ID_D1S1;
@@ -170,12 +170,15 @@ public class ShopsTests : GameTest
 		Assert.Equal(new[] { true, false, false, false, false }, RowsShown());
 		Rune.RuneGameList rune = Find<ListView_RuneShop>().runeItemArray[0];
 		Assert.Contains(rune, StoreList.Store_BlackMarket_Attack);
+		Rune.RuneGameList[] debuffers = GlobatData.gv().runeStoreDebuffer.ToArray();
 
 		Click("listItem0");
 		shop.buyRune();
 		Assert.Equal(20000u - Rune.getBaseRune(rune).ShopPrice, GlobatData.getGold());
 		Assert.True(GlobatData.checkHaveRuneGem(rune));
-		Assert.Equal(StoreList.Store_LV0.Where(Rune.runeIsDeBufferGroup), GlobatData.gv().runeStoreDebuffer);
+		Assert.Empty(GlobatData.gv().runeStoreAttack);
+		Assert.Equal(new[] { false, false, false, false, false }, RowsShown());
+		Assert.Equal(debuffers, GlobatData.gv().runeStoreDebuffer); // the black market's own stock stays
 	}
 
 	[Fact]

@@ -220,6 +220,16 @@ public class StartTests : GameTest
 		GlobatData.SetMusicOnOff(true);
 		GlobatData.SetSoundOnOff(true);
 		Load("MainMenu");
+		AudioSource bgm = GlobatData.gv().bgmSource;
+		Assert.True(bgm.volume >= 0.5f);                        // the menu's track starts at half volume and rises
+		Advance(1f);
+		Assert.True(bgm.volume >= 1f);
+		playBGM direct = Engine.Placeholder("Btn_DirectMusic").AddComponent<playBGM>();
+		direct.directSwitch = true;
+		direct.BGM = audio_manager.BGMList.BGM_STAGE_SELECT;
+		Click("Btn_DirectMusic");                               // a direct switch starts at half volume and fades in again
+		Advance(0.6f);
+		Assert.True(bgm.volume >= 1f);
 		sceneCtl_mainMenu menu = Find<sceneCtl_mainMenu>();
 		Assert.True(menu.btn_musicOn.activeSelf);
 		menu.musicOff();
