@@ -82,7 +82,7 @@ public static partial class SceneTable
 	static partial void SubScene_UserManual(GameObject camera, GameObject root);
 	static partial void sceneCtl_Debug(GameObject camera, GameObject root);
 
-	// A menu's one-time hint (J9): hidden until its first visit fades it in; its tap-to-continue label shows after 2 s.
+	// A menu's one-time hint: hidden until its first visit fades it in; its tap-to-continue label shows after 2 s.
 	// checkBit picks the guide word (1 or 2) that holds the menu's bit.
 	static void FirstVisitHint(GameObject root, string name, GlobatData.GameGuideList item, int checkBit)
 	{

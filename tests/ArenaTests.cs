@@ -1,4 +1,4 @@
-// The arena (J50-J53): choose a mode and pay, the ladder preview, the death match, rank and results.
+// The arena: choose a mode and pay, the ladder preview, the death match, rank and results.
 using UnityEngine;
 using Xunit;
 
@@ -44,7 +44,7 @@ public class ArenaTests : GameTest
 		Advance(3);	// the fight's scene fades out
 	}
 
-	// ---- J50 choose a mode ----
+	// ---- choose a mode ----
 
 	[Fact]
 	public void LadderCostsFiveHundredGoldAndOpensTheLadderPreview()
@@ -87,7 +87,7 @@ public class ArenaTests : GameTest
 		Assert.NotNull(Find<sceneCtl_mainMenu>());
 	}
 
-	// ---- J51 the ladder ----
+	// ---- the ladder ----
 
 	[Fact]
 	public void LadderPreviewShowsFiveOpponentsAndGOFightsThemInTurn()
@@ -140,7 +140,7 @@ public class ArenaTests : GameTest
 		Assert.Equal("SubScene_ArenaRank", Engine.LoadedLevel);
 	}
 
-	// ---- J52 the death match ----
+	// ---- the death match ----
 
 	[Fact]
 	public void DeathMatchFightsArenaMonstersRoundAfterRound()
@@ -178,7 +178,7 @@ public class ArenaTests : GameTest
 		Assert.True(Find<sceneCtl_Rank>().combatResultDialog.activeSelf);
 	}
 
-	// ---- J53 rank and results ----
+	// ---- rank and results ----
 
 	[Fact]
 	public void RankShowsTheRecordsEmblemTitleAndPrizes()

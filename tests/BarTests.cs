@@ -24,7 +24,7 @@ public class BarTests : GameTest
 		return bar.eventWindow.label_message.text;
 	}
 
-	// ---- J46 rumours ----
+	// ---- rumours ----
 
 	[Fact]
 	public void ARumourCostsTenGoldAndLocksTheMainButtons()
@@ -89,7 +89,7 @@ public class BarTests : GameTest
 		Assert.True(bar.btn_whisper.isEnabled);
 	}
 
-	// ---- J47 the bartender ----
+	// ---- the bartender ----
 
 	[Fact]
 	public void TheBartenderTalksForFree()
@@ -101,7 +101,7 @@ public class BarTests : GameTest
 		Assert.Equal(0u, GlobatData.getGold());
 	}
 
-	// ---- J48 missions ----
+	// ---- missions ----
 
 	[Fact]
 	public void TakingTheOfferedMissionStartsItAndTheBarShowsItsTarget()
@@ -166,7 +166,7 @@ public class BarTests : GameTest
 		Assert.Equal(id, EncryptedPlayerPrefs.GetInt("gm_i"));
 	}
 
-	// ---- J49 the gamble game ----
+	// ---- the gamble game ----
 
 	static gamblePanel StartGamble(int gold, int seed)
 	{

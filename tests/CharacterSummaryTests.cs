@@ -1,4 +1,4 @@
-// The character sheet: equip a rune, rune info, ability points, the level-up button and the sheet's guide (J32-J36).
+// The character sheet: equip a rune, rune info, ability points, the level-up button and the sheet's guide.
 using UnityEngine;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// The rune forge (J37), the rune temple's buttons (J38) and the rune info view (J64).
+// The rune forge, the rune temple's buttons and the rune info view.
 using UnityEngine;
 using Xunit;
 

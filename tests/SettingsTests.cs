@@ -1,5 +1,5 @@
-// The settings screen (J7, J54-J57), the world-story book (J58), the monster collection and its practice fight (J59, J60),
-// the user manual (J61) and the debug panel (J63).
+// The settings screen, the world-story book, the monster collection and its practice fight,
+// the user manual and the debug panel.
 using System.Linq;
 using UnityEngine;
 using Xunit;

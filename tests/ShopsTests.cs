@@ -1,4 +1,4 @@
-// The shops: store menu (J40), lucky chest (J44, J19), rune shop (J41), black market (J42), map shop (J43), IAP ask (J45).
+// The shops: store menu, lucky chest, rune shop, black market, map shop, IAP ask.
 using System.Linq;
 using UnityEngine;
 using Xunit;

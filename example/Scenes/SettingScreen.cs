@@ -1,5 +1,5 @@
-// SettingScreen: music and sound switches (J7), reset (J54), rate (J55), Facebook share (J56), the world-story book (J58),
-// the monster collection with its practice fight (J59, J60), the user manual (J61) and the first-visit hint (J9). The
+// SettingScreen: music and sound switches, reset, rate, Facebook share, the world-story book,
+// the monster collection with its practice fight, the user manual and the first-visit hint. The
 // switches, rate, share and the two books are onClick wiring of sceneCtl_Setting's public methods (host: call
 // sceneCtl_Setting <method>).
 using UnityEngine;
@@ -19,7 +19,7 @@ public static partial class SceneTable
 		levelTranslationBtn back = ctl.btn_return.AddComponent<levelTranslationBtn>();
 		back.levelToTransfer = GlobatData.sceneList.scene_MainMenu;
 		back.mySubRoot = null;
-		// the user manual (J61), which no script opens: a scene button loads it over the settings
+		// the user manual, which no script opens: a scene button loads it over the settings
 		Button<levelAdditiveBtn>(root, "btn_manual").levelToTransfer = GlobatData.sceneList.SubScene_UserManual;
 		WorldStoryPrefab();
 		MonsterCollectPrefab();

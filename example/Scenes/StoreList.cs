@@ -1,5 +1,5 @@
-// StoreList: the shop menu (J40), the lucky chest (J44, J19), the IAP ask dialog that every "not enough" path opens (J45)
-// and the first-visit hint (J9).
+// StoreList: the shop menu, the lucky chest, the IAP ask dialog that every "not enough" path opens
+// and the first-visit hint.
 using UnityEngine;
 
 public static partial class SceneTable

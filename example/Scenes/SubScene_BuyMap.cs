@@ -1,4 +1,4 @@
-// SubScene_BuyMap: the map shop (J43). displayNormalMap, displayRareMap, startExlore, goStageSelectScreen and
+// SubScene_BuyMap: the map shop. displayNormalMap, displayRareMap, startExlore, goStageSelectScreen and
 // closeScrollDisplay are onClick wiring; btn_yes holds sl_btn_buyMap.
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// SubScene_RuneStore: the rune shop (J41) and, after a run, the black market (J42).
+// SubScene_RuneStore: the rune shop and, after a run, the black market.
 using UnityEngine;
 
 public static partial class SceneTable

@@ -1,4 +1,4 @@
-// SubScene_UserManual: the manual's entries (J61); each entry's name is its title key, "<name>_C" its text key;
+// SubScene_UserManual: the manual's entries; each entry's name is its title key, "<name>_C" its text key;
 // its back button returns to the scene below.
 using UnityEngine;
 

@@ -1,4 +1,4 @@
-// sceneCtl_Debug: the developer panel (J63). Its buttons are onClick wiring of the panel's public methods
+// sceneCtl_Debug: the developer panel. Its buttons are onClick wiring of the panel's public methods
 // (host: call sceneCtl_Debug <method>).
 using UnityEngine;
 
