@@ -192,7 +192,7 @@ public class pressSkillBtn : MonoBehaviour {
         // Reset so this click picks its own 100-value colour.
         percent100Symbol = -1 ;
 		// Drawn once. Under focus or blue magic every symbol repeats it.
-		uint tempSymbol = getQTESymbol(playerSkill);
+		uint repeatedSymbol = getQTESymbol(playerSkill);
 
      
 		for(;symbolCount>0;symbolCount--){
@@ -201,7 +201,7 @@ public class pressSkillBtn : MonoBehaviour {
 			
 			if(Buffer.checkHasBuffer( controller.player , Rune.RuneGameList.RUNE_BUFFER_OTH_FOCUS) || Buffer.checkHasBuffer( controller.player , Rune.RuneGameList.RUNES_BUFFER_BLUE_MAGIC)){
 				
-				symbolString += tempSymbol.ToString();	
+				symbolString += repeatedSymbol.ToString();	
 				
 			}else{
 				symbolString += symbol.ToString();
@@ -255,7 +255,7 @@ public class pressSkillBtn : MonoBehaviour {
 		
 		List<tSymbol> symbolList = new List<tSymbol>();
 		
-		List<tSymbol> srl_repeatSketchList = new List<tSymbol>();
+		List<tSymbol> percent100Symbols = new List<tSymbol>();
 		
 		tSymbol []symbol = new tSymbol[6];
 		
@@ -288,22 +288,22 @@ public class pressSkillBtn : MonoBehaviour {
 		{
 			if( ts.value == 100 )
 			{
-				srl_repeatSketchList.Add( ts );
+				percent100Symbols.Add( ts );
 			}
 		}
 		
-		if( srl_repeatSketchList.Count >= 1 )
+		if( percent100Symbols.Count >= 1 )
 		{
 			if( percent100Symbol == -1 )
 			{
-				percent100Symbol = GlobatData.rndValue( 0 , srl_repeatSketchList.Count - 1 );	
+				percent100Symbol = GlobatData.rndValue( 0 , percent100Symbols.Count - 1 );	
 			}
-			return srl_repeatSketchList[ percent100Symbol ].type ;
+			return percent100Symbols[ percent100Symbol ].type ;
 		}
 		
-		int value = GlobatData.rndValue(0,300);
+		int draw = GlobatData.rndValue(0,300);
 		
-		int tempPercentValue = 0;
+		int runningSum = 0;
 		
 		symbolList.Add(symbol[0]);
 		symbolList.Add(symbol[1]);
@@ -315,9 +315,9 @@ public class pressSkillBtn : MonoBehaviour {
 		for(int i=5;i>=0;i--)
 		{
 			
-			tempPercentValue += (int)symbolList[i].value;
+			runningSum += (int)symbolList[i].value;
 			
-			if(tempPercentValue >= value){
+			if(runningSum >= draw){
 				
 				return symbolList[i].type;
 			}
