@@ -24,17 +24,17 @@ public class pressRuneBtn : MonoBehaviour
 	
 	void OnPress(bool isPressed)
 	{
-		UITexture temp = (UITexture)transform.FindChild("btnTexture").GetComponent<UITexture>();
+		UITexture btnTexture = transform.FindChild("btnTexture").GetComponent<UITexture>();
 		// Without a visible texture, press feedback is a 10% scale-up instead.
-		if(temp.enabled)
+		if(btnTexture.enabled)
 		{
 			if(isPressed)
 			{
-				temp.mainTexture = pressedImage;
+				btnTexture.mainTexture = pressedImage;
 			}
 			else
 			{
-				temp.mainTexture = normalImage;
+				btnTexture.mainTexture = normalImage;
 			}
 		}
 		else
