@@ -18,7 +18,7 @@ public class runeEffect_gluttony : MonoBehaviour {
 		// The branches below cover indices 0..5, so qteButtons needs at least six entries.
 		int randomButton = GlobatData.rndValue(0,5);
 		
-		GameObject randomGameObject = (GameObject)controlScript.qteButtons[randomButton];
+		GameObject randomGameObject = controlScript.qteButtons[randomButton];
 		
 		TweenPosition position = transform.GetComponent<TweenPosition>();
 		
@@ -40,10 +40,10 @@ public class runeEffect_gluttony : MonoBehaviour {
 		
 		position.to = new Vector3(toX,toY,0);
 		
-		int tempNumber  = GlobatData.rndValue(10,20);
+		int durationTenths  = GlobatData.rndValue(10,20);
 		
 		// Example: 15 gives a 1.5 s flight.
-		float duration = tempNumber / 10.0f;
+		float duration = durationTenths / 10.0f;
 		
 		position.duration = duration;
 		
