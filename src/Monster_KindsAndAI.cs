@@ -190,15 +190,15 @@ public partial class Monster : Player
 	private static Skill monsterAI_M_OrcGeneral(Monster monster, Player player)
 	{
 		Skill skill = monster.skill01;
-		uint num = (uint)monster.IQ;
+		uint iq = (uint)monster.IQ;
 		// IQ works as a percentage chance of looking past the basic attack. With IQ 70, any roll
 		// above 70 returns skill01.
-		uint num2 = (uint)GlobatData.rndValue(1, 100);
-		if (num < num2)
+		uint roll = (uint)GlobatData.rndValue(1, 100);
+		if (iq < roll)
 		{
 			return skill;
 		}
-		Skill[] array = new Skill[]
+		Skill[] candidates = new Skill[]
 		{
 			monster.skill01,
 			monster.skill03,
@@ -211,42 +211,41 @@ public partial class Monster : Player
 		// by this AI.
 		if (player.hp < Rune.getEnhancedRune(monster.skill02.r1, monster.skill02.r1Lv).probability)
 		{
-			array = array.AddItemToArray<Skill>(monster.skill02);
+			candidates = candidates.AddItemToArray<Skill>(monster.skill02);
 		}
 		// Shuffle order alone decides which qualifying skill wins, because the first match is
 		// returned.
-		Skill[] array2 = Monster.shuffleSkill(array);
-		Skill[] array3 = array2;
-		for (int i = 0; i < array3.Length; i++)
+		Skill[] shuffled = Monster.shuffleSkill(candidates);
+		for (int i = 0; i < shuffled.Length; i++)
 		{
-			Skill skill2 = array3[i];
+			Skill candidate = shuffled[i];
 			// A skill counts as ready only when its cooldown is exactly -1. Any other value skips
 			// it.
-			if (skill2.coolDownCurrent == -1f)
+			if (candidate.coolDownCurrent == -1f)
 			{
 				// Skills whose r1 is the enum's first value carry no usable rune and are skipped.
-				if (skill2.r1 != default(Rune.RuneGameList))
+				if (candidate.r1 != default(Rune.RuneGameList))
 				{
-					Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
+					Rune enhancedRune = Rune.getEnhancedRune(candidate.r1, candidate.r1Lv);
 					// A heal is picked only when the missing hp exceeds the rune's power. With
 					// maxHp 100, hp 70 and power 25, the 30 missing is more than 25, so it heals.
-					if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+					if (Rune.runeIsHealGroup(candidate.r1) && monster.maxHp - monster.hp > enhancedRune.power)
 					{
-						return skill2;
+						return candidate;
 					}
 					// Debuffs and buffs are skipped when their target already carries that rune's
 					// buffer, so they are not stacked.
-					if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+					if (Rune.runeIsDeBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(player, candidate.r1))
 					{
-						return skill2;
+						return candidate;
 					}
-					if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+					if (Rune.runeIsBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(monster, candidate.r1))
 					{
-						return skill2;
+						return candidate;
 					}
-					if (Rune.runeIsAttackGroup(skill2.r1))
+					if (Rune.runeIsAttackGroup(candidate.r1))
 					{
-						return skill2;
+						return candidate;
 					}
 				}
 			}
@@ -257,52 +256,51 @@ public partial class Monster : Player
 	private static Skill monsterAI_M_Demon(Monster monster, Player player)
 	{
 		Skill skill = monster.skill01;
-		uint num = (uint)monster.IQ;
-		uint num2 = (uint)GlobatData.rndValue(1, 100);
-		if (num < num2)
+		uint iq = (uint)monster.IQ;
+		uint roll = (uint)GlobatData.rndValue(1, 100);
+		if (iq < roll)
 		{
 			return skill;
 		}
 		// skill01 is left out here, so the shuffled pick is always one of skill02 to skill05, or
 		// the fallback.
-		Skill[] array = new Skill[]
+		Skill[] candidates = new Skill[]
 		{
 			monster.skill02,
 			monster.skill03,
 			monster.skill04,
 			monster.skill05
 		};
-		Skill[] array2 = Monster.shuffleSkill(array);
-		Skill[] array3 = array2;
-		for (int i = 0; i < array3.Length; i++)
+		Skill[] shuffled = Monster.shuffleSkill(candidates);
+		for (int i = 0; i < shuffled.Length; i++)
 		{
-			Skill skill2 = array3[i];
-			if (skill2.coolDownCurrent == -1f)
+			Skill candidate = shuffled[i];
+			if (candidate.coolDownCurrent == -1f)
 			{
-				if (skill2.r1 != default(Rune.RuneGameList))
+				if (candidate.r1 != default(Rune.RuneGameList))
 				{
-					Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
-					if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+					Rune enhancedRune = Rune.getEnhancedRune(candidate.r1, candidate.r1Lv);
+					if (Rune.runeIsHealGroup(candidate.r1) && monster.maxHp - monster.hp > enhancedRune.power)
 					{
-						return skill2;
+						return candidate;
 					}
-					if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+					if (Rune.runeIsDeBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(player, candidate.r1))
 					{
-						return skill2;
+						return candidate;
 					}
-					if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+					if (Rune.runeIsBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(monster, candidate.r1))
 					{
-						return skill2;
+						return candidate;
 					}
-					if (Rune.runeIsAttackGroup(skill2.r1))
+					if (Rune.runeIsAttackGroup(candidate.r1))
 					{
-						return skill2;
+						return candidate;
 					}
 					// Recovery runes are used only while the player has at least one buffer
 					// active.
-					if (Rune.runeIsRecoveryGroup(skill2.r1) && Buffer.checkHasAnyBuffer(player))
+					if (Rune.runeIsRecoveryGroup(candidate.r1) && Buffer.checkHasAnyBuffer(player))
 					{
-						return skill2;
+						return candidate;
 					}
 				}
 			}
@@ -313,13 +311,13 @@ public partial class Monster : Player
 	private static Skill monsterAI_General(Monster monster, Player player)
 	{
 		Skill skill = monster.skill01;
-		uint num = (uint)monster.IQ;
-		uint num2 = (uint)GlobatData.rndValue(1, 100);
-		if (num < num2)
+		uint iq = (uint)monster.IQ;
+		uint roll = (uint)GlobatData.rndValue(1, 100);
+		if (iq < roll)
 		{
 			return skill;
 		}
-		Skill[] array = new Skill[]
+		Skill[] candidates = new Skill[]
 		{
 			monster.skill01,
 			monster.skill02,
@@ -328,43 +326,42 @@ public partial class Monster : Player
 			monster.skill05,
 			monster.skill06
 		};
-		Skill[] array2 = Monster.shuffleSkill(array);
-		Skill[] array3 = array2;
-		for (int i = 0; i < array3.Length; i++)
+		Skill[] shuffled = Monster.shuffleSkill(candidates);
+		for (int i = 0; i < shuffled.Length; i++)
 		{
-			Skill skill2 = array3[i];
-			if (skill2 != null)
+			Skill candidate = shuffled[i];
+			if (candidate != null)
 			{
-				if (skill2.coolDownCurrent == -1f)
+				if (candidate.coolDownCurrent == -1f)
 				{
-					if (skill2.r1 != default(Rune.RuneGameList))
+					if (candidate.r1 != default(Rune.RuneGameList))
 					{
-						Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
-						if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+						Rune enhancedRune = Rune.getEnhancedRune(candidate.r1, candidate.r1Lv);
+						if (Rune.runeIsHealGroup(candidate.r1) && monster.maxHp - monster.hp > enhancedRune.power)
 						{
-							return skill2;
+							return candidate;
 						}
-						if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+						if (Rune.runeIsDeBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(player, candidate.r1))
 						{
-							return skill2;
+							return candidate;
 						}
-						if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+						if (Rune.runeIsBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(monster, candidate.r1))
 						{
-							return skill2;
+							return candidate;
 						}
-						if (Rune.runeIsAttackGroup(skill2.r1))
+						if (Rune.runeIsAttackGroup(candidate.r1))
 						{
 							// Blood bolt is passed over while the monster's hp is at or below the
 							// rune's power. The loop then moves on to the next shuffled skill.
-							if (skill2.r1 == Rune.RuneGameList.RUNE_ATTACK_DMG_BLOOD_BOLT)
+							if (candidate.r1 == Rune.RuneGameList.RUNE_ATTACK_DMG_BLOOD_BOLT)
 							{
-								Rune enhancedRune2 = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
-								if (monster.hp <= enhancedRune2.power)
+								Rune bloodBoltRune = Rune.getEnhancedRune(candidate.r1, candidate.r1Lv);
+								if (monster.hp <= bloodBoltRune.power)
 								{
 									continue;
 								}
 							}
-							return skill2;
+							return candidate;
 						}
 					}
 				}
@@ -377,13 +374,13 @@ public partial class Monster : Player
 	{
 		Skill skill = monster.skill01;
 		// A fixed 100 replaces IQ, so any roll from 1 to 100 goes on to the skill search.
-		uint num = 100u;
-		uint num2 = (uint)GlobatData.rndValue(1, 100);
-		if (num < num2)
+		uint iq = 100u;
+		uint roll = (uint)GlobatData.rndValue(1, 100);
+		if (iq < roll)
 		{
 			return skill;
 		}
-		Skill[] array = new Skill[]
+		Skill[] candidates = new Skill[]
 		{
 			monster.skill02,
 			monster.skill03,
@@ -391,33 +388,32 @@ public partial class Monster : Player
 			monster.skill05,
 			monster.skill06
 		};
-		Skill[] array2 = Monster.shuffleSkill(array);
-		Skill[] array3 = array2;
-		for (int i = 0; i < array3.Length; i++)
+		Skill[] shuffled = Monster.shuffleSkill(candidates);
+		for (int i = 0; i < shuffled.Length; i++)
 		{
-			Skill skill2 = array3[i];
-			if (skill2 != null)
+			Skill candidate = shuffled[i];
+			if (candidate != null)
 			{
-				if (skill2.coolDownCurrent == -1f)
+				if (candidate.coolDownCurrent == -1f)
 				{
-					if (skill2.r1 != default(Rune.RuneGameList))
+					if (candidate.r1 != default(Rune.RuneGameList))
 					{
-						Rune enhancedRune = Rune.getEnhancedRune(skill2.r1, skill2.r1Lv);
-						if (Rune.runeIsHealGroup(skill2.r1) && monster.maxHp - monster.hp > enhancedRune.power)
+						Rune enhancedRune = Rune.getEnhancedRune(candidate.r1, candidate.r1Lv);
+						if (Rune.runeIsHealGroup(candidate.r1) && monster.maxHp - monster.hp > enhancedRune.power)
 						{
-							return skill2;
+							return candidate;
 						}
-						if (Rune.runeIsDeBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(player, skill2.r1))
+						if (Rune.runeIsDeBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(player, candidate.r1))
 						{
-							return skill2;
+							return candidate;
 						}
-						if (Rune.runeIsBufferGroup(skill2.r1) && !Buffer.checkHasBuffer(monster, skill2.r1))
+						if (Rune.runeIsBufferGroup(candidate.r1) && !Buffer.checkHasBuffer(monster, candidate.r1))
 						{
-							return skill2;
+							return candidate;
 						}
-						if (Rune.runeIsAttackGroup(skill2.r1))
+						if (Rune.runeIsAttackGroup(candidate.r1))
 						{
-							return skill2;
+							return candidate;
 						}
 					}
 				}
@@ -428,7 +424,7 @@ public partial class Monster : Player
 
 	private static bool checkPlayerHasMagicAttack(Player player)
 	{
-		Skill[] array = new Skill[]
+		Skill[] skills = new Skill[]
 		{
 			player.skill01,
 			player.skill02,
@@ -437,10 +433,9 @@ public partial class Monster : Player
 			player.skill05,
 			player.skill06
 		};
-		Skill[] array2 = array;
-		for (int i = 0; i < array2.Length; i++)
+		for (int i = 0; i < skills.Length; i++)
 		{
-			Skill skill = array2[i];
+			Skill skill = skills[i];
 			// Only each skill's r1 base rune type is checked.
 			Rune baseRune = Rune.getBaseRune(skill.r1);
 			if (baseRune.Type == Rune.RuneTypeList.RUNE_TYPE_MAGICAL_DAMAGE)
@@ -453,7 +448,7 @@ public partial class Monster : Player
 
 	private static int checkPlayerCDRuneNumber(Player player)
 	{
-		Skill[] array = new Skill[]
+		Skill[] skills = new Skill[]
 		{
 			player.skill01,
 			player.skill02,
@@ -462,54 +457,52 @@ public partial class Monster : Player
 			player.skill05,
 			player.skill06
 		};
-		int num = 0;
-		Skill[] array2 = array;
-		for (int i = 0; i < array2.Length; i++)
+		int coolingCount = 0;
+		for (int i = 0; i < skills.Length; i++)
 		{
-			Skill skill = array2[i];
+			Skill skill = skills[i];
 			// Ready skills read -1, so only skills still cooling down (above zero) are counted.
 			if (skill.coolDownCurrent > 0f)
 			{
-				num++;
+				coolingCount++;
 			}
 		}
-		return num;
+		return coolingCount;
 	}
 
 	/// <summary>
 	/// Null slots are dropped before shuffling, so the result holds only real skills. An all-null
 	/// input gives an empty array, and the callers then fall back to skill01.
 	/// </summary>
-	public static Skill[] shuffleSkill(Skill[] array)
+	public static Skill[] shuffleSkill(Skill[] skills)
 	{
-		int num = 0;
-		foreach (Skill skill in array)
+		int count = 0;
+		foreach (Skill skill in skills)
 		{
 			if (skill != null)
 			{
-				num++;
+				count++;
 			}
 		}
 		// The first pass counts non-null entries so the result can be sized without gaps.
-		Skill[] array2 = new Skill[num];
-		num = 0;
-		foreach (Skill skill2 in array)
+		Skill[] result = new Skill[count];
+		count = 0;
+		foreach (Skill skill in skills)
 		{
-			if (skill2 != null)
+			if (skill != null)
 			{
-				array2[num] = skill2;
-				num++;
+				result[count] = skill;
+				count++;
 			}
 		}
-		num = array2.Length;
-		for (int i = 0; i < num; i++)
+		count = result.Length;
+		for (int i = 0; i < count; i++)
 		{
-			// Each pass picks a partner index from rndValue(i, num - 1) and swaps it with slot i.
-			int num2 = num - 1;
-			int num3 = GlobatData.rndValue(i, num2);
-			Monster.SwapSkills(array2, i, num3);
+			// Each pass picks a partner index from rndValue(i, count - 1) and swaps it with slot i.
+			int partner = GlobatData.rndValue(i, count - 1);
+			Monster.SwapSkills(result, i, partner);
 		}
-		return array2;
+		return result;
 	}
 
 	private static void SwapSkills(Skill[] array, int position1, int position2)
