@@ -905,16 +905,16 @@ public partial class Monster : Player
 			// The float division is truncated by the int cast, not rounded. For level 10, 10 / 6 +
 			// 1 = 2.67, which becomes 2. For level 5 it is 1.83, which becomes 1, so this skill
 			// level is never below 1 while the player level is 0 or more.
-			monster.skill02 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_DEBUFFER_DUR_SWALLOW, (int)((float)GlobatData.playerLV() / 6f + 1f));
+			monster.skill02 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_DEBUFFER_DUR_SWALLOW, (int)(GlobatData.playerLV() / 6f + 1f));
 			break;
 		case Monster.MonsterList.MON0999_CRAZY_MIMIC:
 			monster.setMonsterByString(ID, "M999_3@1@12@5.5@17.5@5.5@2.5@1.4@0@1000@0@0@50@MONSTER_TYPE_MAGIC_CREATURE@CRYSTAL_PURPLE@M033_Type@D0_Unknown@");
 			// The multiplier is 5 for this mimic. For level 10 the bite level is 50.
 			monster.skill01 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_ATTACK_DMG_BITE, (int)GlobatData.playerLV() * 5);
-			monster.skill02 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_DEBUFFER_DUR_SWALLOW, (int)((float)GlobatData.playerLV() / 6f + 1f));
+			monster.skill02 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_DEBUFFER_DUR_SWALLOW, (int)(GlobatData.playerLV() / 6f + 1f));
 			// This uses the same truncated formula as the swallow skill, so both grow one level
 			// per six player levels.
-			monster.skill03 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_ATTACK_DMG_DIRE_BITE, (int)((float)GlobatData.playerLV() / 6f + 1f));
+			monster.skill03 = Skill.getMonsterSkill(Rune.RuneGameList.RUNE_MON_ATTACK_DMG_DIRE_BITE, (int)(GlobatData.playerLV() / 6f + 1f));
 			break;
 		// The weak rat reuses the rat's sprite and area fields but has different numbers in its
 		// stats string.
