@@ -236,7 +236,7 @@ public class Buffer {
   /// </summary>
   static public bool checkHasAnyBuffer(Player target) {
     foreach (Buffer buf in target.buf) {
-      if ((int)buf.Type < 10) {
+      if (buf.Type < Rune.RuneTypeList.RUNE_TYPE_POISON_START) {
         return true;
       }
     }
@@ -247,7 +247,7 @@ public class Buffer {
 
   static public bool checkHasAnyDeBuffer(Player target) {
     foreach (Buffer buf in target.debuf) {
-      if ((int)buf.Type < 10) {
+      if (buf.Type < Rune.RuneTypeList.RUNE_TYPE_POISON_START) {
         return true;
       }
     }
@@ -257,7 +257,7 @@ public class Buffer {
 
   static public bool checkHasAnyPoison(Player target) {
     foreach (Buffer buf in target.debuf) {
-      if (((int)buf.Type > 10) && ((int)buf.Type < 16)) {
+      if ((buf.Type > Rune.RuneTypeList.RUNE_TYPE_POISON_START) && (buf.Type < Rune.RuneTypeList.RUNE_TYPE_POISON_END)) {
         return true;
       }
     }
@@ -267,7 +267,7 @@ public class Buffer {
 
   static public bool checkHasAnyDisease(Player target) {
     foreach (Buffer buf in target.debuf) {
-      if (((int)buf.Type > 17) && ((int)buf.Type < 23)) {
+      if ((buf.Type > Rune.RuneTypeList.RUNE_TYPE_DISEASE_START) && (buf.Type < Rune.RuneTypeList.RUNE_TYPE_DISEASE_END)) {
         return true;
       }
     }
@@ -314,9 +314,7 @@ public class Buffer {
   }
 
   static public Rune.RuneTypeList bufferTypeID(Buffer buffer) {
-    var ID = buffer.Type;
-
-    return ID;
+    return buffer.Type;
   }
 
   /// <summary>
