@@ -48,37 +48,37 @@ public class Player
     {
     }
 
-    static public float getHpByLv(float a)
+    static public float getHpByLv(float lv)
     {
 
         // Level 0 is special-cased to 30; the formula would give 50.
-        if(a == 0) 
+        if(lv == 0) 
         {
             return 30.0f;
         }
 
         // HP grows by 8 times the triangular number of (level-1). Level 3 gives 50 + 8*3 = 74.
-        return BASE_HP + LEVEL_UP_HP * ((a-1) * a) / 2;
+        return BASE_HP + LEVEL_UP_HP * ((lv-1) * lv) / 2;
     }
 
-    static public float getHitRateByLv(float a)
+    static public float getHitRateByLv(float lv)
     {
-        return BASE_HITRATE + LEVEL_UP_HITRATE * (a-1);
+        return BASE_HITRATE + LEVEL_UP_HITRATE * (lv-1);
     }
 
-    static public float getCriticalByLv(float a)
+    static public float getCriticalByLv(float lv)
     {
-        return BASE_CRITICAL + LEVEL_UP_CRITICA * (a-1);
+        return BASE_CRITICAL + LEVEL_UP_CRITICA * (lv-1);
     }
 
-    static public float getDodgebyByLv(float a)
+    static public float getDodgebyByLv(float lv)
     {
-        return BASE_DODGE + LEVEL_UP_DODGE * (a-1);
+        return BASE_DODGE + LEVEL_UP_DODGE * (lv-1);
     }
 
-    static public float getBlockingByLv(float a)
+    static public float getBlockingByLv(float lv)
     {
-        return BASE_BLOCKING + LEVEL_UP_BLOCKING * (a-1);
+        return BASE_BLOCKING + LEVEL_UP_BLOCKING * (lv-1);
     }
 
     static public int getLevelUpExp(float currentLV)
@@ -94,26 +94,24 @@ public class Player
         // 202.5.
         float lvUpExp = (LEVEL_UP_EXP * level) + (.5f * (level * (level + 1) * (2 * level + 1))) / 6;
 
-        float a = 1;
+        float multiplier = 1;
         // Levels 14–18 use a 1.2 multiplier, 19–23 use 1.4 and 24–28 use 1.6; every other level,
         // including 29 and above, keeps 1.
         if(currentLV > 13 )      
         {
             if(currentLV < 19 )  
             {
-                a =1.2f;
+                multiplier =1.2f;
             }else if(currentLV < 24 )
             {
-                a =1.4f;
+                multiplier =1.4f;
             }else if(currentLV <  29)         
             {
-                a =1.6f;
+                multiplier =1.6f;
             }
         }
 
         // The cast truncates toward zero, so level 1 gives 100.5 * 1, which becomes 100.
-        int t =(int)(lvUpExp *a);
-
-        return t;
+        return (int)(lvUpExp *multiplier);
     }
 }
