@@ -240,11 +240,11 @@ public class StoreList{
 		if(playerLV>=30){	foreach(Rune.RuneGameList rune in Store_LV30){	runeList.Add (rune);	} }	
 		
 		// The copy keeps the order, lower tiers first.
-		Rune.RuneGameList [] size = new Rune.RuneGameList[runeList.Count];
+		Rune.RuneGameList [] runeArray = new Rune.RuneGameList[runeList.Count];
 	    for(int count=0;count<runeList.Count;count++){
-			size[count] = runeList[count];
+			runeArray[count] = runeList[count];
 		}
 		
-		return (size);
+		return (runeArray);
 	}
 }
