@@ -155,9 +155,7 @@ public partial class Monster : Player {
 	
 	private static GlobatData.crystalType getRandomCrystalType() {
 		// Relies on the first six enum values being the crystal types, chosen from 0..5.
-		int tmp = GlobatData.rndValue(0,5);
-		GlobatData.crystalType crystal = (GlobatData.crystalType)tmp;
-		return crystal;
+		return (GlobatData.crystalType)GlobatData.rndValue(0,5);
 	}
 	
 	private static void setMonsterSPType(Monster mon) {
