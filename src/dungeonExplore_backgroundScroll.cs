@@ -41,7 +41,7 @@ public class dungeonExplore_backgroundScroll : MonoBehaviour {
 	private void addCoin(){
 		string clickedEffectPath	= "Particle/Particle_CoinDrop";
 		GameObject clickedEffectObj = (GameObject)Resources.Load(clickedEffectPath);
-		GameObject clickedEffect = (GameObject)NGUITools.AddChild(gameObject, clickedEffectObj);
+		GameObject clickedEffect = NGUITools.AddChild(gameObject, clickedEffectObj);
 		
 		// Converts the tap's screen point into this object's local space, so the coin drop spawns
 		// under the finger.

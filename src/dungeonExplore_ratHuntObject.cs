@@ -24,24 +24,24 @@ public class dungeonExplore_ratHuntObject : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-		int t1	= GlobatData.rndValue( 0, 3 );
+		int startIndex	= GlobatData.rndValue( 0, 3 );
 
 		// Assumes ratStartPoint holds at least as many points as rndValue(0, 3) can return.
-		GameObject startMarkObj		= controlScript.ratStartPoint[t1];
+		GameObject startMarkObj		= controlScript.ratStartPoint[startIndex];
 		GameObject moveEndMarkObj;
 
 		transform.localPosition = startMarkObj.transform.localPosition;
 		transform.GetComponent <TweenPosition>().from = startMarkObj.transform.localPosition;
 
-		int t2 = GlobatData.rndValue( 0, 3 );
+		int endIndex = GlobatData.rndValue( 0, 3 );
 		
 		// Rerolls until the end point differs from the start, so the rat never stands still and
 		// dirVector stays non-zero.
-		while( t2 == t1 ){
-			t2 = GlobatData.rndValue( 0, 3 );
+		while( endIndex == startIndex ){
+			endIndex = GlobatData.rndValue( 0, 3 );
 		}
 		
-		moveEndMarkObj = controlScript.ratStartPoint[t2];
+		moveEndMarkObj = controlScript.ratStartPoint[endIndex];
 		transform.GetComponent <TweenPosition>().to = moveEndMarkObj.transform.localPosition;
 
 		int speed	= GlobatData.rndValue(10, 20);

@@ -49,7 +49,7 @@ public class dungeonExplore_ratHuntPanel : MonoBehaviour {
 			effectPath += getRat();
 
 			GameObject effectOrgObj = (GameObject)Resources.Load(effectPath);
-			GameObject oRat = (GameObject)NGUITools.AddChild(gameObject, effectOrgObj);
+			GameObject oRat = NGUITools.AddChild(gameObject, effectOrgObj);
 
 			oRat.transform.localPosition = new Vector3( 1000, 1000, 0);
 			oRat.GetComponent <dungeonExplore_ratHuntObject>().controlScript = this;
@@ -62,16 +62,16 @@ public class dungeonExplore_ratHuntPanel : MonoBehaviour {
 	} 
 
 	private string getRat(){
-		string particlePath		= "rathunt_rat01";
+		string ratName		= "rathunt_rat01";
 		
-		int n  = GlobatData.rndValue(1, 100);
+		int roll  = GlobatData.rndValue(1, 100);
 		
 		// If rndValue includes 100, this gives about a 30% chance of rat02 and 70% of rat01.
-		if( n > 70 ){
-			particlePath = "rathunt_rat02";
+		if( roll > 70 ){
+			ratName = "rathunt_rat02";
 		}
 		
-		return particlePath;
+		return ratName;
 	}
 	
 	public void addScore(int score){
