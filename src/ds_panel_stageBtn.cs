@@ -21,11 +21,11 @@ public class ds_panel_stageBtn : MonoBehaviour {
 	public ParticleSystem particle_newStageSub;
 	public ParticleSystem particle_newShardGot;
 	
-	private Transform delay_btnScript;
-	private string delay_LocalizeString;
+	private Transform delay_stageBtn;
+	private string delay_stageName;
 	
 	private Transform delay_hiddenStageBtn;
-	private string delay_localizeString;
+	private string delay_hiddenStageName;
 	private string delay_mapShardNumber;
 	
 	private bool hiddenBtnIsAvaiable = false;
@@ -95,8 +95,8 @@ public class ds_panel_stageBtn : MonoBehaviour {
 					btnScript.isEnabled = true;
 					label_stageName.text = localizeString;
 				}else{
-					delay_btnScript = normalBtnObj.transform;
-					delay_LocalizeString = localizeString;
+					delay_stageBtn = normalBtnObj.transform;
+					delay_stageName = localizeString;
 					
 					btnScript.isEnabled = false;
 					
@@ -158,9 +158,9 @@ public class ds_panel_stageBtn : MonoBehaviour {
 				GlobatData.HiddenStageValue valueOfCurrHex = (GlobatData.HiddenStageValue)stageBtnScript.stageHexValue;
 				int currStageProgress = GlobatData.getHiddenStageProgress(dungeonKey, valueOfCurrHex);
 				DungeonList.dungeonID currHiddenMapID = DungeonList.getHiddenMapID(dungeonKey, valueOfCurrHex);
-				DungeonList currDl = DungeonList.getDungeon(currHiddenMapID);
+				DungeonList currHiddenMap = DungeonList.getDungeon(currHiddenMapID);
 				// The total shard count is stored as the hidden map's dungeonType value.
-				int shardTotalNum = (int)currDl.dungeonType;
+				int shardTotalNum = (int)currHiddenMap.dungeonType;
 				
 				if(GlobatData.getHiddenStageFound(dungeonKey, valueOfCurrHex))
 				{
@@ -171,7 +171,7 @@ public class ds_panel_stageBtn : MonoBehaviour {
 					{
 						btnScript.isEnabled = false;
 						delay_hiddenStageBtn = hiddenBtnObj.transform;
-						delay_localizeString = localizeString;
+						delay_hiddenStageName = localizeString;
 						delay_mapShardNumber = Localization.Get("DS_ShortMapShardName") + ":"+ currStageProgress.ToString() +"/"+ shardTotalNum.ToString();
 						
 						// When the very first shard has just been found the stage is still shown
@@ -270,17 +270,17 @@ public class ds_panel_stageBtn : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Runs 2s after UpdateBtnDisplay and relies on delay_btnScript and delay_LocalizeString set
+	/// Runs 2s after UpdateBtnDisplay and relies on delay_stageBtn and delay_stageName set
 	/// there.
 	/// </summary>
 	private void delayDisplayStageButton()
 	{
-		UIButton btnScript = delay_btnScript.GetComponent<UIButton>();
+		UIButton btnScript = delay_stageBtn.GetComponent<UIButton>();
 		UILabel label_stageName = btnScript.transform.FindChild(Label_StageName).GetComponent<UILabel>();
 		
 		btnScript.isEnabled = true;
 		
-		label_stageName.text = delay_LocalizeString;
+		label_stageName.text = delay_stageName;
 		
 		controlScript.clostBtn.SetActive(true);
 	}
@@ -288,7 +288,7 @@ public class ds_panel_stageBtn : MonoBehaviour {
 	private void delayDisplayStageButtonParticel()
 	{
 		// Moves the shared new-stage particle emitter onto the revealed button before emitting.
-		newStageParticle.localPosition = new Vector3(delay_btnScript.transform.localPosition.x, delay_btnScript.transform.localPosition.y, delay_btnScript.transform.localPosition.z);
+		newStageParticle.localPosition = new Vector3(delay_stageBtn.transform.localPosition.x, delay_stageBtn.transform.localPosition.y, delay_stageBtn.transform.localPosition.z);
 		particle_newStageMain.Emit(2);
 		particle_newStageSub.Emit(8);
 		
@@ -306,7 +306,7 @@ public class ds_panel_stageBtn : MonoBehaviour {
 		UIButton btnScript = delay_hiddenStageBtn.GetComponent<UIButton>();
 		btnScript.isEnabled = true;
 		
-		label_stageName.text = delay_localizeString;
+		label_stageName.text = delay_hiddenStageName;
 		
 		controlScript.clostBtn.SetActive(true);
 	}
@@ -331,7 +331,7 @@ public class ds_panel_stageBtn : MonoBehaviour {
 		
 		controlScript.clostBtn.SetActive(true);
 		
-		label_stageName.text = delay_localizeString;
+		label_stageName.text = delay_hiddenStageName;
 		label_MapSardName.text = delay_mapShardNumber;
 		
 		UIButton btnScript = delay_hiddenStageBtn.GetComponent<UIButton>();

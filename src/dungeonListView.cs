@@ -254,8 +254,8 @@ public class dungeonListView : MonoBehaviour {
 		//---update dungeonInfo display
 		
 		GameObject centerObject = centerScript.centeredObject;
-		dungeonListViewItem currentObject = centerObject.GetComponent<dungeonListViewItem>();
-		setDungeonInfoDisplay(currentObject.dungeonID);
+		dungeonListViewItem centerItem = centerObject.GetComponent<dungeonListViewItem>();
+		setDungeonInfoDisplay(centerItem.dungeonID);
 
 		if (dungeonIndex > 0) {
 			arrow_Left.SetActive(true);
@@ -281,7 +281,7 @@ public class dungeonListView : MonoBehaviour {
 
 			if (GlobatData.gv().newDungeonAppear == 0) {
 				Debug.Log("itemInfo.displayStageButton");
-				currentObject.displayStageButton();
+				centerItem.displayStageButton();
 				GlobatData.gv().isReturnFromExplore = false;
 			}
 		}

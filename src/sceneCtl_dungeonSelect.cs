@@ -149,11 +149,11 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 			
 			tmpTween.PlayForward();
 
-			ds_btn_purchaseStage tmpStSc = btn.GetComponent<ds_btn_purchaseStage>();
-			if(tmpStSc != null)
+			ds_btn_purchaseStage purchaseStageBtn = btn.GetComponent<ds_btn_purchaseStage>();
+			if(purchaseStageBtn != null)
 			{
-				tmpStSc.label_Difficulty.gameObject.SetActive(true);
-				tmpStSc.label_Rarity.gameObject.SetActive(true);
+				purchaseStageBtn.label_Difficulty.gameObject.SetActive(true);
+				purchaseStageBtn.label_Rarity.gameObject.SetActive(true);
 			}
 
 			// The cursor sits at the button's x plus selectCursorWidthOffset, raised by half its
@@ -222,11 +222,11 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 				btn.GetComponent<stageBtn>().missionHint.SetActive(false);
 			}
 
-			ds_btn_purchaseStage tmpStSc = btn.GetComponent<ds_btn_purchaseStage>();
-			if(tmpStSc != null)
+			ds_btn_purchaseStage purchaseStageBtn = btn.GetComponent<ds_btn_purchaseStage>();
+			if(purchaseStageBtn != null)
 			{
-				tmpStSc.label_Difficulty.gameObject.SetActive(false);
-				tmpStSc.label_Rarity.gameObject.SetActive(false);
+				purchaseStageBtn.label_Difficulty.gameObject.SetActive(false);
+				purchaseStageBtn.label_Rarity.gameObject.SetActive(false);
 			}
 
 		}
@@ -257,11 +257,11 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 				lastSelectStageBtn.GetComponent<stageBtn>().missionHint.SetActive(false);
 			}
 
-			ds_btn_purchaseStage tmpStSc = lastSelectStageBtn.GetComponent<ds_btn_purchaseStage>();
-			if(tmpStSc != null)
+			ds_btn_purchaseStage purchaseStageBtn = lastSelectStageBtn.GetComponent<ds_btn_purchaseStage>();
+			if(purchaseStageBtn != null)
 			{
-				tmpStSc.label_Difficulty.gameObject.SetActive(false);
-				tmpStSc.label_Rarity.gameObject.SetActive(false);
+				purchaseStageBtn.label_Difficulty.gameObject.SetActive(false);
+				purchaseStageBtn.label_Rarity.gameObject.SetActive(false);
 			}
 
 
@@ -270,11 +270,11 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 			
 			tmpTween.PlayForward();
 			
-			tmpStSc = btn.GetComponent<ds_btn_purchaseStage>();
-			if(tmpStSc != null)
+			purchaseStageBtn = btn.GetComponent<ds_btn_purchaseStage>();
+			if(purchaseStageBtn != null)
 			{
-				tmpStSc.label_Difficulty.gameObject.SetActive(true);
-				tmpStSc.label_Rarity.gameObject.SetActive(true);
+				purchaseStageBtn.label_Difficulty.gameObject.SetActive(true);
+				purchaseStageBtn.label_Rarity.gameObject.SetActive(true);
 			}
 			
 			lastSelectStageBtn = btn;
@@ -326,12 +326,12 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 		}
 	}
 
-	public void switchStageBtn(bool sw)
+	public void switchStageBtn(bool show)
 	{
 
 		// A request to show the stage buttons is ignored when the scroll view is already disabled,
 		// because they are already shown. A request to hide them always continues.
-		if(scrollViewScript.enabled == !sw && sw)
+		if(scrollViewScript.enabled == !show && show)
 		{
 			return;
 		}
@@ -342,11 +342,11 @@ public class sceneCtl_dungeonSelect : MonoBehaviour {
 		}
 
 		// The area scroll view is enabled only while the stage buttons are hidden.
-		scrollViewScript.enabled = !sw;
+		scrollViewScript.enabled = !show;
 
-		clostBtn.SetActive(sw);
-		Debug.Log("switchStageBtn: " + sw);
-		if(sw)
+		clostBtn.SetActive(show);
+		Debug.Log("switchStageBtn: " + show);
+		if(show)
 		{
 			if(buttonLayer != null)
 			{
