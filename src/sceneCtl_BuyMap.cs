@@ -95,28 +95,28 @@ public class sceneCtl_BuyMap : MonoBehaviour {
 		GlobatData.gv ().selectedStage 		= (DungeonList.dungeonID)currentPurchasedMapIdx;
 		GlobatData.gv ().currentStageHexValue = 0;
 		
-		DungeonList dd 						= DungeonList.getPurchaseDungeon (dID);
-		GlobatData.gv ().stageType 			= dd.dungeonType;
+		DungeonList dungeon 				= DungeonList.getPurchaseDungeon (dID);
+		GlobatData.gv ().stageType 			= dungeon.dungeonType;
 		GlobatData.gv ().isFinalStage 		= false;
 		
 		// Shows only the first mRarity symbols; with mRarity 2 and five symbols, symbols 2 to 4
 		// are hidden.
 		int i = 0;
 		foreach (GameObject rarity in symbol_Rarity) {
-			if(i>=dd.mRarity) {
+			if(i>=dungeon.mRarity) {
 				rarity.SetActive(false);
 			}
 			i++;
 		}
 		i = 0;
 		foreach (GameObject diff in symbol_Difficulty) {
-			if(i>=dd.mDifficulty) {
+			if(i>=dungeon.mDifficulty) {
 				diff.SetActive(false);
 			}
 			i++;
 		}
 		
-		label_stageName.setTextContent(Localization.Get (dd.keyName));
+		label_stageName.setTextContent(Localization.Get (dungeon.keyName));
 		label_stageName.gameObject.GetComponent<TweenAlpha>().PlayForward();
 		label_stageName.gameObject.GetComponent<TweenColor>().PlayForward();
 		texture_stageBG.PlayForward();
@@ -244,13 +244,13 @@ public class sceneCtl_BuyMap : MonoBehaviour {
 			// iapFirstPage doubles as the buy type the button reads: 2 means shards, 0 means gems.
 			GlobatData.gv().iapFirstPage = 2;	
 			message		= Localization.Get ("UI_BuyMapConfirm");
-			message		= message.Replace ("<shard>", 10.ToString());
+			message		= message.Replace ("<shard>", GlobatData.MAP_SHARD_COST.ToString());
 			btn_yes.SetActive(true);
 		} else {
 			Debug.Log ("Map type = 2");
 			GlobatData.gv().iapFirstPage = 0;	
 			message		= Localization.Get ("UI_BuyMapGemConfirm");
-			message		= message.Replace ("<gem>", 1.ToString());
+			message		= message.Replace ("<gem>", GlobatData.MAP_GEM_COST.ToString());
 			btn_yes.SetActive(true);
 		}
 
@@ -264,9 +264,9 @@ public class sceneCtl_BuyMap : MonoBehaviour {
 		// A new run, from the start of the map, as StageSelect starts one.
 		GlobatData.gv().explorePercent = 0;
 		GlobatData.gv().gRemovePurchaseMap = true;
-		DungeonList dd 						= DungeonList.getDungeon (GlobatData.gv().selectedStage);
-		GlobatData.gv().selectedPurchaseStage = dd.purchaseID;
-		GlobatData.gv ().sortExploreEvent (dd.combatNumber, dd.eventNumber);			
+		DungeonList dungeon 				= DungeonList.getDungeon (GlobatData.gv().selectedStage);
+		GlobatData.gv().selectedPurchaseStage = dungeon.purchaseID;
+		GlobatData.gv ().sortExploreEvent (dungeon.combatNumber, dungeon.eventNumber);			
 		audio_manager.playUISoundClip (audio_manager.SoundList.main_menu_Advenure);
 		audio_manager.playBGM (audio_manager.BGMList.BGM_DUNGEON_EXPLORE);
 		string sceneText 					= GlobatData.getSceneName (GlobatData.sceneList.scene_Adventure);
@@ -292,7 +292,7 @@ public class sceneCtl_BuyMap : MonoBehaviour {
 
 		// Create sound object
 		string soundObjectRes = "Prefabs/soundObj_BuyMap";
-		GameObject newChild = (GameObject)Resources.Load (soundObjectRes);
-		soundObj_Map = NGUITools.AddChild (gameObject, newChild);
+		GameObject soundObjPrefab = (GameObject)Resources.Load (soundObjectRes);
+		soundObj_Map = NGUITools.AddChild (gameObject, soundObjPrefab);
 	}
 }
