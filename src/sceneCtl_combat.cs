@@ -258,7 +258,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 
 	uint monsterSkillTotalCost = 0;
 	uint monsterSkillCurrentCost = 0;
-	float monsterMoveSpeed = 0;
+	float monsterMoveTimer = 0;
 
 	float currentCriticalCount = 0;
 	float totalCriticalCount = 0;
@@ -739,37 +739,37 @@ public partial class sceneCtl_combat : MonoBehaviour
 				// The red defaults cover any mine type not listed in the switch. idx runs 1 to 6
 				// in the order red, green, purple, white, yellow, blue, and the same index picks
 				// the loot sprite.
-				string s = "Particle/Material/Crystal_Red";
+				string materialPath = "Particle/Material/Crystal_Red";
 				int idx = 1;
 				switch(GlobatData.gv().gMineType)
 				{
 				case combatScreen_crystalMine.mineType.MINE_CRYSTAL_RED:
 					idx = 1;
-					s = "Particle/Material/Crystal_Red";
+					materialPath = "Particle/Material/Crystal_Red";
 					break;
 				case combatScreen_crystalMine.mineType.MINE_CRYSTAL_GREEN:
 					idx = 2;
-					s = "Particle/Material/Crystal_Green";
+					materialPath = "Particle/Material/Crystal_Green";
 					break;
 				case combatScreen_crystalMine.mineType.MINE_CRYSTAL_PURPLE:
 					idx = 3;
-					s = "Particle/Material/Crystal_Purple";
+					materialPath = "Particle/Material/Crystal_Purple";
 					break;
 				case combatScreen_crystalMine.mineType.MINE_CRYSTAL_WHITE:
 					idx = 4;
-					s = "Particle/Material/Crystal_White";
+					materialPath = "Particle/Material/Crystal_White";
 					break;
 				case combatScreen_crystalMine.mineType.MINE_CRYSTAL_YELLOW:
 					idx = 5;
-					s = "Particle/Material/Crystal_Yellow";
+					materialPath = "Particle/Material/Crystal_Yellow";
 					break;
 				case combatScreen_crystalMine.mineType.MINE_CRYSTAL_BLUE:
 					idx = 6;
-					s = "Particle/Material/Crystal_Blue";
+					materialPath = "Particle/Material/Crystal_Blue";
 					break;
 				}
 				lootCrystal.setCrystalSprite(idx);
-				Material material = (Material)Resources.Load(s);
+				Material material = (Material)Resources.Load(materialPath);
 				particleCrystal.renderer.material = material;
 			}
 
@@ -924,11 +924,11 @@ public partial class sceneCtl_combat : MonoBehaviour
 
 		if(!pauseMonsterActionbyBlock)
 		{
-			monsterMoveSpeed += Time.deltaTime;
+			monsterMoveTimer += Time.deltaTime;
 			float monsterMoveTime = enemy.speed;
 			if(monsterMoveTime > 2)
 				monsterMoveTime = 2;
-			if(monsterMoveSpeed >= monsterMoveTime)
+			if(monsterMoveTimer >= monsterMoveTime)
 			{
 				if(!sflg_Dig_Success)
 				{
@@ -938,7 +938,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 				
 				// The timer resets even when sflg_Dig_Success skips the action, so the skipped
 				// turn is not retried on the next step.
-				monsterMoveSpeed = 0;
+				monsterMoveTimer = 0;
 			}
 		}
 		//~ skill count down
@@ -982,8 +982,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 		// The loop runs 999 times, i going from 999 down to 1, appending one digit per pass.
 		for(uint i=999; i>0; i--)
 		{
-			uint index = (uint)GlobatData.rndValue(1, 6);
-			symbol = symbol + index;
+			uint digit = (uint)GlobatData.rndValue(1, 6);
+			symbol = symbol + digit;
 		}
 
 		// Skill buttons are shown before the symbols are laid out.
