@@ -58,7 +58,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		GlobatData.gv().combatLootGold =  GlobatData.gv().adventure_Gold;
 		// EXP adds to what is already there, while every other loot value is overwritten with the
 		// current total.
-		GlobatData.gv().combatLootEXP += (uint) DungeonList.getDungeon(GlobatData.gv().selectedStage).exp;
+		GlobatData.gv().combatLootEXP += DungeonList.getDungeon(GlobatData.gv().selectedStage).exp;
 
 		GlobatData.gv().combatLoot_Crystal_Red = GlobatData.gv().adventure_Crystal_Red;
 		GlobatData.gv().combatLoot_Crystal_Green = GlobatData.gv().adventure_Crystal_Green;
@@ -143,7 +143,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		monsterBreathImage.SetDimensions(img.width, img.height);
 		// The integer division drops any half pixel. For example, a height of 301 puts the image
 		// at y = -150.
-		monsterBreathImage.transform.localPosition = new Vector3(0, -( (int) img.height/2), 0);
+		monsterBreathImage.transform.localPosition = new Vector3(0, -(img.height/2), 0);
 		
 		monsterBreathImage.transform.GetComponent<TweenPosition>().from = new Vector3 (monsterBreathImage.transform.localPosition.x, monsterBreathImage.transform.localPosition.y, monsterBreathImage.transform.localPosition.z);
 		monsterBreathImage.GetComponent<TweenHeight> ().from = img.height;
@@ -172,7 +172,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		monsterBreathImage.mainTexture = img;
 		monsterImage.SetDimensions(img.width, img.height);
 		monsterBreathImage.SetDimensions(img.width, img.height);
-		monsterBreathImage.transform.localPosition = new Vector3(0, -( (int) img.height/2), 0);
+		monsterBreathImage.transform.localPosition = new Vector3(0, -(img.height/2), 0);
 		
 		monsterBreathImage.transform.GetComponent<TweenPosition>().from = new Vector3 (monsterBreathImage.transform.localPosition.x, monsterBreathImage.transform.localPosition.y, monsterBreathImage.transform.localPosition.z);
 		monsterBreathImage.GetComponent<TweenHeight> ().from = img.height;
@@ -191,10 +191,10 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	{
 		// The hpChangeDelay from the skill's first rune is used only when the target is the enemy;
 		// otherwise the delay stays at 0.25 s. That path reads skill.r1 without a null check.
-		bool casterIsPlayer = target == enemy ? true : false;
+		bool targetIsEnemy = target == enemy ? true : false;
 		float addDelay = 0.25f;
 		
-		if(casterIsPlayer){
+		if(targetIsEnemy){
 			addDelay = Rune.getRuneAnimateScript(skill.r1).hpChangeDelay;
 		}
 		
@@ -207,14 +207,14 @@ public partial class sceneCtl_combat : MonoBehaviour {
 
 	private void healTarget(Player target, uint heal, Buffer buffer = null){
 		// This flag is true for every target except the enemy.
-		bool casterIsPlayer = target == enemy ? false : true;
+		bool targetIsPlayer = target == enemy ? false : true;
 
 		uint finalHeal = heal;
 
 		// Blasphemy turns the whole heal into damage of the same amount. It passes applyDCN =
 		// false and a null skill, so no counter effect is rolled.
 		if(Buffer.checkHasBuffer(target, Rune.RuneGameList.RUNE_DEBUFFER_DIR_BLASPHEMY)){
-			if(casterIsPlayer){
+			if(targetIsPlayer){
 				ShakeSmall();
 				displayNormalMessage(fillRuneNameInString(Localization.Get("Combat_MessageBlasphemy"), Rune.RuneGameList.RUNE_DEBUFFER_DIR_BLASPHEMY));
 			}
@@ -233,9 +233,9 @@ public partial class sceneCtl_combat : MonoBehaviour {
 				finalHeal = 0;
 			}
 
-			applyHealVisualEffect ( null, finalHeal, casterIsPlayer, false);
+			applyHealVisualEffect ( null, finalHeal, targetIsPlayer, false);
 
-			if(casterIsPlayer){
+			if(targetIsPlayer){
 
 				if(buffer != null){
 
@@ -277,15 +277,15 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			}
 
 			//中回DAP
-			Player t = casterIsPlayer ? enemy : player;
+			Player otherSide = targetIsPlayer ? enemy : player;
 			// The DAP buffer is looked up on the side opposite the healed target. The extra amount
 			// is only shown as an effect here; no HP setter is called.
-			Buffer dap = Buffer.getBuffer(t, Rune.RuneGameList.RUNE_MON_BUFFER_DAP_ENERGY_ABSORPTION);
+			Buffer dap = Buffer.getBuffer(otherSide, Rune.RuneGameList.RUNE_MON_BUFFER_DAP_ENERGY_ABSORPTION);
 			if(dap != null){
 				// The result is truncated. For example, a heal of 200 with a probability of 30
 				// gives 60.
 				uint dapHeal = (uint)((float)finalHeal*(dap.probability/100f));
-				applyHealVisualEffect(null, dapHeal, casterIsPlayer, false);
+				applyHealVisualEffect(null, dapHeal, targetIsPlayer, false);
 			}
 		}
 	}
@@ -308,20 +308,20 @@ public partial class sceneCtl_combat : MonoBehaviour {
 
 	private void damageTarget(bool applyDCN, Player target, uint damage, Skill skill = null, Buffer buffer = null){
 
-		bool casterIsplayer = target == player ? true : false;
+		bool targetIsPlayer = target == player ? true : false;
 
 		//攻buffer
 		int dMGValue = check_DMG_Buffer(target, buffer);
 
 		//反buffer	(applyDCN決定任否有機會啟動DCN, 如果不啟動會返回0)
 		int dCNValue = 0;
-		float dapValue = 0f;
+		float hpChangeDelay = 0f;
 
 		if(applyDCN){
-			Player p = casterIsplayer ? enemy : player;
+			Player caster = targetIsPlayer ? enemy : player;
 			// The counter value is taken from the side opposite the target and stays 0 unless
 			// applyDCN is set.
-			dCNValue = check_DCN_Buffer(p, target, skill);
+			dCNValue = check_DCN_Buffer(caster, target, skill);
 		}
 
 		damage = damage+ (uint)dMGValue + (uint)dCNValue;
@@ -329,7 +329,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		//DAP		
 		int dAPValue = 0;
 
-		if(casterIsplayer){
+		if(targetIsPlayer){
 			dAPValue = check_DAP_Buffer(enemy, player, skill, buffer, (int)damage, false);
 		}
 		else{
@@ -337,17 +337,17 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		}
 
 		// The returned float is passed on to the HP coroutine alongside the damage.
-		dapValue = applyAttackVisualEffect(skill, damage+ (uint)dAPValue, !casterIsplayer, false, false, false, false, buffer);
+		hpChangeDelay = applyAttackVisualEffect(skill, damage+ (uint)dAPValue, !targetIsPlayer, false, false, false, false, buffer);
 
-		if(!casterIsplayer){
+		if(!targetIsPlayer){
 			// HP setters take a signed change, so damage is negated. The cast to long keeps the
 			// sum from wrapping as uint.
 			float d = ((long)damage+dAPValue)*-1;
-			StartCoroutine(setEnemyHPWait( d, dapValue ));
+			StartCoroutine(setEnemyHPWait( d, hpChangeDelay ));
 		}
 		else{
 			float d = ((long)damage+dAPValue)*-1;
-			StartCoroutine(setPlayerHPWait( d, dapValue ));
+			StartCoroutine(setPlayerHPWait( d, hpChangeDelay ));
 		}
 	}
 
@@ -374,23 +374,23 @@ public partial class sceneCtl_combat : MonoBehaviour {
 
 	private void damageTargetByEFTAttack(bool applyDCN, Player target, int damage, Skill skill, Buffer buffer = null, bool criticalHit = false){
 
-		bool casterIsplayer = target == player ? true : false;
+		bool targetIsPlayer = target == player ? true : false;
 
 		//攻buffer
 		int dMGValue = check_DMG_Buffer(target, buffer);
 
 		//反buffer	(applyDCN決定任否有機会啟動DCN, 如果不啟動會返回0)
 		int dCNValue = 0;
-		float dapValue = 0f;
+		float hpChangeDelay = 0f;
 		
 		if(applyDCN){
-			Player p = casterIsplayer ? enemy : player;
-			dCNValue = check_DCN_Buffer(p, target, skill); // dCNVale 為　負
+			Player caster = targetIsPlayer ? enemy : player;
+			dCNValue = check_DCN_Buffer(caster, target, skill); // dCNVale 為　負
 		}
 
 		//---------------------
 		//check player & ruby evo
-		if( !casterIsplayer && skill != null && Buffer.checkHasBuffer(player, Rune.RuneGameList.RUNES_BUFFER_RED_ATTACK) && Rune.getBaseRune(skill.r1).Type == Crystal.CrystalType.RED){
+		if( !targetIsPlayer && skill != null && Buffer.checkHasBuffer(player, Rune.RuneGameList.RUNES_BUFFER_RED_ATTACK) && Rune.getBaseRune(skill.r1).Type == Crystal.CrystalType.RED){
 			// The Red attack doubling and the critical doubling stack before the flat buffs are
 			// added. For example, 50 becomes 100, then 200, and only then are dMG and dCN added
 			// undoubled.
@@ -411,28 +411,28 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		//DAP		
 		int dAPValue = 0;
 		
-		if(casterIsplayer){
-			dAPValue = check_DAP_Buffer(enemy, player, skill, buffer, (int)damage, criticalHit); // dAPValue 為　正
+		if(targetIsPlayer){
+			dAPValue = check_DAP_Buffer(enemy, player, skill, buffer, damage, criticalHit); // dAPValue 為　正
 		}
 		else{
-			dAPValue = check_DAP_Buffer(player, enemy, skill, buffer, (int)damage, criticalHit); // dAPValue 為　正
+			dAPValue = check_DAP_Buffer(player, enemy, skill, buffer, damage, criticalHit); // dAPValue 為　正
 		}
 		
-		dapValue = applyAttackVisualEffect(skill, (uint)(damage + dAPValue), !casterIsplayer, criticalHit, false, false, false, buffer);
+		hpChangeDelay = applyAttackVisualEffect(skill, (uint)(damage + dAPValue), !targetIsPlayer, criticalHit, false, false, false, buffer);
 		
 		Debug.Log ("damage + dapValue " + (damage+ dAPValue));
 		
-		if(!casterIsplayer){
+		if(!targetIsPlayer){
 
 			float d = (damage+ dAPValue)*-1;
-			StartCoroutine(setEnemyHPWait( d, dapValue ));
+			StartCoroutine(setEnemyHPWait( d, hpChangeDelay ));
 		}
 		else{
 			float d = (damage+ dAPValue)*-1;
-			StartCoroutine(setPlayerHPWait( d, dapValue ));
+			StartCoroutine(setPlayerHPWait( d, hpChangeDelay ));
 		}
 
-		if(casterIsplayer ){
+		if(targetIsPlayer ){
 			// Stores the final dealt amount per side so a later revenge blade can read it.
 			RevengeBladeDamage_CausedByEnemy = (uint)(damage+ dAPValue);
 		}
@@ -443,11 +443,11 @@ public partial class sceneCtl_combat : MonoBehaviour {
 	}
 
 	private void directDamageTarget (Player target, uint damage, Skill skill, Buffer buffer){
-		bool casterIsplayer = target == player ? true : false;
+		bool targetIsPlayer = target == player ? true : false;
 		
-		applyAttackVisualEffect(skill, damage, !casterIsplayer, false, false, false, false, buffer);
+		applyAttackVisualEffect(skill, damage, !targetIsPlayer, false, false, false, false, buffer);
 		
-		if(!casterIsplayer){
+		if(!targetIsPlayer){
 			StartCoroutine(setEnemyHPWait( (long)(damage * ulong.MaxValue), 1));
 		} 
 		else{
