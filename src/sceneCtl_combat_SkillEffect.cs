@@ -11,8 +11,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		switch(skill.r1){
 		case Rune.RuneGameList.RUNE_MON_ATTACK_EFT_FORCE_OF_NATURE :
 			int skillHealLevel = 0;
-			Skill[] skillTempArray = getPlayerVisibleSkill();
-			foreach(Skill s in skillTempArray) {
+			foreach(Skill s in getPlayerVisibleSkill()) {
 				if(Rune.runeIsHealGroup(s.r1)) {
 					// Every heal-group skill adds the attacking rune's own probability, not that
 					// skill's value. Three heal skills at probability 5 give 15 damage.
@@ -56,7 +55,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 
 			Debug.Log("skillIdx = "+ skillIdx);
 			Debug.Log("randomSkill = " + randomSkill.r1);
-			GameObject go = skillButtons[skillIdx];
+			GameObject randomSkillBtn = skillButtons[skillIdx];
 			
 			displayNormalMessage(fillRuneNameInString(Localization.Get("Combat_MessageRuneEnterCooldown"),randomSkill.r1));
 			
@@ -66,10 +65,10 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			randomSkill.coolDownTotalTemp = randomSkill.coolDownTotal;
 			randomSkill.coolDownTotalTemp += Rune.getEnhancedRune(skill.r1,skill.r1Lv).time;
 			randomSkill.coolDownCurrent = randomSkill.coolDownTotalTemp;
-			UITexture skillImage = go.transform.FindChild("btnTexture").GetComponent<UITexture>();
-			pressSkillBtn pressSkillBtnScriptTemp = go.GetComponent<pressSkillBtn>();
+			UITexture skillImage = randomSkillBtn.transform.FindChild("btnTexture").GetComponent<UITexture>();
+			pressSkillBtn pressSkillBtnScriptTemp = randomSkillBtn.GetComponent<pressSkillBtn>();
 			skillImage.color = Color.gray;
-			UISprite coolDownSprite = go.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();
+			UISprite coolDownSprite = randomSkillBtn.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();
 			string fileLocationCoolDownString = GlobatData.getRuneCoolDownImage(randomSkill.r1);
 			//圖片需先被讀到Unity fw，才抓的到
 			Texture2D spriteTemp0 = (Texture2D)Resources.Load(fileLocationCoolDownString,typeof(Texture2D));
@@ -101,30 +100,30 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			
 			Debug.Log("randomSkillArray.Length = " + skillVisibleB.Length);
 			
-			foreach(Skill randomSkill2 in skillVisibleB) {
-				Debug.Log("randomSkill = " + randomSkill2.r1);
+			foreach(Skill visibleSkill in skillVisibleB) {
+				Debug.Log("randomSkill = " + visibleSkill.r1);
 				int skillIdx2=0;
 				
 				foreach(Skill s in skillTotalB) {
-					if(randomSkill2 == s)
+					if(visibleSkill == s)
 						break;
 					skillIdx2++;
 				}
 				
 				Debug.Log("skillIdx = "+ skillIdx2);
 				
-				GameObject go2 = skillButtons[skillIdx2];
+				GameObject visibleSkillBtn = skillButtons[skillIdx2];
 
 				// Same cooldown penalty as the single-skill version, but applied to every visible
 				// skill. Each skill is mapped to its own button index first.
-				randomSkill2.coolDownTotalTemp = randomSkill2.coolDownTotal;
-				randomSkill2.coolDownTotalTemp += Rune.getEnhancedRune(skill.r1, skill.r1Lv).time;
-				randomSkill2.coolDownCurrent = randomSkill2.coolDownTotalTemp;
-				UITexture skillImage2 = go2.transform.FindChild("btnTexture").GetComponent<UITexture>();
-				pressSkillBtn pressSkillBtnScriptTemp2 = go2.GetComponent<pressSkillBtn>();
+				visibleSkill.coolDownTotalTemp = visibleSkill.coolDownTotal;
+				visibleSkill.coolDownTotalTemp += Rune.getEnhancedRune(skill.r1, skill.r1Lv).time;
+				visibleSkill.coolDownCurrent = visibleSkill.coolDownTotalTemp;
+				UITexture skillImage2 = visibleSkillBtn.transform.FindChild("btnTexture").GetComponent<UITexture>();
+				pressSkillBtn pressSkillBtnScriptTemp2 = visibleSkillBtn.GetComponent<pressSkillBtn>();
 				skillImage2.color = Color.gray;
-				UISprite coolDownSprite2 = go2.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();
-				string fileLocationCoolDownString2 = GlobatData.getRuneCoolDownImage(randomSkill2.r1);
+				UISprite coolDownSprite2 = visibleSkillBtn.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();
+				string fileLocationCoolDownString2 = GlobatData.getRuneCoolDownImage(visibleSkill.r1);
 				//圖片需先被讀到Unity fw，才抓的到
 				Texture2D spriteTemp02 = (Texture2D)Resources.Load(fileLocationCoolDownString2,typeof(Texture2D));
 				Texture2D[] spriteTemp0s2 = {spriteTemp02};
@@ -137,7 +136,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 				coolDownSprite2.atlas.spriteMaterial = newMat2;
 				pressSkillBtnScriptTemp2.coolDownCount();
 				
-				if(randomSkill2 == currentPlayerSkill && duringCombo){
+				if(visibleSkill == currentPlayerSkill && duringCombo){
 					returnBtnClick();
 				}
 			}
@@ -147,16 +146,16 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			int enemyHPTemp = (int)enemy.hp;
 			// Each side's HP changes by the difference, so the two swap. Player 30 and enemy 50 give
 			// player 50 and enemy 30.
-			int playerTemp = enemyHPTemp- playerHPTemp;
-			int enemyTemp = playerHPTemp - enemyHPTemp;
-			setPlayerHP(playerTemp);
-			setEnemyHP(enemyTemp);
+			int playerHPChange = enemyHPTemp- playerHPTemp;
+			int enemyHPChange = playerHPTemp - enemyHPTemp;
+			setPlayerHP(playerHPChange);
+			setEnemyHP(enemyHPChange);
 			//背包加上特效
-			String fileLocationString1 = "Screen_Combat/runeEffect/Effect_Prossessed";
+			String possessedEffectPath = "Screen_Combat/runeEffect/Effect_Prossessed";
 			//圖片需先被讀到Unity fw，才抓的到
-			GameObject DecoframePrefab1 = (GameObject)Resources.Load(fileLocationString1);
+			GameObject possessedEffectPrefab = (GameObject)Resources.Load(possessedEffectPath);
 			
-			NGUITools.AddChild(gRoot,DecoframePrefab1);
+			NGUITools.AddChild(gRoot,possessedEffectPrefab);
 			
 			break;
 		case Rune.RuneGameList.RUNE_MON_ATTACK_EFT_FORGOTTEN_TOUCH :
@@ -175,19 +174,19 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			
 			Debug.Log("skillIdx = "+ skillIdxC);
 			Debug.Log("randomSkill = " + randomSkillC.r1);
-			GameObject goC = skillButtons[skillIdxC];
+			GameObject forgottenSkillBtn = skillButtons[skillIdxC];
 			// The chosen button is disabled, not put on cooldown. The global flag records that
 			// this effect was cast.
-			goC.GetComponent<UIButton>().isEnabled = false;
+			forgottenSkillBtn.GetComponent<UIButton>().isEnabled = false;
 			
 			
 			
 			//背包加上特效
-			String fileLocationString = "Screen_Combat/runeEffect/Effect_ForgottenTouch";
+			String forgottenTouchEffectPath = "Screen_Combat/runeEffect/Effect_ForgottenTouch";
 			//圖片需先被讀到Unity fw，才抓的到
-			GameObject DecoframePrefab = (GameObject)Resources.Load(fileLocationString);
+			GameObject forgottenTouchEffectPrefab = (GameObject)Resources.Load(forgottenTouchEffectPath);
 			
-			NGUITools.AddChild(goC,DecoframePrefab);
+			NGUITools.AddChild(forgottenSkillBtn,forgottenTouchEffectPrefab);
 			
 			GlobatData.gv().isCastForgottenTouch = true;
 			
@@ -241,10 +240,10 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			// Every other tier is applied, each as its own delayed debuff.
 			poisonLv = Monster.shuffleSkill(poisonLv);
 
-			int judgePoisonLv = GlobatData.rndValue(0,3);
+			int skippedPoisonLv = GlobatData.rndValue(0,3);
 
 			for (uint i = 0; i < 4; i++) {
-				if(i == judgePoisonLv){
+				if(i == skippedPoisonLv){
 					continue;
 				}else{
 					Rune.RuneGameList debufferIDLv = poisonLv[i].r1;
@@ -256,8 +255,7 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		case Rune.RuneGameList.RUNE_MON_ATTACK_DMG_ROCK_THROWING :
 			int damageCalIncludeCD = 0;
 			
-			Skill[] playerSkillVisibleTemp = getPlayerVisibleSkill();
-			foreach(Skill s in playerSkillVisibleTemp) {
+			foreach(Skill s in getPlayerVisibleSkill()) {
 				// Each visible skill still on cooldown adds the rune probability. Two cooling
 				// skills at probability 8 deal 16, and none deals nothing.
 				if(s.coolDownCurrent>0) {
@@ -273,8 +271,8 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		case Rune.RuneGameList.RUNE_ATTACK_EFT_SK_SHIELD_BREAK :
 			// Damage is a percentage of the target's blocking. Blocking 80 at probability 25 deals
 			// 20.
-			int negativeBlocking = (int)(target.blocking * (Rune.getEnhancedRune(skill.r1,skill.r1Lv).probability/100.0f));
-			damageTargetByEFTAttack(true,target,negativeBlocking,skill,null, criticalHit);
+			int shieldBreakDamage = (int)(target.blocking * (Rune.getEnhancedRune(skill.r1,skill.r1Lv).probability/100.0f));
+			damageTargetByEFTAttack(true,target,shieldBreakDamage,skill,null, criticalHit);
 			break;
 		case Rune.RuneGameList.RUNE_ATTACK_EFT_SK_INTERRUPT :
 			string messageFailString =Localization.Get("Combat_MessageInterruptFail");
@@ -439,8 +437,8 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		// Goblin Bomb is read from the player whatever the caster is. It damages the target once
 		// and is removed, so it cannot fire again.
 		if(Buffer.checkHasBuffer(player,Rune.RuneGameList.RUNE_PLAYER_BUFFER_DIR_GOBLIN_BOMB) && damage >0) {
-			Buffer bufTemp = Buffer.getBuffer(player,Rune.RuneGameList.RUNE_PLAYER_BUFFER_DIR_GOBLIN_BOMB);
-			StartCoroutine(damageTargetAfterAttack(false,target,(uint)bufTemp.power,attackSkill,bufTemp));
+			Buffer goblinBomb = Buffer.getBuffer(player,Rune.RuneGameList.RUNE_PLAYER_BUFFER_DIR_GOBLIN_BOMB);
+			StartCoroutine(damageTargetAfterAttack(false,target,(uint)goblinBomb.power,attackSkill,goblinBomb));
 			
 			removeBuffer(Rune.RuneGameList.RUNE_PLAYER_BUFFER_DIR_GOBLIN_BOMB,player);
 			float addDelay = 0.25f;
@@ -469,17 +467,17 @@ public partial class sceneCtl_combat : MonoBehaviour {
 		
 		// Recoil hurts the caster itself by the debuff's power on every attack made while it holds
 		// that debuff.
-		Buffer bufTempA = Buffer.getBuffer(caster,Rune.RuneGameList.RUNE_DEBUFFER_OTH_RECOIL);
-		if(bufTempA != null) {
-			StartCoroutine(damageTargetAfterAttack(false,caster,(uint)bufTempA.power,null,bufTempA));
-			spotBufIcon(bufTempA,caster);
+		Buffer recoil = Buffer.getBuffer(caster,Rune.RuneGameList.RUNE_DEBUFFER_OTH_RECOIL);
+		if(recoil != null) {
+			StartCoroutine(damageTargetAfterAttack(false,caster,(uint)recoil.power,null,recoil));
+			spotBufIcon(recoil,caster);
 		}
 		
 		//onetime effect
 		if (Buffer.checkHasBuffer (target, Rune.RuneGameList.RUNE_MON_BUFFER_POISON_BLOOD) && critical) {
-			Buffer bufTemp = Buffer.getBuffer (target, Rune.RuneGameList.RUNE_MON_BUFFER_POISON_BLOOD);
+			Buffer poisonBlood = Buffer.getBuffer (target, Rune.RuneGameList.RUNE_MON_BUFFER_POISON_BLOOD);
 			StartCoroutine(addBufferAfterAttack(caster, attackSkillID, Rune.RuneGameList.RUNE_MON_DEBUFFER_DUR_SERIOUS_POISON, 1, false));
-			spotBufIcon (bufTemp, target);
+			spotBufIcon (poisonBlood, target);
 			
 			float addDelay = 0.25f;
 			if (SkillCasterIsPlayer) {
@@ -564,9 +562,9 @@ public partial class sceneCtl_combat : MonoBehaviour {
 			}
 			break;
 		case Rune.RuneGameList.RUNE_ATTACK_DMG_CLASH:
-			string messageString5 =Localization.Get("Combat_MessageInterrupt");
-			Rune baseRune5 = Rune.getBaseRune(Rune.RuneGameList.RUNE_ATTACK_DMG_CLASH);
-			string message5 = messageString5.Replace("{runename}",baseRune5.name);
+			string messageString =Localization.Get("Combat_MessageInterrupt");
+			Rune baseRune = Rune.getBaseRune(Rune.RuneGameList.RUNE_ATTACK_DMG_CLASH);
+			string message = messageString.Replace("{runename}",baseRune.name);
 			
 			//假如被attacked,臨時interrupt掉skill
 			
@@ -580,11 +578,11 @@ public partial class sceneCtl_combat : MonoBehaviour {
 					clearSkillIcon();
 					//清除圖
 					monsterSkillBtn.SetActive(false);
-					displayFloatingMessage(message5);
+					displayFloatingMessage(message);
 				}
 				
 			}else if(duringCombo && (Rune.runeIsAttackGroup(currentPlayerSkill.r1))){
-				displayNormalMessage(message5);
+				displayNormalMessage(message);
 				
 				displaySkillBtn();
 				
