@@ -17,11 +17,9 @@ public partial class sceneCtl_combat : MonoBehaviour
 			return;
 		}
 		Debug.Log ("displayWarningMessage");
-		string resObj = "Prefabs/Panel_CombatWarningMessage";  
-		GameObject obj = (GameObject)Resources.Load(resObj);  
-		GameObject nguiGameObject = NGUITools.AddChild(rootObj, obj);
-		combatWarningMessage component = nguiGameObject.GetComponent<combatWarningMessage>();
-		component.setDisplayString(message);
+		GameObject prefab = (GameObject)Resources.Load("Prefabs/Panel_CombatWarningMessage");  
+		GameObject nguiGameObject = NGUITools.AddChild(rootObj, prefab);
+		nguiGameObject.GetComponent<combatWarningMessage>().setDisplayString(message);
 	}
 
 	
@@ -40,11 +38,9 @@ public partial class sceneCtl_combat : MonoBehaviour
 			return;
 		}
 		Debug.Log ("displayNormalMessage");
-		string resObj = "Prefabs/Panel_CombatNormalMessage";  
-		GameObject obj = (GameObject)Resources.Load(resObj);  
-		GameObject nguiGameObject = NGUITools.AddChild(rootObj, obj);
-		combatWarningMessage component = nguiGameObject.GetComponent<combatWarningMessage>();
-		component.setDisplayString(message);
+		GameObject prefab = (GameObject)Resources.Load("Prefabs/Panel_CombatNormalMessage");  
+		GameObject nguiGameObject = NGUITools.AddChild(rootObj, prefab);
+		nguiGameObject.GetComponent<combatWarningMessage>().setDisplayString(message);
 	}
 
 	IEnumerator addParticleDelay( string path, GameObject parent, float addDelay )
@@ -108,9 +104,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 			return;
 		}
 		
-		string resObj = "Screen_Combat/runeEffect/combatEffect_corpse";  
-		GameObject obj = (GameObject)Resources.Load (resObj);  
-		GameObject nguiGameObject = NGUITools.AddChild (rootObj, obj);
+		GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/combatEffect_corpse");  
+		GameObject nguiGameObject = NGUITools.AddChild (rootObj, prefab);
 		nguiGameObject.transform.localPosition = new Vector3 (xRange, symbolPanel.transform.localPosition.y, 0); /// Monster position in sceneCtl_combat
 		// Drawn one depth above the monster breath image so it stays on top of the monster and can
 		// be clicked.
@@ -151,11 +146,11 @@ public partial class sceneCtl_combat : MonoBehaviour
 	/// Called for one clicked piece. It is destroyed before being removed from the list, and the
 	/// global count is then updated to the new size.
 	/// </summary>
-	public void breakGhoulFood(runeEffect_corpse obj)
+	public void breakGhoulFood(runeEffect_corpse food)
 	{	
 		Debug.Log ("breakGhoulFood " + ghoulFoodList.Count);
-		obj.destoryEffect ();
-		ghoulFoodList.Remove (obj);
+		food.destoryEffect ();
+		ghoulFoodList.Remove (food);
 
 		GlobatData.gv ().gGhoulFoodNumber = ghoulFoodList.Count;
 		Debug.Log ("breakGhoulFood " + ghoulFoodList.Count);
@@ -171,9 +166,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 		Debug.Log ("addDevilFetus");
 
 		
-		string resObj = "Screen_Combat/runeEffect/combatEffect_devilFetus";  
-		GameObject obj = (GameObject)Resources.Load (resObj);  
-		GameObject nguiGameObject = NGUITools.AddChild (gRoot, obj);
+		GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/combatEffect_devilFetus");  
+		GameObject nguiGameObject = NGUITools.AddChild (gRoot, prefab);
 
 		int size = nguiGameObject.GetComponent<UITexture> ().width;
 		// Half the fetus texture width is used as a margin, so the whole sprite stays inside the
@@ -231,12 +225,11 @@ public partial class sceneCtl_combat : MonoBehaviour
 
 	void ComposeEffect_HundredFist_add()
 	{
-		string resObj = "Particle/Particle_HundredFist";  
-		GameObject obj = (GameObject)Resources.Load(resObj);  
+		GameObject prefab = (GameObject)Resources.Load("Particle/Particle_HundredFist");  
 
-		if (obj != null)
+		if (prefab != null)
 		{		
-			gEffectHundredFist = NGUITools.AddChild(gRoot,obj);
+			gEffectHundredFist = NGUITools.AddChild(gRoot,prefab);
 		}
 
 		audio_manager.playRuneSoundClip (audio_manager.RuneSoundList.effect_hundredFist);
@@ -294,9 +287,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 			displayWarningMessage( Localization.Get( "Buffer_MessageFlare"));
 		}
 		Debug.Log ("addFlare ");		
-		string resObj = "Screen_Combat/runeEffect/Panel_flare";  
-		GameObject obj = (GameObject)Resources.Load (resObj);  
-		effect_flare = NGUITools.AddChild (gRoot, obj);
+		GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/Panel_flare");  
+		effect_flare = NGUITools.AddChild (gRoot, prefab);
 	}
 	
 	void removeFlare()
@@ -318,17 +310,15 @@ public partial class sceneCtl_combat : MonoBehaviour
 		}
 		Debug.Log ("addSand ");		
 		
-		string resObj = "Screen_Combat/runeEffect/Panel_Sand";  
-		GameObject obj = (GameObject)Resources.Load (resObj);  
-		effect_sand = NGUITools.AddChild (symbolPanel.gameObject, obj);
+		GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/Panel_Sand");  
+		effect_sand = NGUITools.AddChild (symbolPanel.gameObject, prefab);
 	}
 	
 	void removeSand()
 	{
 		if (effect_sand != null)
 		{
-			runeEffect_sand component = effect_sand.GetComponent<runeEffect_sand>();		
-			component.stopEffect ();
+			effect_sand.GetComponent<runeEffect_sand>().stopEffect ();
 			// The two-second delay gives stopEffect time to wind down before the object is
 			// destroyed.
 			Object.DestroyObject (effect_sand, 2f);
@@ -359,12 +349,11 @@ public partial class sceneCtl_combat : MonoBehaviour
 		}
 		Debug.Log ("addMagicBomb ");
 		
-		string resObj = "Screen_Combat/runeEffect/Panel_runeEffect_MagicBomb";  
-		GameObject obj = (GameObject)Resources.Load (resObj);  
+		GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/Panel_runeEffect_MagicBomb");  
 		// rndValue(0, 5) is used as an index into qteButtons, so the list must hold enough buttons
 		// for the top of that range.
 		GameObject qteButton = qteButtons [GlobatData.rndValue (0, 5)];
-		effect_GoblinMine = NGUITools.AddChild (qteButton, obj);
+		effect_GoblinMine = NGUITools.AddChild (qteButton, prefab);
 	}
 	
 	void randomMagicBombPos()
@@ -383,8 +372,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 	{
 		if (effect_GoblinMine != null)
 		{
-			runeEffect_MagicBomb component = effect_GoblinMine.GetComponent<runeEffect_MagicBomb>();		
-			component.destoryEffect ();
+			effect_GoblinMine.GetComponent<runeEffect_MagicBomb>().destoryEffect ();
 		}
 	}
 
@@ -411,9 +399,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 			item.GetComponent<UISprite>().enabled = false;
 		}
 
-		string resObj = "Screen_Combat/runeEffect/Panel_gambleStrike";  
-		GameObject obj = (GameObject)Resources.Load (resObj);  
-		gamblerStrikePanel = NGUITools.AddChild (gRoot, obj);
+		GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/Panel_gambleStrike");  
+		gamblerStrikePanel = NGUITools.AddChild (gRoot, prefab);
 		audio_manager.playRuneSoundClip (audio_manager.RuneSoundList.effect_gamble_strike_wait);
 	}
 
@@ -451,8 +438,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 			// Set cool down sprite
 			UISprite sprite_coolDown = currentSkillBtn.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();		
 			string path = GlobatData.getRuneCoolDownImage (currentPlayerSkill.r1);		
-			Texture2D texture2D_1 = (Texture2D) Resources.Load (path, typeof(Texture2D));
-			Texture2D[] textures = new Texture2D[] { texture2D_1 };		
+			Texture2D coolDownImage = (Texture2D) Resources.Load (path, typeof(Texture2D));
+			Texture2D[] textures = new Texture2D[] { coolDownImage };		
 			// Packs the cooldown image into a new 256 px texture, then replaces the shared atlas
 			// material. Every sprite that uses this atlas picks up the change.
 			Texture2D texture = new Texture2D (256, 256);
@@ -519,9 +506,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 	void addGluttonyRat( int number, int healValue )
 	{ 
 		for (int i = 0; i < number; i++) {						
-			string resObj = "Screen_Combat/runeEffect/combatEffect_gluttony";  			
-			GameObject obj = (GameObject)Resources.Load (resObj);  			
-			GameObject nguiGameObject = NGUITools.AddChild (gRoot, obj);					
+			GameObject prefab = (GameObject)Resources.Load ("Screen_Combat/runeEffect/combatEffect_gluttony");  			
+			GameObject nguiGameObject = NGUITools.AddChild (gRoot, prefab);					
 			// Placed off-screen first, then tweened to its target. The heal happens when
 			// gluttonyObjectMoveDone is called.
 			nguiGameObject.transform.localPosition = new Vector3 (1000, 1000, 0f); /// Put it far away at first, then tween it to correct position	
@@ -608,11 +594,10 @@ public partial class sceneCtl_combat : MonoBehaviour
 		
 		string path = "Animate/EffectP_OutsiderTransfer";  
 		
-		Object resourceObj = Resources.Load (path);	
-		GameObject objForLoaction = (GameObject) resourceObj;
-		GameObject tempObj = NGUITools.AddChild (gRoot, objForLoaction);
-		tempObj.transform.localPosition = new Vector3(objForLoaction.transform.localPosition.x, objForLoaction.transform.localPosition.y, objForLoaction.transform.localPosition.z);
-		tempObj.transform.localRotation = new Quaternion(objForLoaction.transform.rotation.x, objForLoaction.transform.rotation.y, objForLoaction.transform.rotation.z, objForLoaction.transform.rotation.w);
+		GameObject objForLoaction = (GameObject) Resources.Load (path);
+		GameObject transferEffect = NGUITools.AddChild (gRoot, objForLoaction);
+		transferEffect.transform.localPosition = new Vector3(objForLoaction.transform.localPosition.x, objForLoaction.transform.localPosition.y, objForLoaction.transform.localPosition.z);
+		transferEffect.transform.localRotation = new Quaternion(objForLoaction.transform.rotation.x, objForLoaction.transform.rotation.y, objForLoaction.transform.rotation.z, objForLoaction.transform.rotation.w);
 			
 		// Marks the combat as escaped and finished, then stops everything. The scene change is
 		// delayed by 3 s so the transfer animation can play.
@@ -626,36 +611,36 @@ public partial class sceneCtl_combat : MonoBehaviour
 	
 	void doOutsiderTransferEffect()
 	{
-		GlobatData.sceneList currentScene = GlobatData.sceneList.scene_CharacterSummary;
+		GlobatData.sceneList nextScene = GlobatData.sceneList.scene_CharacterSummary;
 		// Picks one of five scenes with equal chance and plays its matching BGM. The
 		// scene_CharacterSummary default is only used if rndValue returns a value outside 1-5.
 		int random = GlobatData.rndValue(1,5);
 		switch(random)		
 		{
 		case 1: 
-			currentScene = GlobatData.sceneList.scene_SubScene_Arena; 
+			nextScene = GlobatData.sceneList.scene_SubScene_Arena; 
 			audio_manager.playBGM (audio_manager.BGMList.BGM_ARENA);
 			break;
 		case 2: 
-			currentScene = GlobatData.sceneList.scene_CharacterSummary; 
+			nextScene = GlobatData.sceneList.scene_CharacterSummary; 
 			audio_manager.playBGM (audio_manager.BGMList.BGM_MAIN_MENU);
 			break;
 		case 3: 
-			currentScene = GlobatData.sceneList.scene_Setting; 
+			nextScene = GlobatData.sceneList.scene_Setting; 
 			audio_manager.playBGM (audio_manager.BGMList.BGM_MAIN_MENU);
 			break;
 		case 4: 
-			currentScene = GlobatData.sceneList.scene_StoreList; 
+			nextScene = GlobatData.sceneList.scene_StoreList; 
 			audio_manager.playBGM (audio_manager.BGMList.BGM_SHOP_MENU);
 			break;
 		case 5: 
-			currentScene = GlobatData.sceneList.scene_SubScene_Bar; 
+			nextScene = GlobatData.sceneList.scene_SubScene_Bar; 
 			audio_manager.playBGM (audio_manager.BGMList.BGM_BAR);
 			break;
 		}
 		
 		GlobatData.gv().isBeenTransfer = true;
-		string savePoint = GlobatData.getSceneName(currentScene);
+		string savePoint = GlobatData.getSceneName(nextScene);
 		// Adventure progress is cleared before the scene change, so the transfer ends the current
 		// run.
 		GlobatData.clearAdventureProgress ();
@@ -682,8 +667,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 
 			string effectPath = "Screen_Combat/runeEffect/Panel_runeEffect_Greed";  
 			
-			Object resourceObj = Resources.Load (effectPath);	
-			GameObject objForLoaction = (GameObject) resourceObj;
+			GameObject objForLoaction = (GameObject) Resources.Load (effectPath);
 			NGUITools.AddChild (gRoot, objForLoaction);
 
 			yield return new WaitForSeconds (0.5f);
@@ -772,8 +756,8 @@ public partial class sceneCtl_combat : MonoBehaviour
 				// Set cool down sprite
 				UISprite sprite_coolDown = currentSkillBtn.transform.FindChild("Sprite_coolDown").GetComponent<UISprite>();		
 				string path = GlobatData.getRuneCoolDownImage (currentPlayerSkill.r1);		
-				Texture2D texture2D_1 = (Texture2D) Resources.Load (path, typeof(Texture2D));
-				Texture2D[] textures = new Texture2D[] { texture2D_1 };		
+				Texture2D coolDownImage = (Texture2D) Resources.Load (path, typeof(Texture2D));
+				Texture2D[] textures = new Texture2D[] { coolDownImage };		
 				Texture2D texture = new Texture2D (256, 256);
 				texture.PackTextures (textures, 1, 256);		
 				Material material = new Material (Shader.Find ("Unlit/Transparent Colored"));		
@@ -792,8 +776,7 @@ public partial class sceneCtl_combat : MonoBehaviour
 		
 		string effectPath = "Animate/" + pName;  
 		
-		Object resourceObj = Resources.Load (effectPath);	
-		GameObject objForLoaction = (GameObject) resourceObj;	
+		GameObject objForLoaction = (GameObject) Resources.Load (effectPath);	
 		NGUITools.AddChild (gRoot, objForLoaction);
 		
 	}
@@ -807,19 +790,16 @@ public partial class sceneCtl_combat : MonoBehaviour
 		}
 		
 		Debug.Log ("displayDazeEffect");		
-		string resObj;
 
 		if (isPlayer) {
 
-			resObj = "Animate/Effect_Daze_Player";
-			GameObject obj = (GameObject)Resources.Load (resObj);				
-			playerDazeEffect = NGUITools.AddChild (rootObj, obj);		
+			GameObject prefab = (GameObject)Resources.Load ("Animate/Effect_Daze_Player");				
+			playerDazeEffect = NGUITools.AddChild (rootObj, prefab);		
 
 		} else {
 
-			resObj = "Animate/Effect_Daze_Enemy";
-			GameObject obj = (GameObject)Resources.Load (resObj);			
-			enemyDazeEffect = NGUITools.AddChild (rootObj, obj);					
+			GameObject prefab = (GameObject)Resources.Load ("Animate/Effect_Daze_Enemy");			
+			enemyDazeEffect = NGUITools.AddChild (rootObj, prefab);					
 			// The enemy daze effect is shrunk to 0.3 scale. The player's version keeps its prefab
 			// scale.
 			enemyDazeEffect.transform.localScale = new Vector3(0.3f, 0.3f, 1);
@@ -907,11 +887,9 @@ public partial class sceneCtl_combat : MonoBehaviour
 			return;
 		}
 		Debug.Log ("displayFloatingMessage");
-		string resObj = "Prefabs/Panel_CombatFloatingMessage";  
-		GameObject obj = (GameObject)Resources.Load(resObj);  
-		GameObject nguiGameObject = NGUITools.AddChild(rootObj, obj);
-		combatFloatingMessage component = nguiGameObject.GetComponent<combatFloatingMessage>();
-		component.setDisplayString(message);
+		GameObject prefab = (GameObject)Resources.Load("Prefabs/Panel_CombatFloatingMessage");  
+		GameObject nguiGameObject = NGUITools.AddChild(rootObj, prefab);
+		nguiGameObject.GetComponent<combatFloatingMessage>().setDisplayString(message);
 	}
 
 	IEnumerator displayFloatingMessageDelay(string message, float addDelay)
