@@ -6,8 +6,8 @@ public class UISubRootReturnBtn : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         // Hides this button when the scene has no object named "UI Root".
-        GameObject rootChar = GameObject.Find("UI Root");
-        if (rootChar == null) {
+        GameObject uiRoot = GameObject.Find("UI Root");
+        if (uiRoot == null) {
             transform.gameObject.SetActive(false);
         }
 	}

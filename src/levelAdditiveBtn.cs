@@ -8,9 +8,9 @@ public class levelAdditiveBtn : MonoBehaviour {
     /// repeat loads.
     /// </summary>
     void OnClick() {
-      string effectString = GlobatData.getSceneName(levelToTransfer);
+      string sceneName = GlobatData.getSceneName(levelToTransfer);
        transform.GetComponent<UIButton>().isEnabled = false;
-       GlobatData.setAdditiveLevel(0f, 0.5f, 0.5f, effectString);  
+       GlobatData.setAdditiveLevel(0f, 0.5f, 0.5f, sceneName);  
        Invoke("enableButton", 2f);
     }
 

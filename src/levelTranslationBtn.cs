@@ -27,26 +27,26 @@ public class levelTranslationBtn : MonoBehaviour {
         if (previousObjectParent != null && currentObject != null) {
             Debug.Log("root != null && rootChar != null");
             if(directTransfer) {
-               string effectString = GlobatData.getSceneName(levelToTransfer);
-               GlobatData.setLevelTranslation2(0f, 0.5f, 1f, effectString);  
+               string sceneName = GlobatData.getSceneName(levelToTransfer);
+               GlobatData.setLevelTranslation2(0f, 0.5f, 1f, sceneName);  
             } else {
               previousObjectParent.SetActive(true);
-              TweenAlpha ta1 = previousObjectParent.GetComponent<TweenAlpha>();
-              TweenAlpha ta2 = currentObject.GetComponent<TweenAlpha>();
-              ta1.duration = 0.25f;
-              ta1.PlayForward();
-              ta2.duration = 0.25f;
-              ta2.PlayReverse();
+              TweenAlpha parentFade = previousObjectParent.GetComponent<TweenAlpha>();
+              TweenAlpha subRootFade = currentObject.GetComponent<TweenAlpha>();
+              parentFade.duration = 0.25f;
+              parentFade.PlayForward();
+              subRootFade.duration = 0.25f;
+              subRootFade.PlayReverse();
               // mySubRoot is destroyed only after its fade-out ends.
-              Invoke("destorySelf", ta2.duration);
+              Invoke("destorySelf", subRootFade.duration);
             }
         } else {
           // Otherwise the scene loads unless transferEnable was cleared. That flag skips one click
           // only, and the button stays disabled.
           if (transferEnable) {
-            string effectString = GlobatData.getSceneName(levelToTransfer);
+            string sceneName = GlobatData.getSceneName(levelToTransfer);
             GlobatData.gv().subRootParents.Clear();
-            GlobatData.setLevelTranslation(0f, 0.5f, 1f, effectString);  
+            GlobatData.setLevelTranslation(0f, 0.5f, 1f, sceneName);  
           }
           transferEnable = true;
           transform.GetComponent<UIButton>().isEnabled = false;
