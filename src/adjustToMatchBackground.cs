@@ -76,7 +76,7 @@ public class adjustToMatchBackground : MonoBehaviour {
                 // The tween restarts from the adjusted position.
                 tweenPosition.from = new Vector3(t.transform.localPosition.x , t.transform.localPosition.y , t.transform.localPosition.z );
                 tweenPosition.to = new Vector3(scaleX * tweenPosition.to.x , scaleY * tweenPosition.to.y , tweenPosition.to.z );
-                tweenPosition.enabled = true; ;
+                tweenPosition.enabled = true;
             }
           }
         // Running one pass and then disabling keeps the scale from compounding every frame.

@@ -70,7 +70,7 @@ public class playerSum_btnInfo : MonoBehaviour {
 		label_Level.setTextContent(Localization.Get("Info_Lv") + rune.LV.ToString());
 		label_Cost.setTextContent(Localization.Get("Info_Cost") + rune.cost.ToString() );
 		label_CoolDown.setTextContent(Localization.Get("Info_Cooldown") + rune.coolDown.ToString("F1"));
-		label_Description.setTextContent(Rune.runeDescription(rune.ID, (int)rune.LV, false));
+		label_Description.setTextContent(Rune.runeDescription(rune.ID, rune.LV, false));
 		label_Type.setTextContent(Rune.runeClassName(rune.ID) +" - "+ Rune.runeTypeName(rune));
 		setAbilityDisplay();
 

@@ -15,12 +15,12 @@ public class playerSum_btnRuneLvUp : MonoBehaviour {
 
 	void OnPress(bool isPressed) {
 		// Looks up a child named "btnTexture" on every press; it must exist or this throws.
-		UITexture a = (UITexture)transform.FindChild("btnTexture").GetComponent<UITexture>();
+		UITexture btnTexture = transform.FindChild("btnTexture").GetComponent<UITexture>();
 		if(isPressed) {
-			a.mainTexture = pressedImage;
+			btnTexture.mainTexture = pressedImage;
 
 		} else {
-			a.mainTexture = normalImage;
+			btnTexture.mainTexture = normalImage;
 		}
 	}
 

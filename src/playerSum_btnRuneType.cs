@@ -19,8 +19,8 @@ public class playerSum_btnRuneType : MonoBehaviour {
 	UISprite sprite2;
 
 	void Start () {
-		sprite1 = (UISprite)transform.FindChild("Sprite_On1").GetComponent<UISprite>();
-		sprite2 = (UISprite)transform.FindChild("Sprite_On2").GetComponent<UISprite>();
+		sprite1 = transform.FindChild("Sprite_On1").GetComponent<UISprite>();
+		sprite2 = transform.FindChild("Sprite_On2").GetComponent<UISprite>();
 	}
 
 	void Update () {
