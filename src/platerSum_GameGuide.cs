@@ -115,20 +115,20 @@ public class platerSum_GameGuide : MonoBehaviour {
 			setButtonIcon(i, GlobatData.getPlayerSkill(i+1));
 	}
 	
-	private void setButtonIcon(uint btnNum, Rune.RuneGameList skillNum) {
+	private void setButtonIcon(uint btnNum, Rune.RuneGameList runeID) {
 		GameObject button = skillButtons[btnNum];
 		pressRuneBtn buttonScript = button.GetComponent<pressRuneBtn>();
 		UITexture btnTexture = button.transform.FindChild("btnTexture").GetComponent<UITexture>();
 		
 		// In the enhance guide only the dagger attack skill's button stays visible.
-		if(skillNum != Rune.RuneGameList.RUNE_ATTACK_DMG_WP_DAGGER && GlobatData.gv().gameGuide_RuneEnhance == true) {
+		if(runeID != Rune.RuneGameList.RUNE_ATTACK_DMG_WP_DAGGER && GlobatData.gv().gameGuide_RuneEnhance == true) {
 			button.SetActive(false);
 			return;
 		}
 		
 		// In the equip guide only empty slots stay visible, for the player to equip into.
 		if(GlobatData.gv().gameGuide_RuneEquip == true ) {
-			if(skillNum != Rune.RuneGameList.RUNE_NULL) {
+			if(runeID != Rune.RuneGameList.RUNE_NULL) {
 				button.SetActive(false);
 				return;
 			}
@@ -137,19 +137,19 @@ public class platerSum_GameGuide : MonoBehaviour {
 			
 		}
 		else {
-			if(skillNum == Rune.RuneGameList.RUNE_NULL) {
+			if(runeID == Rune.RuneGameList.RUNE_NULL) {
 				btnTexture.enabled = false;
 				return;
 			}
 			else
 				btnTexture.enabled = true;
-			string temp = GlobatData.getRuneImage(skillNum);
+			string imagePath = GlobatData.getRuneImage(runeID);
 			// The pressed and normal textures are kept on the button script for its press
 			// handling.
-			buttonScript.normalImage = (Texture2D)Resources.Load(temp, typeof(Texture2D));
+			buttonScript.normalImage = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 			
-			temp = GlobatData.getRunePressedImage(skillNum);
-			buttonScript.pressedImage = (Texture2D)Resources.Load(temp, typeof(Texture2D));
+			imagePath = GlobatData.getRunePressedImage(runeID);
+			buttonScript.pressedImage = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 			
 			btnTexture.mainTexture = buttonScript.normalImage;
 		}

@@ -59,11 +59,11 @@ public class playerSum_btnInfo : MonoBehaviour {
 		// ID.
 		Rune rune = Rune.getPlayerRune(controlScript.selectedRune);
 
-		string s = GlobatData.getRuneImage(rune.ID);
+		string imagePath = GlobatData.getRuneImage(rune.ID);
 
 		// The icon is loaded from Resources by the path returned for the rune ID; the cast fails
 		// if the asset there is not a Texture2D.
-		Texture2D image = (Texture2D)Resources.Load(s, typeof(Texture2D));
+		Texture2D image = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 		texture_runeIcon.mainTexture = image;
 		
 		label_Name.setTextContent(rune.name);

@@ -60,22 +60,22 @@ public class sceneCtl_characterSum : MonoBehaviour {
 			setButtonIcon(i, GlobatData.getPlayerSkill(i+1));
 	}
 
-	private void setButtonIcon(uint btnNum, Rune.RuneGameList skillNum) {
+	private void setButtonIcon(uint btnNum, Rune.RuneGameList runeID) {
 		GameObject button = skillButtons[btnNum];
 		pressRuneBtn buttonScript = button.GetComponent<pressRuneBtn>();
 		UITexture btnTexture = button.transform.FindChild("btnTexture").GetComponent<UITexture>();
 
 		// An empty slot hides its texture; pressRuneBtn then scales the button on press.
-		if(skillNum == Rune.RuneGameList.RUNE_GEM_NONE) {
+		if(runeID == Rune.RuneGameList.RUNE_GEM_NONE) {
 			btnTexture.enabled = false;
 			return;
 		}
 		btnTexture.enabled = true;
-		string temp = GlobatData.getRuneImage(skillNum);
-		buttonScript.normalImage = (Texture2D)Resources.Load(temp, typeof(Texture2D));
+		string imagePath = GlobatData.getRuneImage(runeID);
+		buttonScript.normalImage = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 
-		temp = GlobatData.getRunePressedImage(skillNum);
-		buttonScript.pressedImage = (Texture2D)Resources.Load(temp, typeof(Texture2D));
+		imagePath = GlobatData.getRunePressedImage(runeID);
+		buttonScript.pressedImage = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 
 		btnTexture.mainTexture = buttonScript.normalImage;
 	}

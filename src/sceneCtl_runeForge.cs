@@ -84,7 +84,7 @@ public class sceneCtl_runeForge : MonoBehaviour {
 	/// btnNum starts at 0 and picks both the button and the matching player.skill0N; skill slot 0
 	/// means empty, so the button is hidden.
 	/// </summary>
-	private void setButtonIcon(uint btnNum, Rune.RuneGameList skillNum)
+	private void setButtonIcon(uint btnNum, Rune.RuneGameList runeID)
     {
 		Skill[] _skillList = new Skill[] {player.skill01, player.skill02, player.skill03, player.skill04, player.skill05, player.skill06};
         
@@ -94,7 +94,7 @@ public class sceneCtl_runeForge : MonoBehaviour {
 		
 		
 		
-		if ((int)skillNum == 0)
+		if (runeID == Rune.RuneGameList.RUNE_NULL)
 		{
 			button.SetActive(false);
 			btnTexture.enabled = false;
@@ -103,11 +103,11 @@ public class sceneCtl_runeForge : MonoBehaviour {
 		
 		pressBtn.playerSkill = _skillList[btnNum];
         btnTexture.enabled = true;
-        string _imgSpot = GlobatData.getRuneImage(skillNum);
-        pressBtn.normalImage = (Texture2D)Resources.Load(_imgSpot, typeof(Texture2D));
+        string imagePath = GlobatData.getRuneImage(runeID);
+        pressBtn.normalImage = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
         
-		_imgSpot = GlobatData.getRunePressedImage(skillNum);
-        pressBtn.pressedImage = (Texture2D)Resources.Load(_imgSpot, typeof(Texture2D));
+		imagePath = GlobatData.getRunePressedImage(runeID);
+        pressBtn.pressedImage = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 
 		pressBtn.label_skillName.text = Rune.getPlayerRune(pressBtn.playerSkill.r1).name;
 		
@@ -175,8 +175,8 @@ public class sceneCtl_runeForge : MonoBehaviour {
 		
 		panel_confirmMessage.PlayReverse();
 				
-		string _imgSpot = GlobatData.getRuneImage(currentSelectSkill.r1);
-		enhanceTexture.mainTexture = (Texture2D)Resources.Load(_imgSpot, typeof(Texture2D));
+		string imagePath = GlobatData.getRuneImage(currentSelectSkill.r1);
+		enhanceTexture.mainTexture = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 		
 		panel_enhanceEffect.SetActive(true);
 		audio_manager.stopBGM();
