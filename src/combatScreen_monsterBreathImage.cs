@@ -33,14 +33,13 @@ public class combatScreen_monsterBreathImage : MonoBehaviour {
 			audio_manager.playRuneSoundClip(audio_manager.RuneSoundList.hit_unarmed);
 
 
-			string str = "Animate/EffectP_HundredFist";
-			GameObject objOrg = (GameObject)Resources.Load(str);
+			GameObject effectPrefab = (GameObject)Resources.Load("Animate/EffectP_HundredFist");
 			
 			// If the prefab fails to load, only the effect is skipped; damage and sound have
 			// already been applied.
-			if(objOrg != null)
+			if(effectPrefab != null)
 			{
-				NGUITools.AddChild(ctlScript.gRoot, objOrg);
+				NGUITools.AddChild(ctlScript.gRoot, effectPrefab);
 			}
 		}
 	}

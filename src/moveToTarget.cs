@@ -18,10 +18,10 @@ public class moveToTarget : MonoBehaviour {
 	
 	void LateUpdate() {
 		
-		ParticleSystem data = GetComponent<ParticleSystem>();
+		ParticleSystem particleSys = GetComponent<ParticleSystem>();
 		// Only the first 1000 particles are read and moved.
 		ParticleSystem.Particle [] particles = new ParticleSystem.Particle[1000];
-		int length = data.GetParticles(particles);
+		int length = particleSys.GetParticles(particles);
 		Debug.Log ("length = " +  length);
 		for (int i = 0; i < length; i ++) {
 
@@ -37,7 +37,7 @@ public class moveToTarget : MonoBehaviour {
 		}
 		
 		
-		data.SetParticles(particles, length);
+		particleSys.SetParticles(particles, length);
 	}
 
 	

@@ -40,13 +40,13 @@ public class rootFadeControl : MonoBehaviour {
     void Update () {
         // On every left press or touch, a click particle spawns at the pointer for half a second.
         if (Input.GetMouseButtonDown(0)) {
-            string levelObject = "Particle/Particle_ClickEffect";
+            string effectPath = "Particle/Particle_ClickEffect";
 
-            GameObject watingPrefab = (GameObject)Resources.Load(levelObject);
-            GameObject tmp =NGUITools.AddChild(transform.gameObject, watingPrefab);
+            GameObject clickEffectPrefab = (GameObject)Resources.Load(effectPath);
+            GameObject clickEffect =NGUITools.AddChild(transform.gameObject, clickEffectPrefab);
         // Converts the screen position to this root's local space.
-        tmp.transform.localPosition = transform.worldToLocalMatrix.MultiplyPoint(UICamera.currentCamera.ScreenToWorldPoint(Input.mousePosition));
-            Destroy(tmp, 0.5f);
+        clickEffect.transform.localPosition = transform.worldToLocalMatrix.MultiplyPoint(UICamera.currentCamera.ScreenToWorldPoint(Input.mousePosition));
+            Destroy(clickEffect, 0.5f);
         }
     }
 
