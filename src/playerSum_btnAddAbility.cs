@@ -94,10 +94,10 @@ public class playerSum_btnAddAbility : MonoBehaviour {
 		int myValue;
 		// One-element array so changeOppositeCrystal can write the opposite crystal count back to
 		// the caller.
-		int[] openCrystalValue = new int[1];
+		int[] oppCrystalValue = new int[1];
 
 		myValue = int.Parse(crystal_value_mine.text);
-		openCrystalValue[0] = int.Parse(crystal_value_opp.text);
+		oppCrystalValue[0] = int.Parse(crystal_value_opp.text);
 
 		int myPercentage;
 		int oppPercentage;
@@ -113,11 +113,11 @@ public class playerSum_btnAddAbility : MonoBehaviour {
 			if(addValue < percentage_change_unit){
 				myValue -= addValue;
 				myPercentage += addValue;
-				oppPercentage = changeOppositeCrystal(addValue, openCrystalValue);
+				oppPercentage = changeOppositeCrystal(addValue, oppCrystalValue);
 			} else {
 				myValue -= percentage_change_unit;
 				myPercentage += percentage_change_unit;			
-				oppPercentage = changeOppositeCrystal(percentage_change_unit, openCrystalValue);
+				oppPercentage = changeOppositeCrystal(percentage_change_unit, oppCrystalValue);
 			}
 		} else if(myValue > 0 && myValue < percentage_change_unit) {
 			displayTemplateChange();
@@ -126,13 +126,13 @@ public class playerSum_btnAddAbility : MonoBehaviour {
 				Debug.Log("1 myCrystalValue - " + addValue);
 				myValue -= addValue;
 				myPercentage += addValue;
-				oppPercentage = changeOppositeCrystal(addValue, openCrystalValue);
+				oppPercentage = changeOppositeCrystal(addValue, oppCrystalValue);
 			} else {
 				Debug.Log("2 myCrystalValue - " + myValue);
 				int usedValue = myValue;
 				myValue -= usedValue;
 				myPercentage += usedValue;
-				oppPercentage = changeOppositeCrystal(usedValue, openCrystalValue);
+				oppPercentage = changeOppositeCrystal(usedValue, oppCrystalValue);
 			}
 		}else {
 			if(myValue == 0 || myPercentage == 100) {
@@ -146,7 +146,7 @@ public class playerSum_btnAddAbility : MonoBehaviour {
 		}
 
 		crystal_value_mine.text = myValue.ToString();
-		crystal_value_opp.text = openCrystalValue[0].ToString();
+		crystal_value_opp.text = oppCrystalValue[0].ToString();
 
 		crystal_percentage_mine.text = myPercentage.ToString() + "%";
 		crystal_percentage_opposite.text = oppPercentage.ToString() + "%";
