@@ -22,7 +22,7 @@ public class sceneCtl_runeForge : MonoBehaviour {
 	private Player player;
 	private Skill currentSelectSkill;
 	private int enhanceValue;
-	private bool noAnyRuneCanBeEnhance = false;
+	private bool anyRuneCanBeEnhance = false;
 
 	private void Awake ()
 	{
@@ -60,14 +60,14 @@ public class sceneCtl_runeForge : MonoBehaviour {
         {
             setButtonIcon(i, GlobatData.getPlayerSkill(i + 1));
 
-			// Despite its name, the flag becomes true when at least one equipped rune can be
+			// The flag becomes true when at least one equipped rune can be
 			// upgraded.
 			if (Rune.runeCanBeEnhance(GlobatData.getPlayerSkill(i + 1)))
-				noAnyRuneCanBeEnhance = true;
+				anyRuneCanBeEnhance = true;
         }
 
 		// No rune can be upgraded, so only the exit button is shown with the message.
-		if (!noAnyRuneCanBeEnhance)
+		if (!anyRuneCanBeEnhance)
 		{
 			label_confirmMessage.text = Localization.Get("UI_RuneForgeNoAnyRune");
 			btn_confirmYES.SetActive(false);
@@ -139,7 +139,7 @@ public class sceneCtl_runeForge : MonoBehaviour {
 	public void pressConfirmYesButton()
 	{
 		// 老人訓練所(已經滿等)
-		if(!noAnyRuneCanBeEnhance)
+		if(!anyRuneCanBeEnhance)
 		{
 			goCombatResultScreen();
 			return;
