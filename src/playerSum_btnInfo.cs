@@ -59,18 +59,18 @@ public class playerSum_btnInfo : MonoBehaviour {
 		// ID.
 		Rune rune = Rune.getPlayerRune(controlScript.selectedRune);
 
-		string s = GlobatData.getRuneImage(rune.ID);
+		string imagePath = GlobatData.getRuneImage(rune.ID);
 
 		// The icon is loaded from Resources by the path returned for the rune ID; the cast fails
 		// if the asset there is not a Texture2D.
-		Texture2D image = (Texture2D)Resources.Load(s, typeof(Texture2D));
+		Texture2D image = (Texture2D)Resources.Load(imagePath, typeof(Texture2D));
 		texture_runeIcon.mainTexture = image;
 		
 		label_Name.setTextContent(rune.name);
 		label_Level.setTextContent(Localization.Get("Info_Lv") + rune.LV.ToString());
 		label_Cost.setTextContent(Localization.Get("Info_Cost") + rune.cost.ToString() );
 		label_CoolDown.setTextContent(Localization.Get("Info_Cooldown") + rune.coolDown.ToString("F1"));
-		label_Description.setTextContent(Rune.runeDescription(rune.ID, (int)rune.LV, false));
+		label_Description.setTextContent(Rune.runeDescription(rune.ID, rune.LV, false));
 		label_Type.setTextContent(Rune.runeClassName(rune.ID) +" - "+ Rune.runeTypeName(rune));
 		setAbilityDisplay();
 
