@@ -356,7 +356,7 @@ public class sceneCtl_Bar : MonoBehaviour
 		messageString = messageString.Replace("{gold}", gold.ToString());
 
 		label_mission_difficult.text = "(" + Localization.Get(mission.level.ToString()) + ")";
-		label_mission_difficult.color = (Color)Mission.getMissionLevelColor(mission.level);
+		label_mission_difficult.color = Mission.getMissionLevelColor(mission.level);
 		
 		eventOptionBtn.OnChooseOption [] yesFunc = { startMission };
 		eventOptionBtn.OnChooseOption [] noFunc = { closeMissionMessage };

@@ -60,7 +60,7 @@ public class sceneCtl_RuneShop : MonoBehaviour {
 			DungeonList dd = DungeonList.getDungeon (GlobatData.gv().selectedStage);
 			// In the black market the dungeon's exp is stored as combat loot exp, and only the
 			// black market close button is shown.
-			GlobatData.gv ().combatLootEXP					= (uint) dd.exp;
+			GlobatData.gv ().combatLootEXP					= dd.exp;
 			blackShopCloseBtn.SetActive(true);
 			charBtn.SetActive(false);
 		} else {
