@@ -111,7 +111,7 @@ public class gamblePanel : MonoBehaviour {
 		int halfPro = 50;
 		// With winPro 40 and halfPro 50: a roll of 1..39 doubles, 40..89 halves, and 90..100 loses
 		// all, so doubling is 39%, halving 50% and zero 11%.
-		int colorNum = GlobatData.rndValue(1,100);
+		int roll = GlobatData.rndValue(1,100);
 		int resultBase;
 
 		// Always ends with exactly two entries, the labels not picked, which the [0] and [1]
@@ -138,7 +138,7 @@ public class gamblePanel : MonoBehaviour {
 		currentTurn++;
 		resultBase = winPro;
 		
-		if(resultBase > colorNum){//win
+		if(resultBase > roll){//win
 			first = "x2";
 			// Ten straight wins from 500 give 500 * 1024 = 512000.
 			currentRewardValue = currentRewardValue * 2;
@@ -160,7 +160,7 @@ public class gamblePanel : MonoBehaviour {
 			second = "1/2";
 			third = "Zero";
 			resultSound = audio_manager.SoundList.gamble_result_double;
-		} else if(resultBase + halfPro > colorNum){ // half
+		} else if(resultBase + halfPro > roll){ // half
 			first = "1/2";
 			// Truncates toward zero: 375 becomes 187, and after enough halvings the pot reaches 0
 			// while play can go on.
@@ -200,7 +200,7 @@ public class gamblePanel : MonoBehaviour {
 		btnLabel.setFontSize(120);
 		
 		// Roll parity decides which of the two unpicked labels shows which remaining outcome.
-		if(colorNum%2 != 0){
+		if(roll%2 != 0){
 			restBtnList[0].setTextContent(second);
 			restBtnList[1].setTextContent(third);
 		} else {

@@ -9,23 +9,23 @@ public class sceneCtl_LadderPreview : MonoBehaviour {
         // carry over.
         GlobatData.gv().ladderMonsterList.Clear();
         // create random monster list
-        System.Collections.Generic.List<Monster> m = new System.Collections.Generic.List<Monster>();
-        foreach (ladderScreen_MonsterImage tmp in monsterImage) {
-            Monster N = Monster.getArenaMonster(GlobatData.gv().arenaRound);
-            tmp.setImage(N);
-            m.Add(N);
+        System.Collections.Generic.List<Monster> opponents = new System.Collections.Generic.List<Monster>();
+        foreach (ladderScreen_MonsterImage image in monsterImage) {
+            Monster monster = Monster.getArenaMonster(GlobatData.gv().arenaRound);
+            image.setImage(monster);
+            opponents.Add(monster);
         }
 
         // The first shown monster always fights first; only the ones after it are shuffled, by
         // drawing a random remaining index until the pool is empty.
-        GlobatData.gv().ladderMonsterList.Add(m[0]);
-        m.RemoveAt(0);
-        while (m.Count > 0) {
-            // Both bounds are passed as indexes into m, so the top bound is Count - 1.
-            int index = GlobatData.rndValue(0, m.Count - 1);
-            GlobatData.gv().ladderMonsterList.Add(m[index]);
-            Debug.Log("Ladder add " + m[index].ID);
-            m.RemoveAt(index);
+        GlobatData.gv().ladderMonsterList.Add(opponents[0]);
+        opponents.RemoveAt(0);
+        while (opponents.Count > 0) {
+            // Both bounds are passed as indexes into opponents, so the top bound is Count - 1.
+            int index = GlobatData.rndValue(0, opponents.Count - 1);
+            GlobatData.gv().ladderMonsterList.Add(opponents[index]);
+            Debug.Log("Ladder add " + opponents[index].ID);
+            opponents.RemoveAt(index);
         }
 
         // enable swap animation;
