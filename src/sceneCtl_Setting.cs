@@ -168,11 +168,11 @@ public class sceneCtl_Setting : MonoBehaviour
             // result. A "is_logged_in" value that is not a bool makes the cast throw.
             var dict = Json.Deserialize(result.Text) as Dictionary<string, object>;
             Debug.Log(result.Text);
-            object obj = 0;
+            object isLoggedInValue = 0;
 
-            if (dict != null && dict.TryGetValue("is_logged_in", out obj))
+            if (dict != null && dict.TryGetValue("is_logged_in", out isLoggedInValue))
             {
-                bool isLogIn = (bool)obj;
+                bool isLogIn = (bool)isLoggedInValue;
                 if (!isLogIn)
                 {
                     Debug.Log("Login fail");
@@ -235,14 +235,14 @@ public class sceneCtl_Setting : MonoBehaviour
         {
             var dict = Json.Deserialize(result.Text) as Dictionary<string, object>;
             Debug.Log(result.Text);
-            object obj = 0;
+            object value = 0;
             // A "cancelled" key means no post was made, so no reward is given. An "id" key means
             // the post went through.
-            if (dict.TryGetValue("cancelled", out obj))
+            if (dict.TryGetValue("cancelled", out value))
             {
                 Debug.Log("Request cancelled");
             }
-            else if (dict.TryGetValue("id", out obj))
+            else if (dict.TryGetValue("id", out value))
             {
                 // The share-gem bit in the game guide flags makes the reward one-time: the first
                 // successful share grants 3 gems and sets the bit, and later shares only show a
