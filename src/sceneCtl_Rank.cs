@@ -97,11 +97,11 @@ public class sceneCtl_Rank : MonoBehaviour
 
             // The shown value is the stored rank EXP plus this fight's gain; for example, stored
             // 40 and gain 30 gives 70 out of nextExp.
-            float temp = currentValue + GlobatData.getArenaRecord(GlobatData.arenaData.eARENA_PLAYER_RANK_EXP);
-            string tempStr = temp.ToString("F0");
+            float shownExp = currentValue + GlobatData.getArenaRecord(GlobatData.arenaData.eARENA_PLAYER_RANK_EXP);
+            string shownExpText = shownExp.ToString("F0");
             if (nextExp != 0) {
-                label_next_rank_exp.setTextContent(tempStr + "/" + nextExp.ToString("F0"));
-                sprite_expRate.fillAmount = temp / nextExp;
+                label_next_rank_exp.setTextContent(shownExpText + "/" + nextExp.ToString("F0"));
+                sprite_expRate.fillAmount = shownExp / nextExp;
 
                 // The sound plays only every sixth frame, so it does not retrigger on each frame.
                 if (playExpBarSound % 6 == 0) {
@@ -120,7 +120,7 @@ public class sceneCtl_Rank : MonoBehaviour
 
             // On rank-up only the part of the gain past the threshold stays in arenaRound; with
             // stored 40, next 100 and gain 80, arenaRound becomes 20 and stored EXP resets to 0.
-            if (temp >= nextExp && nextExp != 0) {
+            if (shownExp >= nextExp && nextExp != 0) {
                 rankUpEmblemEffect.Play();
                 titleEffect.ResetToBeginning();
                 roleEffect.ResetToBeginning();
@@ -133,15 +133,15 @@ public class sceneCtl_Rank : MonoBehaviour
                 GlobatData.addArenaRecord(GlobatData.arenaData.eARENA_PLAYER_RANK, 1);
                 GlobatData.setArenaRecord(GlobatData.arenaData.eARENA_PLAYER_RANK_EXP, 0);
 
-                int tempRank = GlobatData.getArenaRecord(GlobatData.arenaData.eARENA_PLAYER_RANK);
+                int newRank = GlobatData.getArenaRecord(GlobatData.arenaData.eARENA_PLAYER_RANK);
                 // The new rank is used as the index, so RankEmblemArray needs an entry for every
                 // reachable rank.
-                rankEmblemSprite.spriteName = ArenaRank.RankEmblemArray[tempRank];
-                rankEmblemSpriteShadow.spriteName = ArenaRank.RankEmblemArray[tempRank];
-                Debug.Log("Rank symbol: " + ArenaRank.RankEmblemArray[tempRank]);
+                rankEmblemSprite.spriteName = ArenaRank.RankEmblemArray[newRank];
+                rankEmblemSpriteShadow.spriteName = ArenaRank.RankEmblemArray[newRank];
+                Debug.Log("Rank symbol: " + ArenaRank.RankEmblemArray[newRank]);
 
-                label_title.setTextContent(ArenaRank.getArenaPlayerTitle(tempRank));
-                setPrizeLabel(tempRank);
+                label_title.setTextContent(ArenaRank.getArenaPlayerTitle(newRank));
+                setPrizeLabel(newRank);
                 // The bar restarts from zero and is paused for 2 seconds while the rank-up effects
                 // play, then carries on with the leftover.
                 currentDur_ValueChange = 0.0f;
@@ -169,13 +169,13 @@ public class sceneCtl_Rank : MonoBehaviour
         else // max rank; prevent exception
             nextPrize = ArenaRank.LadderPrizeArray[rank];
 
-        string temp = Localization.Get("Arena_LadderPrize");
-        temp = temp.Replace("{gold}", prize.ToString());
-        label_ladderPrize.setTextContent(temp);
+        string prizeText = Localization.Get("Arena_LadderPrize");
+        prizeText = prizeText.Replace("{gold}", prize.ToString());
+        label_ladderPrize.setTextContent(prizeText);
 
-        temp = Localization.Get("Arena_NextRankPrize");
-        temp = temp.Replace("{gold}", nextPrize.ToString());
-        label_ladderPrizeNext.setTextContent(temp);
+        prizeText = Localization.Get("Arena_NextRankPrize");
+        prizeText = prizeText.Replace("{gold}", nextPrize.ToString());
+        label_ladderPrizeNext.setTextContent(prizeText);
 
         prize = ArenaRank.DeathMatchPrizeArray[rank];
         // This bound comes from LadderPrizeArray, so DeathMatchPrizeArray must be at least as
@@ -185,13 +185,13 @@ public class sceneCtl_Rank : MonoBehaviour
         else // max rank; prevent exception
             nextPrize = ArenaRank.DeathMatchPrizeArray[rank];
 
-        temp = Localization.Get("Arena_DeathMatchPrize");
-        temp = temp.Replace("{gold}", prize.ToString());
-        label_deathMatchPrize.setTextContent(temp);
+        prizeText = Localization.Get("Arena_DeathMatchPrize");
+        prizeText = prizeText.Replace("{gold}", prize.ToString());
+        label_deathMatchPrize.setTextContent(prizeText);
 
-        temp = Localization.Get("Arena_NextRankPrize");
-        temp = temp.Replace("{gold}", nextPrize.ToString());
-        label_deathMatchPrizeNext.setTextContent(temp);
+        prizeText = Localization.Get("Arena_NextRankPrize");
+        prizeText = prizeText.Replace("{gold}", nextPrize.ToString());
+        label_deathMatchPrizeNext.setTextContent(prizeText);
     }
 
     /// <summary>
