@@ -23,9 +23,9 @@ public class ListViewItem_RuneShop : MonoBehaviour {
 
     itemRuneID = listView.runeItemArray[index];
 
-    Rune rr = Rune.getBaseRune(itemRuneID);
-    texture_runeIcon.mainTexture = (Texture2D)Resources.Load(GlobatData.getRuneImage(rr.ID), typeof(Texture2D));
-    label_name.text = rr.name;
+    Rune rune = Rune.getBaseRune(itemRuneID);
+    texture_runeIcon.mainTexture = (Texture2D)Resources.Load(GlobatData.getRuneImage(rune.ID), typeof(Texture2D));
+    label_name.text = rune.name;
   }
 
   void OnClick() {

@@ -40,8 +40,8 @@ public class sceneCtl_RuneShop : MonoBehaviour {
 		// Returning from an explore opens a black market; dungeon STAGE_ID_D5H1 gets the second
 		// black market list, any other dungeon the first.
 		if (GlobatData.gv ().isReturnFromExplore) {
-			DungeonList dd			= DungeonList.getDungeon(GlobatData.gv().selectedStage);
-			if(dd.ID == DungeonList.dungeonID.STAGE_ID_D5H1) {
+			DungeonList dungeon			= DungeonList.getDungeon(GlobatData.gv().selectedStage);
+			if(dungeon.ID == DungeonList.dungeonID.STAGE_ID_D5H1) {
 				StoreList.initRuneTypeArray(StoreList.StoreListEnum.Store_BlackMarket02);
 			}
 			else{
@@ -57,10 +57,10 @@ public class sceneCtl_RuneShop : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		if (GlobatData.gv ().isReturnFromExplore) {
-			DungeonList dd = DungeonList.getDungeon (GlobatData.gv().selectedStage);
+			DungeonList dungeon = DungeonList.getDungeon (GlobatData.gv().selectedStage);
 			// In the black market the dungeon's exp is stored as combat loot exp, and only the
 			// black market close button is shown.
-			GlobatData.gv ().combatLootEXP					= dd.exp;
+			GlobatData.gv ().combatLootEXP					= dungeon.exp;
 			blackShopCloseBtn.SetActive(true);
 			charBtn.SetActive(false);
 		} else {
@@ -121,26 +121,26 @@ public class sceneCtl_RuneShop : MonoBehaviour {
 
 	public void updateDisplayInfo(Rune.RuneGameList runeID) {
 
-		Rune rr				= Rune.getBaseRune (runeID);
+		Rune rune			= Rune.getBaseRune (runeID);
 
-		string textureName			= GlobatData.getRuneImage (rr.ID);
+		string textureName			= GlobatData.getRuneImage (rune.ID);
 		Texture2D runeTexture		= (Texture2D)Resources.Load (textureName, typeof(Texture2D));
 		texture_runeIcon.mainTexture = runeTexture;
 
-		label_Name.setTextContent (rr.name);
+		label_Name.setTextContent (rune.name);
 		// The shop always shows the base rune at level 1.
 		label_Level.setTextContent (Localization.Get ("Info_Lv") + "1");
-		label_Cost.setTextContent (Localization.Get("Info_Cost") + rr.cost);
-		label_CoolDown.setTextContent (Localization.Get ("Info_Cooldown") + rr.coolDown.ToString("F1"));
-		label_Description.setTextContent (Rune.runeDescription (rr.ID, (int)rr.LV, false));
-		label_Type.setTextContent (Rune.runeClassName (rr.ID) + " - " + Rune.runeTypeName (rr));
+		label_Cost.setTextContent (Localization.Get("Info_Cost") + rune.cost);
+		label_CoolDown.setTextContent (Localization.Get ("Info_Cooldown") + rune.coolDown.ToString("F1"));
+		label_Description.setTextContent (Rune.runeDescription (rune.ID, (int)rune.LV, false));
+		label_Type.setTextContent (Rune.runeClassName (rune.ID) + " - " + Rune.runeTypeName (rune));
 
 		setAbilityDisplay (runeID);
 
-		string tempLabel 			= Localization.Get ("UI_BuyRuneConfirm");
-		tempLabel 					= tempLabel.Replace ("<gold>", (rr.ShopPrice).ToString ());
+		string confirmText 			= Localization.Get ("UI_BuyRuneConfirm");
+		confirmText 				= confirmText.Replace ("<gold>", (rune.ShopPrice).ToString ());
 		buyButton.SetActive(true);
-		label_buyConfirm.text 		= tempLabel;
+		label_buyConfirm.text 		= confirmText;
 
 		currentDisplayRuneID 		= runeID;
 		panel_Info.PlayForward ();
@@ -148,14 +148,14 @@ public class sceneCtl_RuneShop : MonoBehaviour {
 
 	void setAbilityDisplay(Rune.RuneGameList runeID) {
 
-		Rune rr				= Rune.getBaseRune (runeID);
+		Rune rune			= Rune.getBaseRune (runeID);
 
-		int redValue		= (int) rr.default_red;
-		int greenValue		= (int) rr.default_green;
-		int blueValue		= (int) rr.default_blue;
-		int yellowValue		= (int) rr.default_yellow;
-		int whiteValue		= (int) rr.default_white;
-		int purpleValue		= (int) rr.default_purple;
+		int redValue		= (int) rune.default_red;
+		int greenValue		= (int) rune.default_green;
+		int blueValue		= (int) rune.default_blue;
+		int yellowValue		= (int) rune.default_yellow;
+		int whiteValue		= (int) rune.default_white;
+		int purpleValue		= (int) rune.default_purple;
 		
 		label_ability_Red.setTextContent (redValue.ToString () + "%");
 		label_ability_Green.setTextContent (greenValue.ToString () + "%");
