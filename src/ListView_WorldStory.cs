@@ -118,11 +118,11 @@ public class ListView_WorldStory : MonoBehaviour {
                                                  item.transform.GetComponent<UIWidget>().height * itemPos,
                                                  item.transform.localPosition.z);
       itemPos--;
-      var runeItemCpt = item.GetComponent<ListViewItem_WorldStory>();
+      var storyItem = item.GetComponent<ListViewItem_WorldStory>();
 
-      runeItemCpt.itemRuneID = runeItemArray[itemCount * -1];
+      storyItem.itemRuneID = runeItemArray[itemCount * -1];
 
-      runeItemCpt.updateCellContent(itemCount);
+      storyItem.updateCellContent(itemCount);
 
       itemCount--;
 

@@ -43,12 +43,12 @@ public class sceneCtl_StoreList : MonoBehaviour {
 
 		// A lucky chest costs 500 gold; the panel is created before the gold is taken.
 		if (GlobatData.getGold () >= 500) {
-			GameObject gameScreen		= (GameObject)Resources.Load ("Prefabs/Panel_chest");
-			GameObject newChild			= NGUITools.AddChild (root, gameScreen);    
-			chestPanel aboutMsg			= newChild.GetComponent<chestPanel> ();
+			GameObject chestPrefab		= (GameObject)Resources.Load ("Prefabs/Panel_chest");
+			GameObject newChild			= NGUITools.AddChild (root, chestPrefab);    
+			chestPanel chest			= newChild.GetComponent<chestPanel> ();
 			// Called when the chest panel is destroyed, restoring the shop buttons.
-			aboutMsg.onDestoryPanel		= new chestPanel.onDestoryDelegate (returnFromBuyChest);
-			aboutMsg.chestID			= Chest.chestType.chestType_LuckyChest; 
+			chest.onDestoryPanel		= new chestPanel.onDestoryDelegate (returnFromBuyChest);
+			chest.chestID				= Chest.chestType.chestType_LuckyChest; 
 			
 			GlobatData.addGold (-500);
 			// The resource panel is disabled during the chest panel and refreshed once by hand to

@@ -66,9 +66,9 @@ public class sceneCtl_mainMenu : MonoBehaviour {
 		{
 			// Clearing fontIsSet makes each label reload its font for the new language; the flag
 			// is then cleared so this runs once per switch.
-			foreach(UISubLabel btn in btnLabel)
+			foreach(UISubLabel label in btnLabel)
 			{
-				btn.fontIsSet = false;
+				label.fontIsSet = false;
 			}
 			GlobatData.gv().resetLocalizeFont = false;
 		}
@@ -104,11 +104,11 @@ public class sceneCtl_mainMenu : MonoBehaviour {
 		foreach(GameObject go in mainBtn)
 		{
 			go.transform.GetComponent<UIButton>().enabled = false;
-			TweenPosition _temp = go.GetComponent<TweenPosition>();
+			TweenPosition tween = go.GetComponent<TweenPosition>();
 			
-			_temp.delay = 0.0f;
-			_temp.duration = _duration;
-			_temp.PlayReverse();
+			tween.delay = 0.0f;
+			tween.duration = _duration;
+			tween.PlayReverse();
 			
 			_duration += 0.05f;
 		}
