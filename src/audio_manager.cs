@@ -360,7 +360,7 @@ public class audio_manager {
 		string resourcePath = "Sound/UI/"+snd.ToString();
 		// Resources.Load returns null when no clip exists at the path; playSound then receives
 		// null.
-		AudioClip auSound =  (AudioClip)Resources.Load(resourcePath , typeof(AudioClip)) as AudioClip;
+		AudioClip auSound =  (AudioClip)Resources.Load(resourcePath , typeof(AudioClip));
         GlobatData.gv().playSound(auSound);
 	}
 
@@ -377,7 +377,7 @@ public class audio_manager {
             return;
         }
 		string resourcePath = "Sound/Rune/"+snd.ToString();
-		AudioClip auSound =  (AudioClip)Resources.Load(resourcePath , typeof(AudioClip)) as AudioClip;
+		AudioClip auSound =  (AudioClip)Resources.Load(resourcePath , typeof(AudioClip));
         GlobatData.gv().playSound(auSound);
 	}
 
@@ -389,7 +389,7 @@ public class audio_manager {
             return;
         }
         string resourcePath = "Sound/BarNPC/" + snd;
-        AudioClip auSound = (AudioClip)Resources.Load(resourcePath, typeof(AudioClip)) as AudioClip;
+        AudioClip auSound = (AudioClip)Resources.Load(resourcePath, typeof(AudioClip));
         GlobatData.gv().playSound(auSound);
     }
 
@@ -398,7 +398,7 @@ public class audio_manager {
             return;
         }
         string resourcePath = "Sound/Monster/" + snd.ToString();
-        AudioClip auSound = (AudioClip)Resources.Load(resourcePath, typeof(AudioClip)) as AudioClip;
+        AudioClip auSound = (AudioClip)Resources.Load(resourcePath, typeof(AudioClip));
         GlobatData.gv().playSound(auSound);
     }
 	
@@ -407,7 +407,7 @@ public class audio_manager {
 			return;
 		}
 		string resourcePath = "Sound/Event/"+snd.ToString();
-		AudioClip auSound =  (AudioClip)Resources.Load(resourcePath , typeof(AudioClip)) as AudioClip;
+		AudioClip auSound =  (AudioClip)Resources.Load(resourcePath , typeof(AudioClip));
 		GlobatData.gv().playSound(auSound);
 	}
 
