@@ -267,14 +267,14 @@ public class GV : MonoBehaviour
 
 	/// <summary>
 	/// Each call adds its own AudioSource, so sounds can overlap. The source is removed once the
-	/// clip's length has passed. returnClip must not be null, because its length is read here.
+	/// clip's length has passed. clip must not be null, because its length is read here.
 	/// </summary>
-	public void playSound(AudioClip returnClip){
+	public void playSound(AudioClip clip){
 		AudioSource source = transform.gameObject.AddComponent<AudioSource> ();
-		source.clip = returnClip;
+		source.clip = clip;
 		source.Play ();
 
-		Destroy (source, returnClip.length);
+		Destroy (source, clip.length);
 	}
 
 	public void loadLocalizeFont()
