@@ -367,13 +367,11 @@ public class GlobatData{
 		
 		// New entries start with a kill count of zero, so the packed value is just the ID.
 		int monsterNumber = ((int)ID << 0);
-		int[] monsterArray2 = monsterArray.AddItemToArray(monsterNumber);
-		PlayerPrefsX.SetIntArray(key, monsterArray2);
+		PlayerPrefsX.SetIntArray(key, monsterArray.AddItemToArray(monsterNumber));
 		
 		//Add the new monster collect , to the for show new mark
-		int[] monsterArray3 = PlayerPrefsX.GetIntArray(monster_collect_New);
-		int[] monsterArray4 = monsterArray3.AddItemToArray((int)ID);
-		PlayerPrefsX.SetIntArray(monster_collect_New, monsterArray4);		
+		int[] newMonsterArray = PlayerPrefsX.GetIntArray(monster_collect_New);
+		PlayerPrefsX.SetIntArray(monster_collect_New, newMonsterArray.AddItemToArray((int)ID));		
 	}
 
 
@@ -444,8 +442,8 @@ public class GlobatData{
 		bool found = false;
 				
 		for (int i = 0; i < monsterArray.Length; i++){
-			Monster.MonsterList type = (Monster.MonsterList)monsterArray[i];
-			if(type == ID){				
+			Monster.MonsterList monID = (Monster.MonsterList)monsterArray[i];
+			if(monID == ID){				
 				monsterArray[i] = 0;
 				found = true;
 				break;
@@ -457,9 +455,9 @@ public class GlobatData{
 		}
 		
 		// Length minus one is safe here because found proves the array holds at least one entry.
-		int[] monsterArray2 = new int[monsterArray.Length-1]; 	
+		int[] remainingArray = new int[monsterArray.Length-1]; 	
 		int n = 0;
-		for (int i = 0; i < monsterArray2.Length; i++){
+		for (int i = 0; i < remainingArray.Length; i++){
 			if(n > monsterArray.Length-1){
 				Debug.LogError("removeNewMonsterCollect: (n > runeArray.Length -1)"); 
 				return;
@@ -467,10 +465,10 @@ public class GlobatData{
 			if(monsterArray[n] == 0){
 				n++;
 			}
-			monsterArray2[i] = monsterArray[n];			
+			remainingArray[i] = monsterArray[n];			
 			n++;
 		}						
-		PlayerPrefsX.SetIntArray(monster_collect_New, monsterArray2);
+		PlayerPrefsX.SetIntArray(monster_collect_New, remainingArray);
 	}
 
 	
@@ -505,11 +503,11 @@ public class GlobatData{
 	public static WorldStory.WorldStoryID[] getStoryArray(WorldStory.WorldStoryID type){
 		string key = getStoryDBKey(type);
 		int[] storyArray = PlayerPrefsX.GetIntArray(key);
-		WorldStory.WorldStoryID[] storyArray2 = new WorldStory.WorldStoryID[storyArray.Length];
-		for(int i=0; i< storyArray2.Length; i++){
-			storyArray2[i] = (WorldStory.WorldStoryID)storyArray[i];
+		WorldStory.WorldStoryID[] storyIDs = new WorldStory.WorldStoryID[storyArray.Length];
+		for(int i=0; i< storyIDs.Length; i++){
+			storyIDs[i] = (WorldStory.WorldStoryID)storyArray[i];
 		}
-		return storyArray2;
+		return storyIDs;
 	}
 
 	
@@ -540,13 +538,11 @@ public class GlobatData{
 			}
 		}
 		
-		int[] storyArray2 = storyArray.AddItemToArray(((int)ID));
-		PlayerPrefsX.SetIntArray(key, storyArray2);
+		PlayerPrefsX.SetIntArray(key, storyArray.AddItemToArray(((int)ID)));
 		
 		//Add the new story to the list for mark new		
-		int[] storyArray3 = PlayerPrefsX.GetIntArray(world_story_new);
-		int[] storyArray4 = storyArray3.AddItemToArray((int)ID);
-		PlayerPrefsX.SetIntArray(world_story_new, storyArray4);		
+		int[] newStoryArray = PlayerPrefsX.GetIntArray(world_story_new);
+		PlayerPrefsX.SetIntArray(world_story_new, newStoryArray.AddItemToArray((int)ID));		
 		
 		// WS_GOD_001 is granted silently on every init, and IDs 12 to 22 are also added without a
 		// popup. Every other new story shows the "worldStoryAdded" dialog.
@@ -589,9 +585,9 @@ public class GlobatData{
 			return;
 		}
 		
-		int[] storyArray2 = new int[storyArray.Length-1]; 	
+		int[] remainingArray = new int[storyArray.Length-1]; 	
 		int n = 0;
-		for (int i = 0; i < storyArray2.Length; i++){
+		for (int i = 0; i < remainingArray.Length; i++){
 			if(n > storyArray.Length-1){
 				Debug.LogError("removeNewWorldStory: (n > runeArray.Length -1)"); 
 				return;
@@ -599,11 +595,11 @@ public class GlobatData{
 			if(storyArray[n] == 0){
 				n++;
 			}
-			storyArray2[i] = storyArray[n];			
+			remainingArray[i] = storyArray[n];			
 			n++;
 		}		
 		
-		PlayerPrefsX.SetIntArray(world_story_new, storyArray2);		
+		PlayerPrefsX.SetIntArray(world_story_new, remainingArray);		
 	}
 	
 		
@@ -856,12 +852,12 @@ public class GlobatData{
 	public static Rune.RuneGameList[] getRuneArray(Rune.RuneGameList type){
 		string key = getRuneDBKey(type);
 		int[] runeArray = PlayerPrefsX.GetIntArray(key);
-		Rune.RuneGameList[] runeArray2 = new Rune.RuneGameList[runeArray.Length];
+		Rune.RuneGameList[] runeIDs = new Rune.RuneGameList[runeArray.Length];
 		
-		for(int i=0; i< runeArray2.Length; i++){
-			runeArray2[i] = (Rune.RuneGameList)runeArray[i];
+		for(int i=0; i< runeIDs.Length; i++){
+			runeIDs[i] = (Rune.RuneGameList)runeArray[i];
 		}
-		return runeArray2;
+		return runeIDs;
 	}
 
 
@@ -904,13 +900,13 @@ public class GlobatData{
 			}
 		}		
 		
-		int[] runeArray2 = runeArray.AddItemToArray(((int)ID));
+		int[] grownRuneArray = runeArray.AddItemToArray(((int)ID));
 		// 0x10000 sets level 1 in the upper half with both crystal bytes at zero.
-		int[] runeArray3 = runeArray01.AddItemToArray((0x10000)); //default LV = 1
-		int[] runeArray4 = runeArray02.AddItemToArray((0)); //default Crystal
-		PlayerPrefsX.SetIntArray(key, runeArray2);	
-		PlayerPrefsX.SetIntArray(key2, runeArray3);	
-		PlayerPrefsX.SetIntArray(key3, runeArray4);		
+		int[] grownRuneArray01 = runeArray01.AddItemToArray((0x10000)); //default LV = 1
+		int[] grownRuneArray02 = runeArray02.AddItemToArray((0)); //default Crystal
+		PlayerPrefsX.SetIntArray(key, grownRuneArray);	
+		PlayerPrefsX.SetIntArray(key2, grownRuneArray01);	
+		PlayerPrefsX.SetIntArray(key3, grownRuneArray02);		
 	}
 	
 	
@@ -1520,11 +1516,11 @@ public class GlobatData{
 		string key = "PM_List";
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 	
-		DungeonList.purchaseDungeonID[] purchaseArray2 = new DungeonList.purchaseDungeonID[purchaseDungeonArray.Length];
-		for(int i=0; i< purchaseArray2.Length; i++){
-			purchaseArray2[i] = (DungeonList.purchaseDungeonID)purchaseDungeonArray[i];
+		DungeonList.purchaseDungeonID[] purchaseIDs = new DungeonList.purchaseDungeonID[purchaseDungeonArray.Length];
+		for(int i=0; i< purchaseIDs.Length; i++){
+			purchaseIDs[i] = (DungeonList.purchaseDungeonID)purchaseDungeonArray[i];
 		}
-		return purchaseArray2;
+		return purchaseIDs;
 	}
 
 	
