@@ -399,11 +399,11 @@ public class GlobatData{
 		// Kill counts live above bit 12 of the packed entry: the low 12 bits are the monster ID,
 		// so an entry of 0x3005 means ID 5 killed 3 times. The count is shifted down, incremented
 		// and shifted back so the ID bits are kept.
-		int num = monsterArray[count] >> 12;
-		num += 1;
-		num = num << 12;
+		int killCount = monsterArray[count] >> 12;
+		killCount += 1;
+		killCount = killCount << 12;
 		
-		int monsterNumber = ((int)ID << 0) | num;
+		int monsterNumber = ((int)ID << 0) | killCount;
 		monsterArray[count] = monsterNumber;		
 		PlayerPrefsX.SetIntArray(key, monsterArray);
 	}
@@ -1368,10 +1368,10 @@ public class GlobatData{
 		
 		string key2 = key + "_H";
 		int progress = EncryptedPlayerPrefs.GetInt(key2);
-		int converseCode = 0x0F;
+		int nibbleMask = 0x0F;
 		int exchangeSetValue = (int)setValue;
 		
-		// The flags 1, 2, 4, 8 and 16 are remapped to 0, 1, 2, 3 and 4 slots via n = 4*(v/2). H1
+		// The flags 1, 2, 4, 8 and 16 are remapped to 0, 1, 2, 3 and 4 slots via shift = 4*(v/2). H1
 		// gives shift 0, H2 4, H3 8, H4 12 and H5 16, so each stage has its own nibble.
 		if(exchangeSetValue == 8){
 			exchangeSetValue = 6;
@@ -1380,16 +1380,16 @@ public class GlobatData{
 			exchangeSetValue = 8;
 		}
 		
-		// For example, H4 (8) becomes 6, so n = 12 and the field is bits 12 to 15.
-		int n = 4 * (exchangeSetValue/2);
+		// For example, H4 (8) becomes 6, so shift = 12 and the field is bits 12 to 15.
+		int shift = 4 * (exchangeSetValue/2);
 		
 		// value must stay within 0 to 15. Anything wider overwrites the next stage's nibble,
 		// because only this nibble is cleared before the OR.
-		value = value << n;
-		converseCode = converseCode << n;
+		value = value << shift;
+		nibbleMask = nibbleMask << shift;
 		
 		
-		progress &= ~(converseCode);		
+		progress &= ~(nibbleMask);		
 		
 		progress = progress | value;
 		EncryptedPlayerPrefs.SetInt(key2, progress);	
@@ -1401,7 +1401,7 @@ public class GlobatData{
 		string key2 = key + "_H";
 		int progress = EncryptedPlayerPrefs.GetInt(key2);
 
-		int converseCode = 0x0F;
+		int nibbleMask = 0x0F;
 		int exchangeSetValue = (int)setValue;
 		
 		// The same remap as the setter must be used here, or reads land on the wrong nibble.
@@ -1413,14 +1413,14 @@ public class GlobatData{
 			exchangeSetValue = 8;
 		}
 		
-		int n = 4 * (exchangeSetValue/2);
+		int shift = 4 * (exchangeSetValue/2);
 		
 		
-		converseCode = converseCode << n;
+		nibbleMask = nibbleMask << shift;
 				
-		progress &= converseCode;
+		progress &= nibbleMask;
 		
-		progress >>= n;
+		progress >>= shift;
 
 		return progress;
 	}
@@ -1582,11 +1582,11 @@ public class GlobatData{
 											string levelToTransfer){
 		
 		gv().fadeInDelay = fadeInDelay;
-		GameObject[] objports = GameObject.FindGameObjectsWithTag("Root");	
+		GameObject[] roots = GameObject.FindGameObjectsWithTag("Root");	
 		
 		
 		// Only the first tagged Root with nonzero alpha is faded. A hidden root is skipped.
-		foreach(GameObject oneRoot in objports){	
+		foreach(GameObject oneRoot in roots){	
 			if(oneRoot.GetComponent<UIPanel>().alpha != 0){
 				rootFadeControl rootComponent = oneRoot.GetComponent<rootFadeControl>();
 				rootComponent.setFadeToLevel(fadeOutDelay, fadeOutDuration, levelToTransfer);
@@ -2622,11 +2622,11 @@ public class GlobatData{
 	public static void displayIAPAskMessageDialogTag(int type){
 		gv().iapFirstPage = type;
 
-		GameObject[] objports = GameObject.FindGameObjectsWithTag("Root");	
+		GameObject[] roots = GameObject.FindGameObjectsWithTag("Root");	
 		GameObject rootObj = null;
 		
 		
-		foreach(GameObject oneRoot in objports){	
+		foreach(GameObject oneRoot in roots){	
 			if(oneRoot.GetComponent<UIPanel>().alpha != 0){
 				rootObj = oneRoot;
 				break;
@@ -2698,8 +2698,7 @@ public class GlobatData{
 	/// rndValue(1,6) returns 1 to 6.
 	/// </summary>
 	public static int rndValue(int min, int max){
-		int retValue = UnityEngine.Random.Range(min, max+1);
-		return retValue;
+		return UnityEngine.Random.Range(min, max+1);
 	}
 	
 	/// <summary>
@@ -2708,10 +2707,10 @@ public class GlobatData{
 	/// </summary>
 	public static float Round(float f)
 	{
-		float temp = f - (int)f;
-		temp *= 100;
-		int inttemp = (int)temp;
-		return (int)f + inttemp/100.0f;
+		float fraction = f - (int)f;
+		fraction *= 100;
+		int hundredths = (int)fraction;
+		return (int)f + hundredths/100.0f;
 	}
 
 	/// <summary>
