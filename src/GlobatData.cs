@@ -727,7 +727,7 @@ public class GlobatData{
 		
 		switch(cType){	
 			case GlobatData.crystalType.CRYSTAL_RED:			
-				percentage = (int)(setValue << 8);
+				percentage = setValue << 8;
 				// Only the target byte is cleared, so the level and other crystal bytes in the
 				// same int are kept.
 				percentage |= (int)(runeArray01[count] & 0xFFFF00FF);
@@ -741,19 +741,19 @@ public class GlobatData{
 				PlayerPrefsX.SetIntArray(key2, runeArray01);
 				break;
 			case GlobatData.crystalType.CRYSTAL_BLUE:			
-				percentage = (int)(setValue << 24);
-				percentage |= (int)(runeArray02[count] & 0x00FFFFFF);
+				percentage = setValue << 24;
+				percentage |= runeArray02[count] & 0x00FFFFFF;
 				runeArray02[count] = percentage;
 				PlayerPrefsX.SetIntArray(key3, runeArray02);
 				break;
 			case GlobatData.crystalType.CRYSTAL_YELLOW:			
-				percentage = (int)(setValue << 16);
+				percentage = setValue << 16;
 				percentage |= (int)(runeArray02[count] & 0xFF00FFFF);
 				runeArray02[count] = percentage;
 				PlayerPrefsX.SetIntArray(key3, runeArray02);
 				break;
 			case GlobatData.crystalType.CRYSTAL_WHITE:			
-				percentage = (int)(setValue << 8);
+				percentage = setValue << 8;
 				percentage |= (int)(runeArray02[count] & 0xFFFF00FF);
 				runeArray02[count] = percentage;
 				PlayerPrefsX.SetIntArray(key3, runeArray02);
