@@ -618,7 +618,7 @@ public class GlobatData{
 			return rune_buffer_db;
 		}
 		//debuffer
-		else if((int)runeID >= (int)Rune.RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION && (int)runeID < 0xFFFF){
+		else if((int)runeID >= (int)Rune.RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION && (int)runeID < (int)Rune.RuneGameList.RUNE_NN_MONSTER_GET){
 			return rune_debuffer_db;
 		}
 		//unique
@@ -1373,10 +1373,10 @@ public class GlobatData{
 		
 		// The flags 1, 2, 4, 8 and 16 are remapped to 0, 1, 2, 3 and 4 slots via shift = 4*(v/2). H1
 		// gives shift 0, H2 4, H3 8, H4 12 and H5 16, so each stage has its own nibble.
-		if(exchangeSetValue == 8){
+		if(exchangeSetValue == (int)HiddenStageValue.H4){
 			exchangeSetValue = 6;
 		}
-		if(exchangeSetValue == 16){
+		if(exchangeSetValue == (int)HiddenStageValue.H5){
 			exchangeSetValue = 8;
 		}
 		
@@ -1405,11 +1405,11 @@ public class GlobatData{
 		int exchangeSetValue = (int)setValue;
 		
 		// The same remap as the setter must be used here, or reads land on the wrong nibble.
-		if(exchangeSetValue == 8){
+		if(exchangeSetValue == (int)HiddenStageValue.H4){
 			exchangeSetValue = 6;
 		}
 		
-		if(exchangeSetValue == 16){
+		if(exchangeSetValue == (int)HiddenStageValue.H5){
 			exchangeSetValue = 8;
 		}
 		
