@@ -289,9 +289,9 @@ public class GlobatData{
 			Debug.Log("TEST_FLAG_INIT_STAGE");		
 			setDungeonProgress(3);
 			
-			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D1).keyName, MAX_PLAYER_LEVEL);
-			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D2).keyName, MAX_PLAYER_LEVEL);
-			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, MAX_PLAYER_LEVEL);
+			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D1).keyName, 30);
+			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D2).keyName, 30);
+			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, 30);
 						
 			setHiddenStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, HiddenStageValue.H1, (int)DungeonList.getDungeon(DungeonList.dungeonID.STAGE_ID_D3H1).dungeonType);
 			setHiddenStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, HiddenStageValue.H2, (int)DungeonList.getDungeon(DungeonList.dungeonID.STAGE_ID_D3H2).dungeonType);
