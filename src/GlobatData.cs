@@ -289,9 +289,9 @@ public class GlobatData{
 			Debug.Log("TEST_FLAG_INIT_STAGE");		
 			setDungeonProgress(3);
 			
-			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D1).keyName, MAX_PLAYER_LEVEL);
-			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D2).keyName, MAX_PLAYER_LEVEL);
-			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, MAX_PLAYER_LEVEL);
+			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D1).keyName, 30);
+			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D2).keyName, 30);
+			setStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, 30);
 						
 			setHiddenStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, HiddenStageValue.H1, (int)DungeonList.getDungeon(DungeonList.dungeonID.STAGE_ID_D3H1).dungeonType);
 			setHiddenStageProgress(DungeonList.getDungeon(DungeonList.dungeonID.DUNGEON_ID_D3).keyName, HiddenStageValue.H2, (int)DungeonList.getDungeon(DungeonList.dungeonID.STAGE_ID_D3H2).dungeonType);
@@ -367,13 +367,11 @@ public class GlobatData{
 		
 		// New entries start with a kill count of zero, so the packed value is just the ID.
 		int monsterNumber = ((int)ID << 0);
-		int[] monsterArray2 = monsterArray.AddItemToArray(monsterNumber);
-		PlayerPrefsX.SetIntArray(key, monsterArray2);
+		PlayerPrefsX.SetIntArray(key, monsterArray.AddItemToArray(monsterNumber));
 		
 		//Add the new monster collect , to the for show new mark
-		int[] monsterArray3 = PlayerPrefsX.GetIntArray(monster_collect_New);
-		int[] monsterArray4 = monsterArray3.AddItemToArray((int)ID);
-		PlayerPrefsX.SetIntArray(monster_collect_New, monsterArray4);		
+		int[] newMonsterArray = PlayerPrefsX.GetIntArray(monster_collect_New);
+		PlayerPrefsX.SetIntArray(monster_collect_New, newMonsterArray.AddItemToArray((int)ID));		
 	}
 
 
@@ -401,11 +399,11 @@ public class GlobatData{
 		// Kill counts live above bit 12 of the packed entry: the low 12 bits are the monster ID,
 		// so an entry of 0x3005 means ID 5 killed 3 times. The count is shifted down, incremented
 		// and shifted back so the ID bits are kept.
-		int num = monsterArray[count] >> 12;
-		num += 1;
-		num = num << 12;
+		int killCount = monsterArray[count] >> 12;
+		killCount += 1;
+		killCount = killCount << 12;
 		
-		int monsterNumber = ((int)ID << 0) | num;
+		int monsterNumber = ((int)ID << 0) | killCount;
 		monsterArray[count] = monsterNumber;		
 		PlayerPrefsX.SetIntArray(key, monsterArray);
 	}
@@ -444,8 +442,8 @@ public class GlobatData{
 		bool found = false;
 				
 		for (int i = 0; i < monsterArray.Length; i++){
-			Monster.MonsterList type = (Monster.MonsterList)monsterArray[i];
-			if(type == ID){				
+			Monster.MonsterList monID = (Monster.MonsterList)monsterArray[i];
+			if(monID == ID){				
 				monsterArray[i] = 0;
 				found = true;
 				break;
@@ -457,9 +455,9 @@ public class GlobatData{
 		}
 		
 		// Length minus one is safe here because found proves the array holds at least one entry.
-		int[] monsterArray2 = new int[monsterArray.Length-1]; 	
+		int[] remainingArray = new int[monsterArray.Length-1]; 	
 		int n = 0;
-		for (int i = 0; i < monsterArray2.Length; i++){
+		for (int i = 0; i < remainingArray.Length; i++){
 			if(n > monsterArray.Length-1){
 				Debug.LogError("removeNewMonsterCollect: (n > runeArray.Length -1)"); 
 				return;
@@ -467,10 +465,10 @@ public class GlobatData{
 			if(monsterArray[n] == 0){
 				n++;
 			}
-			monsterArray2[i] = monsterArray[n];			
+			remainingArray[i] = monsterArray[n];			
 			n++;
 		}						
-		PlayerPrefsX.SetIntArray(monster_collect_New, monsterArray2);
+		PlayerPrefsX.SetIntArray(monster_collect_New, remainingArray);
 	}
 
 	
@@ -505,11 +503,11 @@ public class GlobatData{
 	public static WorldStory.WorldStoryID[] getStoryArray(WorldStory.WorldStoryID type){
 		string key = getStoryDBKey(type);
 		int[] storyArray = PlayerPrefsX.GetIntArray(key);
-		WorldStory.WorldStoryID[] storyArray2 = new WorldStory.WorldStoryID[storyArray.Length];
-		for(int i=0; i< storyArray2.Length; i++){
-			storyArray2[i] = (WorldStory.WorldStoryID)storyArray[i];
+		WorldStory.WorldStoryID[] storyIDs = new WorldStory.WorldStoryID[storyArray.Length];
+		for(int i=0; i< storyIDs.Length; i++){
+			storyIDs[i] = (WorldStory.WorldStoryID)storyArray[i];
 		}
-		return storyArray2;
+		return storyIDs;
 	}
 
 	
@@ -540,13 +538,11 @@ public class GlobatData{
 			}
 		}
 		
-		int[] storyArray2 = storyArray.AddItemToArray(((int)ID));
-		PlayerPrefsX.SetIntArray(key, storyArray2);
+		PlayerPrefsX.SetIntArray(key, storyArray.AddItemToArray(((int)ID)));
 		
 		//Add the new story to the list for mark new		
-		int[] storyArray3 = PlayerPrefsX.GetIntArray(world_story_new);
-		int[] storyArray4 = storyArray3.AddItemToArray((int)ID);
-		PlayerPrefsX.SetIntArray(world_story_new, storyArray4);		
+		int[] newStoryArray = PlayerPrefsX.GetIntArray(world_story_new);
+		PlayerPrefsX.SetIntArray(world_story_new, newStoryArray.AddItemToArray((int)ID));		
 		
 		// WS_GOD_001 is granted silently on every init, and IDs 12 to 22 are also added without a
 		// popup. Every other new story shows the "worldStoryAdded" dialog.
@@ -589,9 +585,9 @@ public class GlobatData{
 			return;
 		}
 		
-		int[] storyArray2 = new int[storyArray.Length-1]; 	
+		int[] remainingArray = new int[storyArray.Length-1]; 	
 		int n = 0;
-		for (int i = 0; i < storyArray2.Length; i++){
+		for (int i = 0; i < remainingArray.Length; i++){
 			if(n > storyArray.Length-1){
 				Debug.LogError("removeNewWorldStory: (n > runeArray.Length -1)"); 
 				return;
@@ -599,11 +595,11 @@ public class GlobatData{
 			if(storyArray[n] == 0){
 				n++;
 			}
-			storyArray2[i] = storyArray[n];			
+			remainingArray[i] = storyArray[n];			
 			n++;
 		}		
 		
-		PlayerPrefsX.SetIntArray(world_story_new, storyArray2);		
+		PlayerPrefsX.SetIntArray(world_story_new, remainingArray);		
 	}
 	
 		
@@ -622,7 +618,7 @@ public class GlobatData{
 			return rune_buffer_db;
 		}
 		//debuffer
-		else if((int)runeID >= (int)Rune.RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION && (int)runeID < 0xFFFF){
+		else if((int)runeID >= (int)Rune.RuneGameList.RUNE_DEBUFFER_DUR_CORRUPTION && (int)runeID < (int)Rune.RuneGameList.RUNE_NN_MONSTER_GET){
 			return rune_debuffer_db;
 		}
 		//unique
@@ -731,7 +727,7 @@ public class GlobatData{
 		
 		switch(cType){	
 			case GlobatData.crystalType.CRYSTAL_RED:			
-				percentage = (int)(setValue << 8);
+				percentage = setValue << 8;
 				// Only the target byte is cleared, so the level and other crystal bytes in the
 				// same int are kept.
 				percentage |= (int)(runeArray01[count] & 0xFFFF00FF);
@@ -745,19 +741,19 @@ public class GlobatData{
 				PlayerPrefsX.SetIntArray(key2, runeArray01);
 				break;
 			case GlobatData.crystalType.CRYSTAL_BLUE:			
-				percentage = (int)(setValue << 24);
-				percentage |= (int)(runeArray02[count] & 0x00FFFFFF);
+				percentage = setValue << 24;
+				percentage |= runeArray02[count] & 0x00FFFFFF;
 				runeArray02[count] = percentage;
 				PlayerPrefsX.SetIntArray(key3, runeArray02);
 				break;
 			case GlobatData.crystalType.CRYSTAL_YELLOW:			
-				percentage = (int)(setValue << 16);
+				percentage = setValue << 16;
 				percentage |= (int)(runeArray02[count] & 0xFF00FFFF);
 				runeArray02[count] = percentage;
 				PlayerPrefsX.SetIntArray(key3, runeArray02);
 				break;
 			case GlobatData.crystalType.CRYSTAL_WHITE:			
-				percentage = (int)(setValue << 8);
+				percentage = setValue << 8;
 				percentage |= (int)(runeArray02[count] & 0xFFFF00FF);
 				runeArray02[count] = percentage;
 				PlayerPrefsX.SetIntArray(key3, runeArray02);
@@ -856,12 +852,12 @@ public class GlobatData{
 	public static Rune.RuneGameList[] getRuneArray(Rune.RuneGameList type){
 		string key = getRuneDBKey(type);
 		int[] runeArray = PlayerPrefsX.GetIntArray(key);
-		Rune.RuneGameList[] runeArray2 = new Rune.RuneGameList[runeArray.Length];
+		Rune.RuneGameList[] runeIDs = new Rune.RuneGameList[runeArray.Length];
 		
-		for(int i=0; i< runeArray2.Length; i++){
-			runeArray2[i] = (Rune.RuneGameList)runeArray[i];
+		for(int i=0; i< runeIDs.Length; i++){
+			runeIDs[i] = (Rune.RuneGameList)runeArray[i];
 		}
-		return runeArray2;
+		return runeIDs;
 	}
 
 
@@ -904,13 +900,13 @@ public class GlobatData{
 			}
 		}		
 		
-		int[] runeArray2 = runeArray.AddItemToArray(((int)ID));
+		int[] grownRuneArray = runeArray.AddItemToArray(((int)ID));
 		// 0x10000 sets level 1 in the upper half with both crystal bytes at zero.
-		int[] runeArray3 = runeArray01.AddItemToArray((0x10000)); //default LV = 1
-		int[] runeArray4 = runeArray02.AddItemToArray((0)); //default Crystal
-		PlayerPrefsX.SetIntArray(key, runeArray2);	
-		PlayerPrefsX.SetIntArray(key2, runeArray3);	
-		PlayerPrefsX.SetIntArray(key3, runeArray4);		
+		int[] grownRuneArray01 = runeArray01.AddItemToArray((0x10000)); //default LV = 1
+		int[] grownRuneArray02 = runeArray02.AddItemToArray((0)); //default Crystal
+		PlayerPrefsX.SetIntArray(key, grownRuneArray);	
+		PlayerPrefsX.SetIntArray(key2, grownRuneArray01);	
+		PlayerPrefsX.SetIntArray(key3, grownRuneArray02);		
 	}
 	
 	
@@ -1372,28 +1368,28 @@ public class GlobatData{
 		
 		string key2 = key + "_H";
 		int progress = EncryptedPlayerPrefs.GetInt(key2);
-		int converseCode = 0x0F;
+		int nibbleMask = 0x0F;
 		int exchangeSetValue = (int)setValue;
 		
-		// The flags 1, 2, 4, 8 and 16 are remapped to 0, 1, 2, 3 and 4 slots via n = 4*(v/2). H1
+		// The flags 1, 2, 4, 8 and 16 are remapped to 0, 1, 2, 3 and 4 slots via shift = 4*(v/2). H1
 		// gives shift 0, H2 4, H3 8, H4 12 and H5 16, so each stage has its own nibble.
-		if(exchangeSetValue == 8){
+		if(exchangeSetValue == (int)HiddenStageValue.H4){
 			exchangeSetValue = 6;
 		}
-		if(exchangeSetValue == 16){
+		if(exchangeSetValue == (int)HiddenStageValue.H5){
 			exchangeSetValue = 8;
 		}
 		
-		// For example, H4 (8) becomes 6, so n = 12 and the field is bits 12 to 15.
-		int n = 4 * (exchangeSetValue/2);
+		// For example, H4 (8) becomes 6, so shift = 12 and the field is bits 12 to 15.
+		int shift = 4 * (exchangeSetValue/2);
 		
 		// value must stay within 0 to 15. Anything wider overwrites the next stage's nibble,
 		// because only this nibble is cleared before the OR.
-		value = value << n;
-		converseCode = converseCode << n;
+		value = value << shift;
+		nibbleMask = nibbleMask << shift;
 		
 		
-		progress &= ~(converseCode);		
+		progress &= ~(nibbleMask);		
 		
 		progress = progress | value;
 		EncryptedPlayerPrefs.SetInt(key2, progress);	
@@ -1405,26 +1401,26 @@ public class GlobatData{
 		string key2 = key + "_H";
 		int progress = EncryptedPlayerPrefs.GetInt(key2);
 
-		int converseCode = 0x0F;
+		int nibbleMask = 0x0F;
 		int exchangeSetValue = (int)setValue;
 		
 		// The same remap as the setter must be used here, or reads land on the wrong nibble.
-		if(exchangeSetValue == 8){
+		if(exchangeSetValue == (int)HiddenStageValue.H4){
 			exchangeSetValue = 6;
 		}
 		
-		if(exchangeSetValue == 16){
+		if(exchangeSetValue == (int)HiddenStageValue.H5){
 			exchangeSetValue = 8;
 		}
 		
-		int n = 4 * (exchangeSetValue/2);
+		int shift = 4 * (exchangeSetValue/2);
 		
 		
-		converseCode = converseCode << n;
+		nibbleMask = nibbleMask << shift;
 				
-		progress &= converseCode;
+		progress &= nibbleMask;
 		
-		progress >>= n;
+		progress >>= shift;
 
 		return progress;
 	}
@@ -1517,20 +1513,20 @@ public class GlobatData{
 	/// </summary>
 	public static DungeonList.purchaseDungeonID[] getPurchaseMapArray(){
 			
-		string key = "PM_List";
+		string key = Purchase_Map_List;
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 	
-		DungeonList.purchaseDungeonID[] purchaseArray2 = new DungeonList.purchaseDungeonID[purchaseDungeonArray.Length];
-		for(int i=0; i< purchaseArray2.Length; i++){
-			purchaseArray2[i] = (DungeonList.purchaseDungeonID)purchaseDungeonArray[i];
+		DungeonList.purchaseDungeonID[] purchaseIDs = new DungeonList.purchaseDungeonID[purchaseDungeonArray.Length];
+		for(int i=0; i< purchaseIDs.Length; i++){
+			purchaseIDs[i] = (DungeonList.purchaseDungeonID)purchaseDungeonArray[i];
 		}
-		return purchaseArray2;
+		return purchaseIDs;
 	}
 
 	
 	public static int givePurchaseMap(DungeonList.purchaseDungeonID ID){
 				
-		string key = "PM_List";
+		string key = Purchase_Map_List;
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 		
 		int[] tempArray = purchaseDungeonArray.AddItemToArray((int)ID);
@@ -1543,7 +1539,7 @@ public class GlobatData{
 	
 	public static void removePurchaseMap(int index){
 	
-		string key = "PM_List";
+		string key = Purchase_Map_List;
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 
 		
@@ -1586,11 +1582,11 @@ public class GlobatData{
 											string levelToTransfer){
 		
 		gv().fadeInDelay = fadeInDelay;
-		GameObject[] objports = GameObject.FindGameObjectsWithTag("Root");	
+		GameObject[] roots = GameObject.FindGameObjectsWithTag("Root");	
 		
 		
 		// Only the first tagged Root with nonzero alpha is faded. A hidden root is skipped.
-		foreach(GameObject oneRoot in objports){	
+		foreach(GameObject oneRoot in roots){	
 			if(oneRoot.GetComponent<UIPanel>().alpha != 0){
 				rootFadeControl rootComponent = oneRoot.GetComponent<rootFadeControl>();
 				rootComponent.setFadeToLevel(fadeOutDelay, fadeOutDuration, levelToTransfer);
@@ -2626,11 +2622,11 @@ public class GlobatData{
 	public static void displayIAPAskMessageDialogTag(int type){
 		gv().iapFirstPage = type;
 
-		GameObject[] objports = GameObject.FindGameObjectsWithTag("Root");	
+		GameObject[] roots = GameObject.FindGameObjectsWithTag("Root");	
 		GameObject rootObj = null;
 		
 		
-		foreach(GameObject oneRoot in objports){	
+		foreach(GameObject oneRoot in roots){	
 			if(oneRoot.GetComponent<UIPanel>().alpha != 0){
 				rootObj = oneRoot;
 				break;
@@ -2702,8 +2698,7 @@ public class GlobatData{
 	/// rndValue(1,6) returns 1 to 6.
 	/// </summary>
 	public static int rndValue(int min, int max){
-		int retValue = UnityEngine.Random.Range(min, max+1);
-		return retValue;
+		return UnityEngine.Random.Range(min, max+1);
 	}
 	
 	/// <summary>
@@ -2712,10 +2707,10 @@ public class GlobatData{
 	/// </summary>
 	public static float Round(float f)
 	{
-		float temp = f - (int)f;
-		temp *= 100;
-		int inttemp = (int)temp;
-		return (int)f + inttemp/100.0f;
+		float fraction = f - (int)f;
+		fraction *= 100;
+		int hundredths = (int)fraction;
+		return (int)f + hundredths/100.0f;
 	}
 
 	/// <summary>
