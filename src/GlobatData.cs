@@ -1513,7 +1513,7 @@ public class GlobatData{
 	/// </summary>
 	public static DungeonList.purchaseDungeonID[] getPurchaseMapArray(){
 			
-		string key = Purchase_Map_List;
+		string key = "PM_List";
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 	
 		DungeonList.purchaseDungeonID[] purchaseIDs = new DungeonList.purchaseDungeonID[purchaseDungeonArray.Length];
@@ -1526,7 +1526,7 @@ public class GlobatData{
 	
 	public static int givePurchaseMap(DungeonList.purchaseDungeonID ID){
 				
-		string key = Purchase_Map_List;
+		string key = "PM_List";
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 		
 		int[] tempArray = purchaseDungeonArray.AddItemToArray((int)ID);
@@ -1539,7 +1539,7 @@ public class GlobatData{
 	
 	public static void removePurchaseMap(int index){
 	
-		string key = Purchase_Map_List;
+		string key = "PM_List";
 		int[] purchaseDungeonArray = PlayerPrefsX.GetIntArray(key);
 
 		
